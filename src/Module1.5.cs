@@ -1,0 +1,1019 @@
+using GeneratedClasses;
+
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Security.Policy;
+
+internal partial class Module1 {
+    /// <summary>
+    /// Pins no memory; it only allocates a normal GC handle so the object stays alive while native
+    /// code holds it. The handle is stored as a 32-bit value in the first word of self, so this
+    /// layout assumes a 32-bit process. The handle must later be freed, or the object is never
+    /// collected.
+    /// </summary>
+    internal static unsafe ib* cok(ib* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop t) {
+        IntPtr handle;
+        handle = (IntPtr)GCHandle.Alloc((object)t);
+        *(int*)self = (int)handle.ToPointer();
+        return self;
+    }
+
+    /// <summary>
+    /// Reports whether the handle in self currently points to an object; a null target gives false.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool col(msclr.ha* self) {
+        byte hasValue;
+        if (coi((ib*)self) == null) {
+            hasValue = 0;
+        } else {
+            hasValue = 1;
+        }
+        return hasValue != 0;
+    }
+
+    /// <summary>
+    /// Assignment operator: replaces the held object through cpc and returns self so calls can
+    /// chain.
+    /// </summary>
+    internal static unsafe msclr.ha* com(msclr.ha* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop _right) {
+        cpc(self, _right);
+        return self;
+    }
+
+    [SecuritySafeCritical()]
+    internal static unsafe SnagitCommonDotNet.IToasterInterop con(ic* self) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        return (SnagitCommonDotNet.IToasterInterop)((SnagitCommonDotNet.IToasterInterop)handle.Target);
+    }
+
+    [SecurityCritical()]
+    [DebuggerStepThrough()]
+    internal static unsafe void coo(ic* self) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        handle.Free();
+        *(int*)self = 0;
+    }
+
+    internal static unsafe ic* cop(ic* self, SnagitCommonDotNet.IToasterInterop t) {
+        IntPtr handle;
+        handle = (IntPtr)GCHandle.Alloc((object)t);
+        *(int*)self = (int)handle.ToPointer();
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool coq(msclr.hb* self) {
+        byte hasValue;
+        if (con((ic*)self) == null) {
+            hasValue = 0;
+        } else {
+            hasValue = 1;
+        }
+        return hasValue != 0;
+    }
+
+    internal static unsafe msclr.hb* cor(msclr.hb* self, SnagitCommonDotNet.IToasterInterop _right) {
+        cpd(self, _right);
+        return self;
+    }
+
+    /// <summary>
+    /// Replaces the held object only when it differs, so assigning the same object never disposes
+    /// it. The old object is disposed first when it implements IDisposable; then the same handle is
+    /// retargeted, so no new handle is allocated.
+    /// </summary>
+    internal static unsafe void cos(msclr.gq* self, SnagitCommonDotNet.About.IAboutDialog _new_ptr) {
+        if (cmk((hq*)self) != _new_ptr) {
+            System.IDisposable disposable;
+            byte hasValue;
+            if (cmk((hq*)self) == null) {
+                hasValue = 0;
+            } else {
+                hasValue = 1;
+            }
+            disposable = cmk((hq*)self) as System.IDisposable;
+            if (hasValue != 0 && disposable != null) {
+                disposable.Dispose();
+            }
+            cpe((hq*)self, _new_ptr);
+        }
+    }
+
+    internal static unsafe void cot(msclr.gr* self, SnagitCommonDotNet.Utilities.IDotNetAppUtils _new_ptr) {
+        if (cmp((hs*)self) != _new_ptr) {
+            System.IDisposable disposable;
+            byte hasValue;
+            if (cmp((hs*)self) == null) {
+                hasValue = 0;
+            } else {
+                hasValue = 1;
+            }
+            disposable = cmp((hs*)self) as System.IDisposable;
+            if (hasValue != 0 && disposable != null) {
+                disposable.Dispose();
+            }
+            cpf((hs*)self, _new_ptr);
+        }
+    }
+
+    internal static unsafe void cou(msclr.gs* self, SnagitCommonDotNet.Utilities.IWindowUtil _new_ptr) {
+        if (cmu((ht*)self) != _new_ptr) {
+            System.IDisposable disposable;
+            byte hasValue;
+            if (cmu((ht*)self) == null) {
+                hasValue = 0;
+            } else {
+                hasValue = 1;
+            }
+            disposable = cmu((ht*)self) as System.IDisposable;
+            if (hasValue != 0 && disposable != null) {
+                disposable.Dispose();
+            }
+            cpg((ht*)self, _new_ptr);
+        }
+    }
+
+    internal static unsafe void cov(msclr.gt* self, SnagitCommonDotNet.Outputs.IOutputManagerInterop _new_ptr) {
+        if (cmz((hu*)self) != _new_ptr) {
+            System.IDisposable disposable;
+            byte hasValue;
+            if (cmz((hu*)self) == null) {
+                hasValue = 0;
+            } else {
+                hasValue = 1;
+            }
+            disposable = cmz((hu*)self) as System.IDisposable;
+            if (hasValue != 0 && disposable != null) {
+                disposable.Dispose();
+            }
+            cph((hu*)self, _new_ptr);
+        }
+    }
+
+    internal static unsafe void cow(msclr.gu* self, SnagitCommonDotNet.Outputs.IOutputIdProvider _new_ptr) {
+        if (cne((hv*)self) != _new_ptr) {
+            System.IDisposable disposable;
+            byte hasValue;
+            if (cne((hv*)self) == null) {
+                hasValue = 0;
+            } else {
+                hasValue = 1;
+            }
+            disposable = cne((hv*)self) as System.IDisposable;
+            if (hasValue != 0 && disposable != null) {
+                disposable.Dispose();
+            }
+            cpi((hv*)self, _new_ptr);
+        }
+    }
+
+    internal static unsafe void cox(msclr.gv* self, SnagitCommonDotNet.Outputs.ISharingStateInterop _new_ptr) {
+        if (cnj((hw*)self) != _new_ptr) {
+            System.IDisposable disposable;
+            byte hasValue;
+            if (cnj((hw*)self) == null) {
+                hasValue = 0;
+            } else {
+                hasValue = 1;
+            }
+            disposable = cnj((hw*)self) as System.IDisposable;
+            if (hasValue != 0 && disposable != null) {
+                disposable.Dispose();
+            }
+            cpj((hw*)self, _new_ptr);
+        }
+    }
+
+    internal static unsafe void coy(msclr.gw* self, SnagitCommonDotNet.Outputs.IOutputterInterop _new_ptr) {
+        if (cno((hx*)self) != _new_ptr) {
+            System.IDisposable disposable;
+            byte hasValue;
+            if (cno((hx*)self) == null) {
+                hasValue = 0;
+            } else {
+                hasValue = 1;
+            }
+            disposable = cno((hx*)self) as System.IDisposable;
+            if (hasValue != 0 && disposable != null) {
+                disposable.Dispose();
+            }
+            cpk((hx*)self, _new_ptr);
+        }
+    }
+
+    internal static unsafe void coz(msclr.gx* self, SnagitCommonDotNet.Outputs.IOutputInstallerInterop _new_ptr) {
+        if (cnt((hy*)self) != _new_ptr) {
+            System.IDisposable disposable;
+            byte hasValue;
+            if (cnt((hy*)self) == null) {
+                hasValue = 0;
+            } else {
+                hasValue = 1;
+            }
+            disposable = cnt((hy*)self) as System.IDisposable;
+            if (hasValue != 0 && disposable != null) {
+                disposable.Dispose();
+            }
+            cpl((hy*)self, _new_ptr);
+        }
+    }
+
+    internal static unsafe void cpa(msclr.gy* self, SnagitCommonDotNet.FeatureSwitch.IFeatureSwitch _new_ptr) {
+        if (cny((hz*)self) != _new_ptr) {
+            System.IDisposable disposable;
+            byte hasValue;
+            if (cny((hz*)self) == null) {
+                hasValue = 0;
+            } else {
+                hasValue = 1;
+            }
+            disposable = cny((hz*)self) as System.IDisposable;
+            if (hasValue != 0 && disposable != null) {
+                disposable.Dispose();
+            }
+            cpm((hz*)self, _new_ptr);
+        }
+    }
+
+    internal static unsafe void cpb(msclr.gz* self, SnagitCommonDotNet.Registry.IRegistryConfig _new_ptr) {
+        if (cod((ia*)self) != _new_ptr) {
+            System.IDisposable disposable;
+            byte hasValue;
+            if (cod((ia*)self) == null) {
+                hasValue = 0;
+            } else {
+                hasValue = 1;
+            }
+            disposable = cod((ia*)self) as System.IDisposable;
+            if (hasValue != 0 && disposable != null) {
+                disposable.Dispose();
+            }
+            cpn((ia*)self, _new_ptr);
+        }
+    }
+
+    /// <summary>
+    /// Same replace rule as the other setters: no action on the same object, dispose the old one if
+    /// it is disposable, then retarget the existing handle.
+    /// </summary>
+    internal static unsafe void cpc(msclr.ha* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop _new_ptr) {
+        if (coi((ib*)self) != _new_ptr) {
+            System.IDisposable disposable;
+            byte hasValue;
+            if (coi((ib*)self) == null) {
+                hasValue = 0;
+            } else {
+                hasValue = 1;
+            }
+            disposable = coi((ib*)self) as System.IDisposable;
+            if (hasValue != 0 && disposable != null) {
+                disposable.Dispose();
+            }
+            cpo((ib*)self, _new_ptr);
+        }
+    }
+
+    internal static unsafe void cpd(msclr.hb* self, SnagitCommonDotNet.IToasterInterop _new_ptr) {
+        if (con((ic*)self) != _new_ptr) {
+            System.IDisposable disposable;
+            byte hasValue;
+            if (con((ic*)self) == null) {
+                hasValue = 0;
+            } else {
+                hasValue = 1;
+            }
+            disposable = con((ic*)self) as System.IDisposable;
+            if (hasValue != 0 && disposable != null) {
+                disposable.Dispose();
+            }
+            cpp((ic*)self, _new_ptr);
+        }
+    }
+
+    /// <summary>
+    /// Changes the target of the handle already stored in self, so the handle must have been
+    /// allocated before this call.
+    /// </summary>
+    [SecurityCritical()]
+    [DebuggerStepThrough()]
+    internal static unsafe hq* cpe(hq* self, SnagitCommonDotNet.About.IAboutDialog t) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [DebuggerStepThrough()]
+    [SecurityCritical()]
+    internal static unsafe hs* cpf(hs* self, SnagitCommonDotNet.Utilities.IDotNetAppUtils t) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [SecurityCritical()]
+    [DebuggerStepThrough()]
+    internal static unsafe ht* cpg(ht* self, SnagitCommonDotNet.Utilities.IWindowUtil t) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [SecurityCritical()]
+    [DebuggerStepThrough()]
+    internal static unsafe hu* cph(hu* self, SnagitCommonDotNet.Outputs.IOutputManagerInterop t) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [SecurityCritical()]
+    [DebuggerStepThrough()]
+    internal static unsafe hv* cpi(hv* self, SnagitCommonDotNet.Outputs.IOutputIdProvider t) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [DebuggerStepThrough()]
+    [SecurityCritical()]
+    internal static unsafe hw* cpj(hw* self, SnagitCommonDotNet.Outputs.ISharingStateInterop t) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [DebuggerStepThrough()]
+    [SecurityCritical()]
+    internal static unsafe hx* cpk(hx* self, SnagitCommonDotNet.Outputs.IOutputterInterop t) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [DebuggerStepThrough()]
+    [SecurityCritical()]
+    internal static unsafe hy* cpl(hy* self, SnagitCommonDotNet.Outputs.IOutputInstallerInterop t) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [DebuggerStepThrough()]
+    [SecurityCritical()]
+    internal static unsafe hz* cpm(hz* self, SnagitCommonDotNet.FeatureSwitch.IFeatureSwitch t) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [SecurityCritical()]
+    [DebuggerStepThrough()]
+    internal static unsafe ia* cpn(ia* self, SnagitCommonDotNet.Registry.IRegistryConfig t) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [DebuggerStepThrough()]
+    [SecurityCritical()]
+    internal static unsafe ib* cpo(ib* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop t) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [SecurityCritical()]
+    [DebuggerStepThrough()]
+    internal static unsafe ic* cpp(ic* self, SnagitCommonDotNet.IToasterInterop t) {
+        nint pointer;
+        pointer = new IntPtr(*(int*)self);
+        GCHandle handle;
+        handle = (GCHandle)((GCHandle)pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    /// <summary>
+    /// Reads the first word of self as a raw native pointer; no reference count or ownership
+    /// changes hands.
+    /// </summary>
+    internal static unsafe GeneratedClasses.ITrackerbirdController* cpq(std.fw* self) {
+        return (GeneratedClasses.ITrackerbirdController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IProgramOutputManagerController* cpr(std.fx* self) {
+        return (GeneratedClasses.IProgramOutputManagerController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IFeatureSwitchController* cps(std.fy* self) {
+        return (GeneratedClasses.IFeatureSwitchController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IOutputController* cpt(std.fz* self) {
+        return (GeneratedClasses.IOutputController*)(*(int*)self);
+    }
+
+    /// <summary>
+    /// Starts both the object pointer and the control-block pointer at zero before cqw takes
+    /// ownership, so a failure inside cqw leaves an empty pair rather than stale values.
+    /// </summary>
+    internal static unsafe std.gh* cpu(std.gh* self, GeneratedClasses.CStringListContainer* _Px) {
+        *(int*)self = 0;
+        *(int*)((int)self + 4) = 0;
+        std.dp tag = default(std.dp);
+        cqw(self, _Px, tag);
+        return self;
+    }
+
+    internal static unsafe GeneratedClasses.IImportController* cpv(std.ga* self) {
+        return (GeneratedClasses.IImportController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IBuiltInOutputHandler* cpw(std.gb* self) {
+        return (GeneratedClasses.IBuiltInOutputHandler*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IAppUtilsController* cpx(std.gc* self) {
+        return (GeneratedClasses.IAppUtilsController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IIPCNotifyController* cpy(std.gd* self) {
+        return (GeneratedClasses.IIPCNotifyController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IRedirect* cpz(std.ge* self) {
+        return (GeneratedClasses.IRedirect*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IAboutDialogController* cqa(std.gf* self) {
+        return (GeneratedClasses.IAboutDialogController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IAboutDialogController* cqm(std.hf* self) {
+        return (GeneratedClasses.IAboutDialogController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IRedirect* cqn(std.hg* self) {
+        return (GeneratedClasses.IRedirect*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IIPCNotifyController* cqo(std.hh* self) {
+        return (GeneratedClasses.IIPCNotifyController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IAppUtilsController* cqp(std.hi* self) {
+        return (GeneratedClasses.IAppUtilsController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IBuiltInOutputHandler* cqq(std.hj* self) {
+        return (GeneratedClasses.IBuiltInOutputHandler*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IImportController* cqr(std.hk* self) {
+        return (GeneratedClasses.IImportController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IOutputController* cqs(std.hl* self) {
+        return (GeneratedClasses.IOutputController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IFeatureSwitchController* cqt(std.hm* self) {
+        return (GeneratedClasses.IFeatureSwitchController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.IProgramOutputManagerController* cqu(std.hn* self) {
+        return (GeneratedClasses.IProgramOutputManagerController*)(*(int*)self);
+    }
+
+    internal static unsafe GeneratedClasses.ITrackerbirdController* cqv(std.ho* self) {
+        return (GeneratedClasses.ITrackerbirdController*)(*(int*)self);
+    }
+
+    /// <summary>
+    /// Stores the object pointer at offset 0 and its reference-count block at offset 4, the same
+    /// two-word layout cpu zeroes.
+    /// </summary>
+    internal static unsafe void crc(std.gh* self, GeneratedClasses.CStringListContainer* _Px, std._Ref_count_base* _Rx) {
+        *(int*)self = (int)_Px;
+        *(int*)((int)self + 4) = (int)_Rx;
+    }
+
+    internal static unsafe void crd(std.hp* self, GeneratedClasses.CStringListContainer* _Other_ptr, std._Ref_count_base* _Other_rep) {
+        *(int*)self = (int)_Other_ptr;
+        *(int*)((int)self + 4) = (int)_Other_rep;
+    }
+
+    internal static unsafe void cre(std.gh* _This, GeneratedClasses.CStringListContainer* _Ptr) {
+    }
+
+    internal static unsafe void crf(std.gh* owner, GeneratedClasses.CStringListContainer* pointer, std.dp tag) {
+    }
+
+    /// <summary>
+    /// Always returns null, so no deleter is ever reported for any type.
+    /// </summary>
+    internal static unsafe void* cri(std._Ref_count_base* self, type_info* typeInfo) {
+        return default(void*);
+    }
+
+    internal static unsafe std.jn* crl(std.jn* _Arg) {
+        return _Arg;
+    }
+
+    internal static unsafe std.jn* crn(std.jn* _Arg) {
+        return _Arg;
+    }
+
+    internal static unsafe std.jp* cro(std.jp* _Val) {
+        return _Val;
+    }
+
+    internal static unsafe std.gg* crq(std.gg* _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// The buffer is inline while the capacity word at offset 20 is below 16; from 16 up, the first
+    /// word holds a pointer to heap storage. Example: capacity 15 reads text at self, capacity 31
+    /// reads it through *(int*)self.
+    /// </summary>
+    internal static unsafe sbyte* crs(std.gg* self, uint _Off) {
+        sbyte* buffer;
+        buffer = (sbyte*)self;
+        byte isLarge;
+        if (16u > (uint)(*(int*)((int)self + 20))) {
+            isLarge = 0;
+        } else {
+            isLarge = 1;
+        }
+        if (isLarge != 0) {
+            buffer = (sbyte*)(*(int*)self);
+        }
+        // _Off is added without checking it against the size at offset 16, so the caller must keep
+        // it within the buffer.
+        return (sbyte*)((int)buffer + (int)_Off);
+    }
+
+    internal static unsafe uint crt(std.gg* self) {
+        return (uint)(*(int*)((int)self + 16));
+    }
+
+    /// <summary>
+    /// Sets the size word first, then writes a terminating zero at the new end, so the text stays
+    /// null-terminated. _Newsize must not exceed the capacity, or the zero lands past the buffer.
+    /// </summary>
+    internal static unsafe void cru(std.gg* self, uint _Newsize) {
+        *(int*)((int)self + 16) = (int)_Newsize;
+        sbyte* buffer;
+        buffer = (sbyte*)self;
+        byte isLarge;
+        if (16u > (uint)(*(int*)((int)self + 20))) {
+            isLarge = 0;
+        } else {
+            isLarge = 1;
+        }
+        if (isLarge != 0) {
+            buffer = (sbyte*)(*(int*)self);
+        }
+        *(sbyte*)((int)buffer + (int)_Newsize) = 0;
+    }
+
+    internal static unsafe sbyte* crv(std.jp* self) {
+        sbyte* buffer;
+        buffer = (sbyte*)self;
+        byte isLarge;
+        if (16u > (uint)(*(int*)((int)self + 20))) {
+            isLarge = 0;
+        } else {
+            isLarge = 1;
+        }
+        if (isLarge != 0) {
+            buffer = (sbyte*)(*(int*)self);
+        }
+        return buffer;
+    }
+
+    /// <summary>
+    /// The largest value a 32-bit unsigned count can hold, used as an allocator upper bound.
+    /// </summary>
+    internal static unsafe uint crx(std.jn* allocator) {
+        return 4294967295u;
+    }
+
+    internal static unsafe std.jn* cry(std.jm* self) {
+        return (std.jn*)self;
+    }
+
+    internal static unsafe std.jn* crz(std.jo* self) {
+        return (std.jn*)self;
+    }
+
+    /// <summary>
+    /// Upper bound on string size, kept at the largest positive 32-bit signed value.
+    /// </summary>
+    internal static unsafe uint csa(std.gg* self) {
+        return 2147483647u;
+    }
+
+    /// <summary>
+    /// Returns the pointer to the larger of the two values; on a tie the left one wins.
+    /// </summary>
+    internal static unsafe uint* csb(uint* _Left, uint* _Right) {
+        uint* result;
+        if ((uint)(*(int*)_Left) >= (uint)(*(int*)_Right)) {
+            result = _Left;
+        } else {
+            result = _Right;
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Allocates _Count single-byte elements with byte alignment; csp releases with the same
+    /// element size and alignment.
+    /// </summary>
+    internal static unsafe sbyte* csd(std.jn* self, uint _Count) {
+        return (sbyte*)bxw(_Count, 1u, 1u);
+    }
+
+    internal static unsafe sbyte** csh(sbyte** _Arg) {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Copies the 32-bit pointer value from value into _Ptr.
+    /// </summary>
+    internal static unsafe void csi(std.jn* unused, sbyte** _Ptr, sbyte** value) {
+        *(int*)_Ptr = *(int*)value;
+    }
+
+    /// <summary>
+    /// Shrinking or keeping the size only moves the terminator; growing hands the difference to csk
+    /// with fill character _Ch. Example: size 5, _Newsize 8 appends 3 copies of _Ch.
+    /// </summary>
+    internal static unsafe void csl(std.gg* self, uint _Newsize, sbyte _Ch) {
+        uint size;
+        size = crt(self);
+        if (_Newsize <= size) {
+            cru(self, _Newsize);
+        } else {
+            csk(self, (uint)(_Newsize - size), _Ch);
+        }
+    }
+
+    internal static unsafe void csm(std.jo* self) {
+    }
+
+    internal static unsafe std.jn* erm(std.jm* self) {
+        return (std.jn*)((std.jn*)self);
+    }
+
+    internal static unsafe std.jn* ern(std.jo* self) {
+        return (std.jn*)((std.jn*)self);
+    }
+
+    internal static unsafe void csn(std.jn* unused, sbyte** _Ptr) {
+    }
+
+    internal static unsafe sbyte** cso(sbyte** _Val) {
+        return _Val;
+    }
+
+    internal static unsafe void csp(std.jn* self, sbyte* _Ptr, uint _Count) {
+        bxt((void*)_Ptr, _Count, 1u, 1u);
+    }
+
+    /// <summary>
+    /// Frees heap storage only when capacity is 16 or more, releasing capacity + 1 bytes to cover
+    /// the terminator. It then resets to the empty inline state: size 0, capacity 15, first byte
+    /// zero.
+    /// </summary>
+    internal static unsafe void csq(std.gg* self) {
+        uint capacity;
+        capacity = (uint)(*(int*)((int)self + 20));
+        if (16u <= capacity) {
+            bxt((void*)(*(int*)self), capacity + 1u, 1u, 1u);
+        }
+        *(int*)((int)self + 16) = 0;
+        *(int*)((int)self + 20) = 15;
+        *(sbyte*)self = 0;
+    }
+
+    internal static unsafe std.jn* css(std.jn* self) {
+        return self;
+    }
+
+    internal static unsafe std.jp._Bxty* cst(std.jp._Bxty* self) {
+        return self;
+    }
+
+    internal static unsafe void csx(std.jp._Bxty* self) {
+    }
+
+    internal static unsafe void csy(std.jp* self) {
+    }
+
+    internal static unsafe void csz(std.jm* self) {
+    }
+
+    internal static unsafe void cta(std.jo* self) {
+    }
+
+    internal static unsafe std.jp* ctb(std.jm* self) {
+        return (std.jp*)((std.jp*)self);
+    }
+
+    internal static unsafe std.jp* ctc(std.jo* self) {
+        return (std.jp*)((std.jp*)self);
+    }
+
+    internal static unsafe void csf(sbyte* _Left, sbyte* _Right) {
+        *((sbyte*)_Left) = *((sbyte*)_Right);
+    }
+
+    /// <summary>
+    /// Resets to the empty inline form without freeing anything, so any heap pointer held before is
+    /// dropped. Call it only on a fresh or already-released buffer.
+    /// </summary>
+    internal static unsafe void ctd(std.gg* self) {
+        *(int*)((int)self + 16) = 0;
+        *(int*)((int)self + 20) = 15;
+        *(sbyte*)self = 0;
+    }
+
+    /// <summary>
+    /// True when capacity is 16 or more, meaning the text lives on the heap and not inline.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cte(std.jp* self) {
+        byte isLarge;
+        if (16u > (uint)(*(int*)((int)self + 20))) {
+            isLarge = 0;
+        } else {
+            isLarge = 1;
+        }
+        return isLarge != 0;
+    }
+
+    internal static unsafe sbyte* ctf(sbyte* _Ptr) {
+        return _Ptr;
+    }
+
+    internal static unsafe std.jp* ero(std.jm* self) {
+        return (std.jp*)((std.jp*)self);
+    }
+
+    internal static unsafe std.jp* erp(std.jo* self) {
+        return (std.jp*)((std.jp*)self);
+    }
+
+    /// <summary>
+    /// Returns null for a null source. Otherwise it allocates 16 bytes and constructs them with
+    /// blf; the finally block frees the memory only when construction throws, so no partial object
+    /// leaks. The caller owns the result.
+    /// </summary>
+    internal static unsafe CInteropColor* ctg(SnagitCommonDotNet.InteropColor source) {
+        CInteropColor* result;
+        if (source == null) {
+            return default(CInteropColor*);
+        }
+        CInteropColor* memory;
+        memory = (CInteropColor*)@new((uint)16);
+        {
+            bool constructed = false;
+            try {
+                if (memory != default(CInteropColor*)) {
+                    result = blf(memory);
+                    constructed = true;
+                } else {
+                    result = default(CInteropColor*);
+                    constructed = true;
+                }
+            } finally {
+                if (!constructed) {
+                    delete((void*)memory, (uint)16);
+                }
+            }
+        }
+        // Fills the constructed object; red, green and blue sit at offsets 4, 8 and 12, after the
+        // first word.
+        return cth(source, result);
+    }
+
+    /// <summary>
+    /// A null source leaves dest untouched and returns it as is.
+    /// </summary>
+    internal static unsafe CInteropColor* cth(SnagitCommonDotNet.InteropColor source, CInteropColor* dest) {
+        if (source == null) {
+            return dest;
+        }
+        *(int*)((int)dest + 4) = source.Red;
+        *(int*)((int)dest + 8) = source.Green;
+        *(int*)((int)dest + 12) = source.Blue;
+        return dest;
+    }
+
+    /// <summary>
+    /// A null native pointer maps to a null managed object; otherwise a fresh object is filled by
+    /// ctj.
+    /// </summary>
+    internal static unsafe SnagitCommonDotNet.InteropColor cti(CInteropColor* source) {
+        if (source == null) {
+            return default(SnagitCommonDotNet.InteropColor);
+        }
+        return ctj(source, new SnagitCommonDotNet.InteropColor());
+    }
+
+    internal static unsafe SnagitCommonDotNet.InteropColor ctj(CInteropColor* source, SnagitCommonDotNet.InteropColor dest) {
+        if (source == null) {
+            return dest;
+        }
+        dest.Red = *(int*)((int)source + 4);
+        dest.Green = *(int*)((int)source + 8);
+        dest.Blue = *(int*)((int)source + 12);
+        return dest;
+    }
+
+    /// <summary>
+    /// Same allocate-construct-fill steps as the colour form, but with a 20-byte block constructed
+    /// by blj.
+    /// </summary>
+    internal static unsafe CProgramOutputSettings* ctg(SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings source) {
+        CProgramOutputSettings* result;
+        if (source == null) {
+            return default(CProgramOutputSettings*);
+        }
+        CProgramOutputSettings* memory;
+        memory = (CProgramOutputSettings*)@new((uint)20);
+        {
+            bool constructed = false;
+            try {
+                if (memory != default(CProgramOutputSettings*)) {
+                    result = blj(memory);
+                    constructed = true;
+                } else {
+                    result = default(CProgramOutputSettings*);
+                    constructed = true;
+                }
+            } finally {
+                if (!constructed) {
+                    delete((void*)memory, (uint)20);
+                }
+            }
+        }
+        return cth(source, result);
+    }
+
+    internal static unsafe SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings cti(CProgramOutputSettings* source) {
+        if (source == null) {
+            return default(SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings);
+        }
+        return ctj(source, new SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings());
+    }
+
+    /// <summary>
+    /// Three string fields sit at offsets 4, 8 and 12; the three output flags are single bytes at
+    /// 16, 17 and 18, where any nonzero byte reads as true.
+    /// </summary>
+    internal static unsafe SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings ctj(CProgramOutputSettings* source, SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings dest) {
+        if (source == null) {
+            return dest;
+        }
+        dest.Executable = cem((ATL.ee*)((int)source + 4));
+        dest.DisplayName = cem((ATL.ee*)((int)source + 8));
+        dest.Parameters = cem((ATL.ee*)((int)source + 12));
+        dest.IsImageOutput = *(byte*)((int)source + 16) != 0;
+        dest.IsVideoOutput = *(byte*)((int)source + 17) != 0;
+        dest.IsAnimatedGIFOutput = *(byte*)((int)source + 18) != 0;
+        return dest;
+    }
+
+    /// <summary>
+    /// Each known effect subtype goes to its own overload, so subclasses must be tested before any
+    /// fallback. Only an unmatched type reaches the generic 8-byte block below, which carries just
+    /// the effect type.
+    /// </summary>
+    internal static unsafe CEffectSettings* ctg(SnagitCommonDotNet.EffectVms.EffectSettings source) {
+        if (source == null) {
+            return default(CEffectSettings*);
+        }
+        if (source is SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution)(source as SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl)(source as SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear)(source as SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify)(source as SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsBorder) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsBorder)(source as SnagitCommonDotNet.EffectVms.EffectSettingsBorder));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsCaption) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsCaption)(source as SnagitCommonDotNet.EffectVms.EffectSettingsCaption));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment)(source as SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement)(source as SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsEdge) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsEdge)(source as SnagitCommonDotNet.EffectVms.EffectSettingsEdge));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsFilter) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsFilter)(source as SnagitCommonDotNet.EffectVms.EffectSettingsFilter));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsRotation) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsRotation)(source as SnagitCommonDotNet.EffectVms.EffectSettingsRotation));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsScale) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsScale)(source as SnagitCommonDotNet.EffectVms.EffectSettingsScale));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsShadow) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsShadow)(source as SnagitCommonDotNet.EffectVms.EffectSettingsShadow));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsTrim) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsTrim)(source as SnagitCommonDotNet.EffectVms.EffectSettingsTrim));
+        } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsWatermark) {
+            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsWatermark)(source as SnagitCommonDotNet.EffectVms.EffectSettingsWatermark));
+        }
+        CEffectSettings* result;
+        CEffectSettings* memory;
+        memory = (CEffectSettings*)@new((uint)8);
+        {
+            bool constructed = false;
+            try {
+                if (memory != default(CEffectSettings*)) {
+                    result = bln(memory);
+                    constructed = true;
+                } else {
+                    result = default(CEffectSettings*);
+                    constructed = true;
+                }
+            } finally {
+                if (!constructed) {
+                    delete((void*)memory, (uint)8);
+                }
+            }
+        }
+        *(int*)((int)result + 4) = (int)source.EffectType;
+        return result;
+    }
+
+    /// <summary>
+    /// Copies only the effect type; fields of subclasses are not written here.
+    /// </summary>
+    internal static unsafe CEffectSettings* cth(SnagitCommonDotNet.EffectVms.EffectSettings source, CEffectSettings* dest) {
+        if (source == null) {
+            return dest;
+        }
+        *(int*)((int)dest + 4) = (int)source.EffectType;
+        return dest;
+    }
+
+    /// <summary>
+    /// Returns dest unchanged for any source, so no native field reaches the managed object here.
+    /// </summary>
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettings ctj(CEffectSettings* source, SnagitCommonDotNet.EffectVms.EffectSettings dest) {
+        if (source == null) {
+            return dest;
+        }
+        return dest;
+    }
+}
