@@ -12,9 +12,9 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe CProgramOutputSettings* blk(CProgramOutputSettings* self, CProgramOutputSettings* source)
 	{
-		eng((ee*)((long)self + 4), (ee*)((long)source + 4));
-		eng((ee*)((long)self + 8), (ee*)((long)source + 8));
-		eng((ee*)((long)self + 12), (ee*)((long)source + 12));
+		eng((CStringW*)((long)self + 4), (CStringW*)((long)source + 4));
+		eng((CStringW*)((long)self + 8), (CStringW*)((long)source + 8));
+		eng((CStringW*)((long)self + 12), (CStringW*)((long)source + 12));
 		*(byte*)((long)self + 16) = *(byte*)((long)source + 16);
 		*(byte*)((long)self + 17) = *(byte*)((long)source + 17);
 		*(byte*)((long)self + 18) = *(byte*)((long)source + 18);
@@ -135,10 +135,10 @@ internal partial class Module1
 		*(byte*)((long)self + 11L) = *(byte*)((long)source + 11L);
 		*(byte*)((long)self + 12L) = *(byte*)((long)source + 12L);
 		*(byte*)((long)self + 13L) = *(byte*)((long)source + 13L);
-		eng((ee*)((long)self + 16), (ee*)((long)source + 16));
-		eng((ee*)((long)self + 20), (ee*)((long)source + 20));
-		eng((ee*)((long)self + 24), (ee*)((long)source + 24));
-		eng((ee*)((long)self + 28), (ee*)((long)source + 28));
+		eng((CStringW*)((long)self + 16), (CStringW*)((long)source + 16));
+		eng((CStringW*)((long)self + 20), (CStringW*)((long)source + 20));
+		eng((CStringW*)((long)self + 24), (CStringW*)((long)source + 24));
+		eng((CStringW*)((long)self + 28), (CStringW*)((long)source + 28));
 		*(int*)((long)self + 32L) = *(int*)((long)source + 32L);
 		// dt is copied through bpu. The bytes at 44 to 46 follow its 8 bytes.
 		bpu((dt*)((long)self + 36L), (dt*)((long)source + 36L));
@@ -171,8 +171,8 @@ internal partial class Module1
 		*(int*)((long)self + 56L) = *(int*)((long)source + 56L);
 		*(int*)((long)self + 60L) = *(int*)((long)source + 60L);
 		*(int*)((long)self + 64L) = *(int*)((long)source + 64L);
-		eng((ee*)((long)self + 68), (ee*)((long)source + 68));
-		eng((ee*)((long)self + 72), (ee*)((long)source + 72));
+		eng((CStringW*)((long)self + 68), (CStringW*)((long)source + 68));
+		eng((CStringW*)((long)self + 72), (CStringW*)((long)source + 72));
 		return self;
 	}
 
@@ -304,7 +304,7 @@ internal partial class Module1
 	internal static unsafe CEffectSettingsWatermark* boe(CEffectSettingsWatermark* self, CEffectSettingsWatermark* source)
 	{
 		*(int*)((long)self + 4L) = *(int*)((long)source + 4L);
-		eng((ee*)((long)self + 8), (ee*)((long)source + 8));
+		eng((CStringW*)((long)self + 8), (CStringW*)((long)source + 8));
 		*(double*)((long)self + 16L) = *(double*)((long)source + 16L);
 		*(double*)((long)self + 24L) = *(double*)((long)source + 24L);
 		*(double*)((long)self + 32L) = *(double*)((long)source + 32L);
@@ -347,7 +347,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			forward_iterator_tag tag;
-			bus(self, *(int*)_Right, *(int*)((long)_Right + 4L), tag);
+			bus(self, *(CStringW**)_Right, *(CStringW**)((long)_Right + 4L), tag);
 		}
 		return self;
 	}
@@ -374,7 +374,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			forward_iterator_tag tag;
-			bux(self, *(int*)_Right, *(int*)((long)_Right + 4L), tag);
+			bux(self, *(Direction**)_Right, *(Direction**)((long)_Right + 4L), tag);
 		}
 		return self;
 	}
@@ -397,7 +397,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			forward_iterator_tag tag;
-			bvc(self, *(int*)_Right, *(int*)((long)_Right + 4L), tag);
+			bvc(self, *(el**)_Right, *(el**)((long)_Right + 4L), tag);
 		}
 		return self;
 	}
@@ -487,28 +487,28 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe dx* bqg(dx* self)
+	internal static unsafe dt* bqg(dt* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
 		return self;
 	}
 
-	internal static unsafe dy* bqh(dy* self)
+	internal static unsafe du* bqh(du* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
 		return self;
 	}
 
-	internal static unsafe dz* bqi(dz* self)
+	internal static unsafe dv* bqi(dv* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
 		return self;
 	}
 
-	internal static unsafe ea* bqj(ea* self)
+	internal static unsafe dw* bqj(dw* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
@@ -520,36 +520,36 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ee** bql(ed* self)
+	internal static unsafe CStringW** bql(dq* self)
 	{
-		return (ee**)((long)self + 4L);
+		return (CStringW**)((long)self + 4L);
 	}
 
-	internal static unsafe ee** eqd(ed* self)
+	internal static unsafe CStringW** eqd(dq* self)
 	{
-		return (ee**)((long)self + 4L);
+		return (CStringW**)((long)self + 4L);
 	}
 
-	internal static unsafe ee** bqm(ed* self)
+	internal static unsafe CStringW** bqm(dq* self)
 	{
-		return (ee**)self;
+		return (CStringW**)self;
 	}
 
-	internal static unsafe ee** eqe(ed* self)
+	internal static unsafe CStringW** eqe(dq* self)
 	{
-		return (ee**)self;
+		return (CStringW**)self;
 	}
 
-	internal static unsafe ec* bqn(ed* self)
+	internal static unsafe ec* bqn(dq* self)
 	{
 		return (ec*)self;
 	}
 
-	internal static unsafe void bqo(ed* self, ec* _Al)
+	internal static unsafe void bqo(dq* self, ec* _Al)
 	{
 	}
 
-	internal static unsafe ed* bqp(ed* self)
+	internal static unsafe dq* bqp(dq* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
@@ -568,8 +568,8 @@ internal partial class Module1
 		uint first = (uint)(*(int*)self);
 		if (first != 0)
 		{
-			ee* last = (ee*)*(int*)((long)self + 4L);
-			for (ee* current = (ee*)first; current != last; current = (ee*)((long)current + 4))
+			CStringW* last = (CStringW*)*(int*)((long)self + 4L);
+			for (CStringW* current = (CStringW*)first; current != last; current = (CStringW*)((long)current + 4))
 			{
 				enh(current);
 			}
@@ -624,36 +624,36 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe Direction** bqu(eh* self)
+	internal static unsafe Direction** bqu(dr* self)
 	{
 		return (Direction**)((long)self + 4L);
 	}
 
-	internal static unsafe Direction** eqg(eh* self)
+	internal static unsafe Direction** eqg(dr* self)
 	{
 		return (Direction**)((long)self + 4L);
 	}
 
-	internal static unsafe Direction** bqv(eh* self)
+	internal static unsafe Direction** bqv(dr* self)
 	{
 		return (Direction**)self;
 	}
 
-	internal static unsafe Direction** eqh(eh* self)
+	internal static unsafe Direction** eqh(dr* self)
 	{
 		return (Direction**)self;
 	}
 
-	internal static unsafe eg* bqw(eh* self)
+	internal static unsafe eg* bqw(dr* self)
 	{
 		return (eg*)self;
 	}
 
-	internal static unsafe void bqx(eh* self, eg* _Al)
+	internal static unsafe void bqx(dr* self, eg* _Al)
 	{
 	}
 
-	internal static unsafe eh* bqy(eh* self)
+	internal static unsafe dr* bqy(dr* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
@@ -708,36 +708,36 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe el** brd(ek* self)
+	internal static unsafe el** brd(ds* self)
 	{
 		return (el**)((long)self + 4L);
 	}
 
-	internal static unsafe el** eqj(ek* self)
+	internal static unsafe el** eqj(ds* self)
 	{
 		return (el**)((long)self + 4L);
 	}
 
-	internal static unsafe el** bre(ek* self)
+	internal static unsafe el** bre(ds* self)
 	{
 		return (el**)self;
 	}
 
-	internal static unsafe el** eqk(ek* self)
+	internal static unsafe el** eqk(ds* self)
 	{
 		return (el**)self;
 	}
 
-	internal static unsafe ej* brf(ek* self)
+	internal static unsafe ej* brf(ds* self)
 	{
 		return (ej*)self;
 	}
 
-	internal static unsafe void brg(ek* self, ej* _Al)
+	internal static unsafe void brg(ds* self, ej* _Al)
 	{
 	}
 
-	internal static unsafe ek* brh(ek* self)
+	internal static unsafe ds* brh(ds* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
@@ -801,7 +801,7 @@ internal partial class Module1
 		return (uint)((*(int*)((long)self + 4L) - *(int*)self) >> 3);
 	}
 
-	internal static unsafe void brl(dx* self)
+	internal static unsafe void brl(dt* self)
 	{
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
@@ -824,7 +824,7 @@ internal partial class Module1
 		*(int*)((long)_Other + 4L) = (int)storedControlBlock;
 	}
 
-	internal static unsafe void brn(dy* self)
+	internal static unsafe void brn(du* self)
 	{
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
@@ -843,7 +843,7 @@ internal partial class Module1
 		*(int*)((long)_Other + 4L) = (int)storedControlBlock;
 	}
 
-	internal static unsafe void brp(dz* self)
+	internal static unsafe void brp(dv* self)
 	{
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
@@ -862,7 +862,7 @@ internal partial class Module1
 		*(int*)((long)_Other + 4L) = (int)storedControlBlock;
 	}
 
-	internal static unsafe void brr(ea* self)
+	internal static unsafe void brr(dw* self)
 	{
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
@@ -881,32 +881,32 @@ internal partial class Module1
 		*(int*)((long)_Other + 4L) = (int)storedControlBlock;
 	}
 
-	internal static unsafe ec* brt(em* self)
+	internal static unsafe ec* brt(dq* self)
 	{
 		return (ec*)self;
 	}
 
-	internal static unsafe ee** bru(ed* self)
+	internal static unsafe CStringW** bru(dq* self)
 	{
-		return (ee**)((long)self + 8L);
+		return (CStringW**)((long)self + 8L);
 	}
 
-	internal static unsafe en* brv(ed* self)
+	internal static unsafe dq* brv(dq* self)
 	{
-		return (en*)self;
+		return (dq*)self;
 	}
 
-	internal static unsafe en* eqo(ed* self)
+	internal static unsafe dq* eqo(dq* self)
 	{
-		return (en*)self;
+		return (dq*)self;
 	}
 
-	internal static unsafe ec* eqf(ed* self)
+	internal static unsafe ec* eqf(dq* self)
 	{
 		return (ec*)self;
 	}
 
-	internal static unsafe void brw(ed* self)
+	internal static unsafe void brw(dq* self)
 	{
 	}
 
@@ -914,9 +914,9 @@ internal partial class Module1
 	/// Destroys the elements in [_First, _Last) one 4-byte step at a time without freeing storage.
 	/// An empty range does nothing.
 	/// </summary>
-	internal static unsafe void bry(dq* self, ee* _First, ee* _Last)
+	internal static unsafe void bry(dq* self, CStringW* _First, CStringW* _Last)
 	{
-		for (ee* current = _First; current != _Last; current = (ee*)((long)current + 4))
+		for (CStringW* current = _First; current != _Last; current = (CStringW*)((long)current + 4))
 		{
 			enh(current);
 		}
@@ -942,17 +942,17 @@ internal partial class Module1
 	/// The allocation uses a 4-byte element size and 4-byte alignment. bsc must free with the same
 	/// pair and count.
 	/// </summary>
-	internal static unsafe ee* bsb(ec* self, uint _Count)
+	internal static unsafe CStringW* bsb(ec* self, uint _Count)
 	{
-		return (ee*)bxw(_Count, 4u, 4u);
+		return (CStringW*)bxw(_Count, 4u, 4u);
 	}
 
-	internal static unsafe void bsc(ec* self, ee* _Ptr, uint _Count)
+	internal static unsafe void bsc(ec* self, CStringW* _Ptr, uint _Count)
 	{
 		bxt(_Ptr, _Count, 4u, 4u);
 	}
 
-	internal static unsafe eg* bsd(eo* self)
+	internal static unsafe eg* bsd(dr* self)
 	{
 		return (eg*)self;
 	}

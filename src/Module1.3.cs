@@ -10,14 +10,14 @@ using I4 = System.Int32;
 
 internal partial class Module1
 {
-internal unsafe static Direction** bse (eh* b) { return (Direction**) ((IntPtr) b + 8); }
+internal unsafe static Direction** bse (dr* b) { return (Direction**) ((IntPtr) b + 8); }
 
-internal unsafe static ep* bsf (eh* b) { return (ep*) b; }
+internal unsafe static dr* bsf (dr* b) { return (dr*) b; }
 
-internal unsafe static ep* eqr (eh* b) { return (ep*) b; }
-internal unsafe static eg* eqi (eh* b) { return (eg*) b; }
+internal unsafe static dr* eqr (dr* b) { return (dr*) b; }
+internal unsafe static eg* eqi (dr* b) { return (eg*) b; }
 
-internal unsafe static void bsg(eh* b) { }
+internal unsafe static void bsg(dr* b) { }
 
 internal unsafe static void bsi (dr* b, Direction* _First, Direction* _Last) {}
 
@@ -42,16 +42,16 @@ internal unsafe static void bsm (eg* b, Direction* _Ptr, uint _Count) {
     bxt ((void*) _Ptr, _Count, 4U, 4U);
 }
 
-internal unsafe static ej* bsn (eq* b) { return (ej*) b; }
+internal unsafe static ej* bsn (ds* b) { return (ej*) b; }
 
-internal unsafe static el** bso (ek* b) { return (el**) ((IntPtr) b + 8); }
+internal unsafe static el** bso (ds* b) { return (el**) ((IntPtr) b + 8); }
 
-internal unsafe static er* bsp (ek* b) { return (er*) b; }
+internal unsafe static ds* bsp (ds* b) { return (ds*) b; }
 
-internal unsafe static er* equ (ek* b) { return (er*) b; }
-internal unsafe static ej* eql (ek* b) { return (ej*) b; }
+internal unsafe static ds* equ (ds* b) { return (ds*) b; }
+internal unsafe static ej* eql (ds* b) { return (ej*) b; }
 
-internal unsafe static void bsq (ek* b) { }
+internal unsafe static void bsq (ds* b) { }
 
 /// <summary>
 /// Walks 8-byte entries, reading the second word of each, and passes every nonzero one to byb. A
@@ -92,7 +92,7 @@ internal unsafe static void bsw (ej* b, el* _Ptr, uint _Count) {
 /// Swaps only the first two 32-bit words of the two objects. The rest of each object is left as it
 /// is.
 /// </summary>
-internal unsafe static void bsx (dx* b, dx* _Right) {
+internal unsafe static void bsx (dt* b, dt* _Right) {
     I4 _Ptr;
     _Ptr = *(I4*) b;
     *(I4*) b = *(I4*) _Right;
@@ -102,7 +102,7 @@ internal unsafe static void bsx (dx* b, dx* _Right) {
     *(I4*) ((IntPtr) _Right + 4) = _Ptr;
 }
 
-internal unsafe static void bsy (dy* b, dy* _Right) {
+internal unsafe static void bsy (du* b, du* _Right) {
     I4 _Ptr;
     _Ptr = *(I4*) b;
     *(I4*) b = *(I4*) _Right;
@@ -112,7 +112,7 @@ internal unsafe static void bsy (dy* b, dy* _Right) {
     *(I4*) ((IntPtr) _Right + 4) = _Ptr;
 }
 
-internal unsafe static void bsz (dz* b, dz* _Right) {
+internal unsafe static void bsz (dv* b, dv* _Right) {
     I4 _Ptr;
     _Ptr = *(I4*) b;
     *(I4*) b = *(I4*) _Right;
@@ -122,7 +122,7 @@ internal unsafe static void bsz (dz* b, dz* _Right) {
     *(I4*) ((IntPtr) _Right + 4) = _Ptr;
 }
 
-internal unsafe static void bta (ea* b, ea* _Right) {
+internal unsafe static void bta (dw* b, dw* _Right) {
     I4 _Ptr;
     _Ptr = *(I4*) b;
     *(I4*) b = *(I4*) _Right;
@@ -132,34 +132,34 @@ internal unsafe static void bta (ea* b, ea* _Right) {
     *(I4*) ((IntPtr) _Right + 4) = _Ptr;
 }
 
-internal unsafe static en* btb (em* b) { return (en*) b; }
-internal unsafe static en* eqv (em* b) { return (en*) b; }
-internal unsafe static ec* eqm (em* b) { return (ec*) b; }
+internal unsafe static dq* btb (dq* b) { return (dq*) b; }
+internal unsafe static dq* eqv (dq* b) { return (dq*) b; }
+internal unsafe static ec* eqm (dq* b) { return (ec*) b; }
 internal unsafe static uint btc (ec* A_0) { return 1073741823U; }
 
-internal unsafe static ee** eqn (ed* b) { return (ee**) ((IntPtr) b + 8); }
+internal unsafe static CStringW** eqn (dq* b) { return (CStringW**) ((IntPtr) b + 8); }
 
-internal unsafe static ep* btd (eo* b) { return (ep*) b; }
+internal unsafe static dr* btd (dr* b) { return (dr*) b; }
 
-internal unsafe static ep* eqw (eo* b) { return (ep*) b; }
-internal unsafe static eg* eqp (eo* b) { return (eg*) b; }
+internal unsafe static dr* eqw (dr* b) { return (dr*) b; }
+internal unsafe static eg* eqp (dr* b) { return (eg*) b; }
 
 internal unsafe static uint bte (eg* A_0) { return 1073741823U; }
 
-internal unsafe static Direction** eqq (eh* b) { return (Direction**) ((IntPtr) b + 8); }
+internal unsafe static Direction** eqq (dr* b) { return (Direction**) ((IntPtr) b + 8); }
 
-internal unsafe static er* btf (eq* b) { return (er*) b; }
+internal unsafe static ds* btf (ds* b) { return (ds*) b; }
 
-internal unsafe static er* eqx (eq* b) { return (er*) b; }
-internal unsafe static ej* eqs (eq* b) { return (ej*) b; }
+internal unsafe static ds* eqx (ds* b) { return (ds*) b; }
+internal unsafe static ej* eqs (ds* b) { return (ej*) b; }
 
 internal unsafe static uint btg (ej* A_0) { return 536870911U; }
 
-internal unsafe static el** eqt (ek* b) { return (el**) ((IntPtr) b + 8); }
+internal unsafe static el** eqt (ds* b) { return (el**) ((IntPtr) b + 8); }
 
 internal unsafe static dq* bth (dq* _Val) { return _Val; }
 
-internal unsafe static void bti (dq* b, ee* _First, ee* _Last) {
+internal unsafe static void bti (dq* b, CStringW* _First, CStringW* _Last) {
     forward_iterator_tag _Cat;
     bus (b, _First, _Last, _Cat);
 }
@@ -167,14 +167,14 @@ internal unsafe static void bti (dq* b, ee* _First, ee* _Last) {
 /// All three header words are zeroed, so start, end and capacity end are null. Size and capacity
 /// then both compute to 0.
 /// </summary>
-internal unsafe static ed* btj (ed* b, ec* _Al) { 
+internal unsafe static dq* btj (dq* b, ec* _Al) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
     return b;
 }
 
-internal unsafe static ee* btk (dq* b, ee* _First, ee* _Last, ee* _Dest) { 
+internal unsafe static CStringW* btk (dq* b, CStringW* _First, CStringW* _Last, CStringW* _Dest) { 
     return buv (_First, _Last, _Dest, (ec*) b);
 }
 internal unsafe static dr* btl (dr* _Val) { return _Val; }
@@ -183,7 +183,7 @@ internal unsafe static void btm (dr* b, Direction* _First, Direction* _Last) {
     forward_iterator_tag _Cat;
     bux (b, _First, _Last, _Cat);
 }
-internal unsafe static eh* btn (eh* b, eg* _Al) { 
+internal unsafe static dr* btn (dr* b, eg* _Al) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -205,7 +205,7 @@ internal unsafe static void btq (ds* b, el* _First, el* _Last) {
     forward_iterator_tag _Cat;
     bvc (b, _First, _Last, _Cat);
 }
-internal unsafe static ek* btr (ek* b, ej* _Al) { 
+internal unsafe static ds* btr (ds* b, ej* _Al) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -216,21 +216,21 @@ internal unsafe static el* bts (ds* b, el* _First, el* _Last, el* _Dest) {
     return bvf (_First, _Last, _Dest, (ej*) b);
 }
 internal unsafe static void btx (ec* _Left, ec* _Right) { }
-internal unsafe static em* bty (em* b, _Zero_then_variadic_args_t A_0) { 
+internal unsafe static dq* bty (dq* b, _Zero_then_variadic_args_t A_0) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
     return b;
 }
 internal unsafe static void btz (eg* _Left, eg* _Right) { }
-internal unsafe static eo* bua (eo* b, _Zero_then_variadic_args_t A_0) { 
+internal unsafe static dr* bua (dr* b, _Zero_then_variadic_args_t A_0) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
     return b;
 }
 internal unsafe static void bub (ej* _Left, ej* _Right) { }
-internal unsafe static eq* buc (eq* b, _Zero_then_variadic_args_t A_0) { 
+internal unsafe static ds* buc (ds* b, _Zero_then_variadic_args_t A_0) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -240,8 +240,8 @@ internal unsafe static eq* buc (eq* b, _Zero_then_variadic_args_t A_0) {
 /// <summary>
 /// Runs enh on each 4-byte entry and frees no storage.
 /// </summary>
-internal unsafe static void bud (ee* _First, ee* _Last, ec* _Al) { 
-    for (var _Ptr = _First; _Ptr != _Last; _Ptr = (ee*) ((IntPtr) _Ptr + 4)) {
+internal unsafe static void bud (CStringW* _First, CStringW* _Last, ec* _Al) { 
+    for (var _Ptr = _First; _Ptr != _Last; _Ptr = (CStringW*) ((IntPtr) _Ptr + 4)) {
         enh (_Ptr);
     }
 }
@@ -294,7 +294,7 @@ internal unsafe static void buk (CEffectSettingsBorder** _Left, CEffectSettingsB
     *_Right = _Tmp;
 }
 
-internal unsafe static en* bul (en* b) { 
+internal unsafe static dq* bul (dq* b) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -303,7 +303,7 @@ internal unsafe static en* bul (en* b) {
 
 internal unsafe static ec* bum (ec* b) { return b; }
 
-internal unsafe static ep* bun (ep* b) { 
+internal unsafe static dr* bun (dr* b) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -312,7 +312,7 @@ internal unsafe static ep* bun (ep* b) {
 
 internal unsafe static eg* buo (eg* b) { return b; }
 
-internal unsafe static er* bup (er* b) { 
+internal unsafe static ds* bup (ds* b) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -321,15 +321,15 @@ internal unsafe static er* bup (er* b) {
 
 internal unsafe static ej* buq (ej* b) { return b; }
 
-internal unsafe static ee* bur (ee* _Src) { return _Src; }
+internal unsafe static CStringW* bur (CStringW* _Src) { return _Src; }
 
 /// <summary>
 /// Replaces the contents with the 4-byte entries in [_First, _Last). The header is three 32-bit
 /// words: start, end of used entries and end of storage. Element counts come from byte differences
 /// shifted right by 2.
 /// </summary>
-internal unsafe static void bus (dq* b, ee* _First, ee* _Last, forward_iterator_tag __unnamed002) {
-    var _Old_ptr = (ee*) *(I4*) b;
+internal unsafe static void bus (dq* b, CStringW* _First, CStringW* _Last, forward_iterator_tag __unnamed002) {
+    var _Old_ptr = (CStringW*) *(I4*) b;
     var _Count = (uint) ((I4) _Last - (I4) _First >> 2);
     var _Old_size = (uint) (*(I4*) ((IntPtr) b + 4) - (I4) _Old_ptr >> 2);
     var _Old_capacity = (uint) (*(I4*) ((IntPtr) b + 8) - (I4) _Old_ptr >> 2);
@@ -356,10 +356,10 @@ internal unsafe static void bus (dq* b, ee* _First, ee* _Last, forward_iterator_
             _New_cap = _Hybrid_cap >= _Count ? _Hybrid_cap : _Count;
         }
 
-        _Old_ptr = (ee*) *(I4*) b;
+        _Old_ptr = (CStringW*) *(I4*) b;
         if (_Old_ptr != null) {
-            var _Old_last = (ee*) *(I4*) ((IntPtr) b + 4);
-            for (var _First2 = _Old_ptr; _First2 != _Old_last; _First2 = (ee*) ((IntPtr) _First2 + 4)) {
+            var _Old_last = (CStringW*) *(I4*) ((IntPtr) b + 4);
+            for (var _First2 = _Old_ptr; _First2 != _Old_last; _First2 = (CStringW*) ((IntPtr) _First2 + 4)) {
                 enh (_First2);
             }
 
@@ -367,30 +367,30 @@ internal unsafe static void bus (dq* b, ee* _First, ee* _Last, forward_iterator_
         }
 
         bqr (b, _New_cap);
-        var _New_ptr = (ee*) *(I4*) b;
+        var _New_ptr = (CStringW*) *(I4*) b;
         *(I4*) ((IntPtr) b + 4) = (I4) buv (_First, _Last, _New_ptr, (ec*) b);
     } else if (_Count > _Old_size) {
-        var _Mid = (ee*) ((IntPtr) _First + (I4) (_Old_size << 2));
+        var _Mid = (CStringW*) ((IntPtr) _First + (I4) (_Old_size << 2));
         var _Dest = _Old_ptr;
-        for (var _Src = _First; _Src != _Mid; _Src = (ee*) ((IntPtr) _Src + 4)) {
+        for (var _Src = _First; _Src != _Mid; _Src = (CStringW*) ((IntPtr) _Src + 4)) {
             eng (_Dest, _Src);
-            _Dest = (ee*) ((IntPtr) _Dest + 4);
+            _Dest = (CStringW*) ((IntPtr) _Dest + 4);
         }
 
-        var _Dest2 = (ee*) *(I4*) ((IntPtr) b + 4);
+        var _Dest2 = (CStringW*) *(I4*) ((IntPtr) b + 4);
         *(I4*) ((IntPtr) b + 4) = (I4) buv (_Mid, _Last, _Dest2, (ec*) b);
     } else {
         // The new range is no longer than the current one. Every entry is assigned in place, and
         // only the leftover tail from _Newlast to the old end goes through enh.
-        var _Newlast = (ee*) ((IntPtr) _Old_ptr + (I4) (_Count << 2));
+        var _Newlast = (CStringW*) ((IntPtr) _Old_ptr + (I4) (_Count << 2));
         var _Dest3 = _Old_ptr;
-        for (var _Src2 = _First; _Src2 != _Last; _Src2 = (ee*) ((IntPtr) _Src2 + 4)) {
+        for (var _Src2 = _First; _Src2 != _Last; _Src2 = (CStringW*) ((IntPtr) _Src2 + 4)) {
             eng (_Dest3, _Src2);
-            _Dest3 = (ee*) ((IntPtr) _Dest3 + 4);
+            _Dest3 = (CStringW*) ((IntPtr) _Dest3 + 4);
         }
 
-        var _Oldlast = (ee*) *(I4*) ((IntPtr) b + 4);
-        for (var _Src3 = _Newlast; _Src3 != _Oldlast; _Src3 = (ee*) ((IntPtr) _Src3 + 4)) {
+        var _Oldlast = (CStringW*) *(I4*) ((IntPtr) b + 4);
+        for (var _Src3 = _Newlast; _Src3 != _Oldlast; _Src3 = (CStringW*) ((IntPtr) _Src3 + 4)) {
             enh (_Src3);
         }
 
@@ -399,7 +399,7 @@ internal unsafe static void bus (dq* b, ee* _First, ee* _Last, forward_iterator_
 }
 
 internal unsafe static ec* but (ec* _Arg) { return _Arg; }
-internal unsafe static em* buu (em* b, _One_then_variadic_args_t __unnamed000, ec* _Val1) { 
+internal unsafe static dq* buu (dq* b, _One_then_variadic_args_t __unnamed000, ec* _Val1) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -458,7 +458,7 @@ internal unsafe static void bux (dr* b, Direction* _First, Direction* _Last, for
 }
 
 internal unsafe static eg* buy (eg* _Arg) { return _Arg; }
-internal unsafe static eo* buz (eo* b, _One_then_variadic_args_t __unnamed000, eg* _Val1) { 
+internal unsafe static dr* buz (dr* b, _One_then_variadic_args_t __unnamed000, eg* _Val1) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -542,7 +542,7 @@ internal unsafe static void bvc (ds* b, el* _First, el* _Last, forward_iterator_
 }
 
 internal unsafe static ej* bvd (ej* _Arg) { return _Arg; }
-internal unsafe static eq* bve (eq* b, _One_then_variadic_args_t __unnamed000, ej* _Val1) { 
+internal unsafe static ds* bve (ds* b, _One_then_variadic_args_t __unnamed000, ej* _Val1) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -552,8 +552,8 @@ internal unsafe static void btx(ec* A_0, ec* A_1, dp A_2) {}
 internal unsafe static void btz(eg* A_0, eg* A_1, dp A_2) {}
 internal unsafe static void bub(ej* A_0, ej* A_1, dp A_2) {}
  
-internal unsafe static void bvg(ee* _First, ee* _Last, ec* _Al, dp __unnamed003) { 
-    for (; _First != _Last; _First = (ee*) ((IntPtr) _First + 4)) {
+internal unsafe static void bvg(CStringW* _First, CStringW* _Last, ec* _Al, dp __unnamed003) { 
+    for (; _First != _Last; _First = (CStringW*) ((IntPtr) _First + 4)) {
         enh (_First);
     }
 }
@@ -626,29 +626,29 @@ internal unsafe static uint bvq (ds* b, uint _Newsize) {
     return _Hybrid >= _Newsize ? _Hybrid : _Newsize;
 }
 
-internal unsafe static int bvr (ee* _First, ee* _Last) { return (int) ((I4) _Last - (I4) _First >> 2); }
+internal unsafe static int bvr (CStringW* _First, CStringW* _Last) { return (int) ((I4) _Last - (I4) _First >> 2); }
 
-internal unsafe static ee* bvs (ee* _First, int _Off) { return (ee*) (_Off * 4 + (I4) _First); }
+internal unsafe static CStringW* bvs (CStringW* _First, int _Off) { return (CStringW*) (_Off * 4 + (I4) _First); }
 
 /// <summary>
 /// Copies by assigning each 4-byte entry with eng and returns the first destination slot not
 /// written.
 /// </summary>
-internal unsafe static ee* bvt (ee* _First, ee* _Last, ee* _Dest) { 
+internal unsafe static CStringW* bvt (CStringW* _First, CStringW* _Last, CStringW* _Dest) { 
     var _Ptr2 = _Dest;
-    for (var _Ptr = _First; _Ptr != _Last; _Ptr = (ee*) ((IntPtr) _Ptr + 4)) {
+    for (var _Ptr = _First; _Ptr != _Last; _Ptr = (CStringW*) ((IntPtr) _Ptr + 4)) {
         eng (_Ptr2, _Ptr);
-        _Ptr2 = (ee*) ((IntPtr) _Ptr2 + 4);
+        _Ptr2 = (CStringW*) ((IntPtr) _Ptr2 + 4);
     }
 
     return _Ptr2;
 }
 
-internal unsafe static ee* bvv (ee* _Ptr) { return _Ptr; }
+internal unsafe static CStringW* bvv (CStringW* _Ptr) { return _Ptr; }
 
 internal unsafe static _Unused_parameter* bvx (_Unused_parameter* b, be* A_0) { return b; }
 
-internal unsafe static ee** bvy (ee** _Dest, ee* _Src) { 
+internal unsafe static CStringW** bvy (CStringW** _Dest, CStringW* _Src) { 
     *_Dest = _Src;
     return _Dest;
 }
@@ -700,7 +700,7 @@ internal unsafe static el** bwl (el** _Dest, el* _Src) {
     return _Dest;
 }
 
-internal unsafe static void bwm (ec* __unnamed000, ee* _Ptr) { 
+internal unsafe static void bwm (ec* __unnamed000, CStringW* _Ptr) { 
     enh (_Ptr);
 }
 
@@ -716,7 +716,7 @@ internal unsafe static void bwn (ej* __unnamed000, el* _Ptr) {
 /// Runs enh on the entry and then frees its 4 bytes only when bit 0 of A_0 is set. The pointer is
 /// returned in both cases, so without that bit the memory stays with the caller.
 /// </summary>
-internal unsafe static void* bwo(ee* b, uint A_0) { 
+internal unsafe static void* bwo(CStringW* b, uint A_0) { 
     enh (b);
     if ((A_0 & 1U) != 0U) delete ((void*) b, 4U);
     return (void*) b;
@@ -738,25 +738,25 @@ internal unsafe static void bwq (el* b) {
     if (_Result_ptr != 0U) byb (_Result_ptr);
 }
 
-internal unsafe static void bwr(es* b) { 
+internal unsafe static void bwr(el* b) { 
     var _Result_ptr = (uint) (*(I4*) ((IntPtr) b + 4));
     if (_Result_ptr != 0U) byb (_Result_ptr);
 }
 
-internal unsafe static int bws (ee* _First, ee* _Last, random_access_iterator_tag __unnamed002) { return (int) ((I4) _Last - (I4) _First >> 2); }
+internal unsafe static int bws (CStringW* _First, CStringW* _Last, random_access_iterator_tag __unnamed002) { return (int) ((I4) _Last - (I4) _First >> 2); }
 
 /// <summary>
 /// Moves the stored pointer by _Off entries of 4 bytes. A negative _Off moves it backward.
 /// </summary>
-internal unsafe static void bwt (ee** _Where, int _Off) { 
+internal unsafe static void bwt (CStringW** _Where, int _Off) { 
     *(I4*) _Where = *(I4*) _Where + (_Off << 2);
 }
 
-internal unsafe static ee* bwu (ee* _First, ee* _Last, ee* _Dest, _General_ptr_iterator_tag __unnamed003) {
+internal unsafe static CStringW* bwu (CStringW* _First, CStringW* _Last, CStringW* _Dest, _General_ptr_iterator_tag __unnamed003) {
     while (_First != _Last) {
         eng (_Dest, _First);
-        _Dest = (ee*) ((IntPtr) _Dest + 4);
-        _First = (ee*) ((IntPtr) _First + 4);
+        _Dest = (CStringW*) ((IntPtr) _Dest + 4);
+        _First = (CStringW*) ((IntPtr) _First + 4);
     }
 
     return _Dest;
@@ -766,7 +766,7 @@ internal unsafe static ee* bwu (ee* _First, ee* _Last, ee* _Dest, _General_ptr_i
 /// Builds *_Ptr from *_It through enf. If enf throws, _Ok stays false and the finally block passes
 /// the pointer to delete before the exception goes on.
 /// </summary>
-internal unsafe static void bwv (ec* __unnamed000, ee* _Ptr, ee* _It) { 
+internal unsafe static void bwv (ec* __unnamed000, CStringW* _Ptr, CStringW* _It) { 
     var _Ptr2 = _Ptr;
     var _Ok = false;
     try {

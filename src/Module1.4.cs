@@ -28,7 +28,7 @@ internal partial class Module1
     /// ToManagedString converts the native language code before the call, so the managed
     /// SetUICulture receives a managed string rather than the native pointer.
     /// </summary>
-    internal unsafe static void CallSetUICulture(GeneratedClasses.CDotNetAppUtilsWrapper* b, Atl.ComPointer* languageCode)
+    internal unsafe static void CallSetUICulture(GeneratedClasses.CDotNetAppUtilsWrapper* b, ATL.CStringW* languageCode)
     {
         ReadAppUtils((AppUtilsHandle*)((int)b + 4)).SetUICulture(ToManagedString(languageCode));
     }
@@ -508,7 +508,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe SnagitCommonDotNet.IToasterInterop ReadToasterRef(msclr.ToasterRoot* b)
     {
-        return ReadToaster((ToasterHandle*)b);
+        return con((ToasterHandle*)b);
     }
     /// <summary>
     /// Returns b after ReplaceToaster for chaining.
@@ -554,7 +554,7 @@ internal partial class Module1
     /// Zeroes both words of the pair and returns it. Afterwards ReleaseSlotHf sees zero at offset 4
     /// and does nothing, so a reset pair is safely releasable.
     /// </summary>
-    internal static unsafe std.SlotHf* ResetSlotHf(std.SlotHf* b)
+    internal static unsafe std.SlotGf* ResetSlotHf(std.SlotGf* b)
     {
         *((int*)b) = 0;
         *((int*)((int)b + 4)) = 0;
@@ -563,7 +563,7 @@ internal partial class Module1
     /// <summary>
     /// Clears both words, so the pair reads as empty to ReleaseSlotHg.
     /// </summary>
-    internal static unsafe std.SlotHg* ResetSlotHg(std.SlotHg* b)
+    internal static unsafe std.SlotGe* ResetSlotHg(std.SlotGe* b)
     {
         *((int*)b) = 0;
         *((int*)((int)b + 4)) = 0;
@@ -572,7 +572,7 @@ internal partial class Module1
     /// <summary>
     /// Same two-word reset. The old values are overwritten without being released.
     /// </summary>
-    internal static unsafe std.SlotHh* ResetSlotHh(std.SlotHh* b)
+    internal static unsafe std.SlotGd* ResetSlotHh(std.SlotGd* b)
     {
         *((int*)b) = 0;
         *((int*)((int)b + 4)) = 0;
@@ -581,7 +581,7 @@ internal partial class Module1
     /// <summary>
     /// Clears both words and returns the pair for chaining.
     /// </summary>
-    internal static unsafe std.SlotHi* ResetSlotHi(std.SlotHi* b)
+    internal static unsafe std.SlotGc* ResetSlotHi(std.SlotGc* b)
     {
         *((int*)b) = 0;
         *((int*)((int)b + 4)) = 0;
@@ -590,7 +590,7 @@ internal partial class Module1
     /// <summary>
     /// Same reset, which leaves ReleaseSlotHj with nothing to release.
     /// </summary>
-    internal static unsafe std.SlotHj* ResetSlotHj(std.SlotHj* b)
+    internal static unsafe std.SlotGb* ResetSlotHj(std.SlotGb* b)
     {
         *((int*)b) = 0;
         *((int*)((int)b + 4)) = 0;
@@ -599,7 +599,7 @@ internal partial class Module1
     /// <summary>
     /// Zeroes offsets 0 and 4 of the pair.
     /// </summary>
-    internal static unsafe std.SlotHk* ResetSlotHk(std.SlotHk* b)
+    internal static unsafe std.SlotGa* ResetSlotHk(std.SlotGa* b)
     {
         *((int*)b) = 0;
         *((int*)((int)b + 4)) = 0;
@@ -608,7 +608,7 @@ internal partial class Module1
     /// <summary>
     /// Same two-word reset as the other Reset helpers.
     /// </summary>
-    internal static unsafe std.SlotHl* ResetSlotHl(std.SlotHl* b)
+    internal static unsafe std.SlotFz* ResetSlotHl(std.SlotFz* b)
     {
         *((int*)b) = 0;
         *((int*)((int)b + 4)) = 0;
@@ -617,7 +617,7 @@ internal partial class Module1
     /// <summary>
     /// Clears both words, and nothing held before is released.
     /// </summary>
-    internal static unsafe std.SlotHm* ResetSlotHm(std.SlotHm* b)
+    internal static unsafe std.SlotFy* ResetSlotHm(std.SlotFy* b)
     {
         *((int*)b) = 0;
         *((int*)((int)b + 4)) = 0;
@@ -626,7 +626,7 @@ internal partial class Module1
     /// <summary>
     /// Same reset, which marks the pair empty for ReleaseSlotHn.
     /// </summary>
-    internal static unsafe std.SlotHn* ResetSlotHn(std.SlotHn* b)
+    internal static unsafe std.SlotFx* ResetSlotHn(std.SlotFx* b)
     {
         *((int*)b) = 0;
         *((int*)((int)b + 4)) = 0;
@@ -635,7 +635,7 @@ internal partial class Module1
     /// <summary>
     /// Zeroes both words and returns the pair.
     /// </summary>
-    internal static unsafe std.SlotHo* ResetSlotHo(std.SlotHo* b)
+    internal static unsafe std.SlotFw* ResetSlotHo(std.SlotFw* b)
     {
         *((int*)b) = 0;
         *((int*)((int)b + 4)) = 0;
@@ -644,7 +644,7 @@ internal partial class Module1
     /// <summary>
     /// Same two-word reset, which pairs with ReleaseSlotHp.
     /// </summary>
-    internal static unsafe std.SlotHp* ResetSlotHp(std.SlotHp* b)
+    internal static unsafe std.SlotGh* ResetSlotHp(std.SlotGh* b)
     {
         *((int*)b) = 0;
         *((int*)((int)b + 4)) = 0;
@@ -665,7 +665,7 @@ internal partial class Module1
     /// <summary>
     /// Pairs with ResetSlotHf: a reset pair has zero at offset 4, so this does nothing.
     /// </summary>
-    internal unsafe static void ReleaseSlotHf(std.SlotHf* b)
+    internal unsafe static void ReleaseSlotHf(std.SlotGf* b)
     {
         uint h = (uint)(*((int*)((int)b + 4)));
         if (h != 0u)
@@ -676,7 +676,7 @@ internal partial class Module1
     /// <summary>
     /// Same offset-4 release, with zero meaning empty.
     /// </summary>
-    internal unsafe static void ReleaseSlotHg(std.SlotHg* b)
+    internal unsafe static void ReleaseSlotHg(std.SlotGe* b)
     {
         uint h = (uint)(*((int*)((int)b + 4)));
         if (h != 0u)
@@ -687,7 +687,7 @@ internal partial class Module1
     /// <summary>
     /// Same rule: it releases the offset-4 value when nonzero.
     /// </summary>
-    internal unsafe static void ReleaseSlotHh(std.SlotHh* b)
+    internal unsafe static void ReleaseSlotHh(std.SlotGd* b)
     {
         uint h = (uint)(*((int*)((int)b + 4)));
         if (h != 0u)
@@ -698,7 +698,7 @@ internal partial class Module1
     /// <summary>
     /// Same offset-4 release rule as the others.
     /// </summary>
-    internal unsafe static void ReleaseSlotHi(std.SlotHi* b)
+    internal unsafe static void ReleaseSlotHi(std.SlotGc* b)
     {
         uint h = (uint)(*((int*)((int)b + 4)));
         if (h != 0u)
@@ -709,7 +709,7 @@ internal partial class Module1
     /// <summary>
     /// Releases the second word unless it is zero.
     /// </summary>
-    internal unsafe static void ReleaseSlotHj(std.SlotHj* b)
+    internal unsafe static void ReleaseSlotHj(std.SlotGb* b)
     {
         uint h = (uint)(*((int*)((int)b + 4)));
         if (h != 0u)
@@ -720,7 +720,7 @@ internal partial class Module1
     /// <summary>
     /// Same offset-4 release, and the word is left unchanged afterwards.
     /// </summary>
-    internal unsafe static void ReleaseSlotHp(std.SlotHp* b)
+    internal unsafe static void ReleaseSlotHp(std.SlotGh* b)
     {
         uint h = (uint)(*((int*)((int)b + 4)));
         if (h != 0u)
@@ -731,7 +731,7 @@ internal partial class Module1
     /// <summary>
     /// Same rule as the other Release helpers.
     /// </summary>
-    internal unsafe static void ReleaseSlotHk(std.SlotHk* b)
+    internal unsafe static void ReleaseSlotHk(std.SlotGa* b)
     {
         uint h = (uint)(*((int*)((int)b + 4)));
         if (h != 0u)
@@ -742,7 +742,7 @@ internal partial class Module1
     /// <summary>
     /// Same offset-4 release, skipping zero.
     /// </summary>
-    internal unsafe static void ReleaseSlotHl(std.SlotHl* b)
+    internal unsafe static void ReleaseSlotHl(std.SlotFz* b)
     {
         uint h = (uint)(*((int*)((int)b + 4)));
         if (h != 0u)
@@ -753,7 +753,7 @@ internal partial class Module1
     /// <summary>
     /// Same rule: a nonzero offset-4 value goes to ReleaseObject.
     /// </summary>
-    internal unsafe static void ReleaseSlotHm(std.SlotHm* b)
+    internal unsafe static void ReleaseSlotHm(std.SlotFy* b)
     {
         uint h = (uint)(*((int*)((int)b + 4)));
         if (h != 0u)
@@ -764,7 +764,7 @@ internal partial class Module1
     /// <summary>
     /// Same offset-4 release rule.
     /// </summary>
-    internal unsafe static void ReleaseSlotHn(std.SlotHn* b)
+    internal unsafe static void ReleaseSlotHn(std.SlotFx* b)
     {
         uint h = (uint)(*((int*)((int)b + 4)));
         if (h != 0u)
@@ -775,7 +775,7 @@ internal partial class Module1
     /// <summary>
     /// Same offset-4 release, skipping zero.
     /// </summary>
-    internal unsafe static void ReleaseSlotHo(std.SlotHo* b)
+    internal unsafe static void ReleaseSlotHo(std.SlotFw* b)
     {
         uint h = (uint)(*((int*)((int)b + 4)));
         if (h != 0u)

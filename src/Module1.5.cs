@@ -16,7 +16,7 @@ internal partial class Module1 {
     /// layout assumes a 32-bit process. The handle must later be freed, or the object is never
     /// collected.
     /// </summary>
-    internal static unsafe ib* cok(ib* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop t) {
+    internal static unsafe ShareHistoryHandle* cok(ShareHistoryHandle* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop t) {
         IntPtr handle;
         handle = (IntPtr)GCHandle.Alloc((object)t);
         *(int*)self = (int)handle.ToPointer();
@@ -27,9 +27,9 @@ internal partial class Module1 {
     /// Reports whether the handle in self currently points to an object; a null target gives false.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool col(msclr.ha* self) {
+    internal static unsafe bool col(msclr.ShareHistoryRoot* self) {
         byte hasValue;
-        if (coi((ib*)self) == null) {
+        if (ReadShareHistory((ShareHistoryHandle*)self) == null) {
             hasValue = 0;
         } else {
             hasValue = 1;
@@ -41,13 +41,13 @@ internal partial class Module1 {
     /// Assignment operator: replaces the held object through cpc and returns self so calls can
     /// chain.
     /// </summary>
-    internal static unsafe msclr.ha* com(msclr.ha* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop _right) {
-        cpc(self, _right);
+    internal static unsafe msclr.ShareHistoryRoot* com(msclr.ShareHistoryRoot* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop _right) {
+        ReplaceShareHistory(self, _right);
         return self;
     }
 
     [SecuritySafeCritical()]
-    internal static unsafe SnagitCommonDotNet.IToasterInterop con(ic* self) {
+    internal static unsafe SnagitCommonDotNet.IToasterInterop con(ToasterHandle* self) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -57,7 +57,7 @@ internal partial class Module1 {
 
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe void coo(ic* self) {
+    internal static unsafe void coo(ToasterHandle* self) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -66,7 +66,7 @@ internal partial class Module1 {
         *(int*)self = 0;
     }
 
-    internal static unsafe ic* cop(ic* self, SnagitCommonDotNet.IToasterInterop t) {
+    internal static unsafe ToasterHandle* cop(ToasterHandle* self, SnagitCommonDotNet.IToasterInterop t) {
         IntPtr handle;
         handle = (IntPtr)GCHandle.Alloc((object)t);
         *(int*)self = (int)handle.ToPointer();
@@ -74,9 +74,9 @@ internal partial class Module1 {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool coq(msclr.hb* self) {
+    internal static unsafe bool coq(msclr.ToasterRoot* self) {
         byte hasValue;
-        if (con((ic*)self) == null) {
+        if (con((ToasterHandle*)self) == null) {
             hasValue = 0;
         } else {
             hasValue = 1;
@@ -84,8 +84,8 @@ internal partial class Module1 {
         return hasValue != 0;
     }
 
-    internal static unsafe msclr.hb* cor(msclr.hb* self, SnagitCommonDotNet.IToasterInterop _right) {
-        cpd(self, _right);
+    internal static unsafe msclr.ToasterRoot* cor(msclr.ToasterRoot* self, SnagitCommonDotNet.IToasterInterop _right) {
+        ReplaceToaster(self, _right);
         return self;
     }
 
@@ -94,173 +94,173 @@ internal partial class Module1 {
     /// it. The old object is disposed first when it implements IDisposable; then the same handle is
     /// retargeted, so no new handle is allocated.
     /// </summary>
-    internal static unsafe void cos(msclr.gq* self, SnagitCommonDotNet.About.IAboutDialog _new_ptr) {
-        if (cmk((hq*)self) != _new_ptr) {
+    internal static unsafe void ReplaceAboutDialog(msclr.AboutDialogRoot* self, SnagitCommonDotNet.About.IAboutDialog _new_ptr) {
+        if (ReadAboutDialog((AboutDialogHandle*)self) != _new_ptr) {
             System.IDisposable disposable;
             byte hasValue;
-            if (cmk((hq*)self) == null) {
+            if (ReadAboutDialog((AboutDialogHandle*)self) == null) {
                 hasValue = 0;
             } else {
                 hasValue = 1;
             }
-            disposable = cmk((hq*)self) as System.IDisposable;
+            disposable = ReadAboutDialog((AboutDialogHandle*)self) as System.IDisposable;
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpe((hq*)self, _new_ptr);
+            cpe((AboutDialogHandle*)self, _new_ptr);
         }
     }
 
-    internal static unsafe void cot(msclr.gr* self, SnagitCommonDotNet.Utilities.IDotNetAppUtils _new_ptr) {
-        if (cmp((hs*)self) != _new_ptr) {
+    internal static unsafe void ReplaceAppUtils(msclr.AppUtilsRoot* self, SnagitCommonDotNet.Utilities.IDotNetAppUtils _new_ptr) {
+        if (ReadAppUtils((AppUtilsHandle*)self) != _new_ptr) {
             System.IDisposable disposable;
             byte hasValue;
-            if (cmp((hs*)self) == null) {
+            if (ReadAppUtils((AppUtilsHandle*)self) == null) {
                 hasValue = 0;
             } else {
                 hasValue = 1;
             }
-            disposable = cmp((hs*)self) as System.IDisposable;
+            disposable = ReadAppUtils((AppUtilsHandle*)self) as System.IDisposable;
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpf((hs*)self, _new_ptr);
+            cpf((AppUtilsHandle*)self, _new_ptr);
         }
     }
 
-    internal static unsafe void cou(msclr.gs* self, SnagitCommonDotNet.Utilities.IWindowUtil _new_ptr) {
-        if (cmu((ht*)self) != _new_ptr) {
+    internal static unsafe void ReplaceWindowUtil(msclr.WindowUtilRoot* self, SnagitCommonDotNet.Utilities.IWindowUtil _new_ptr) {
+        if (ReadWindowUtil((WindowUtilHandle*)self) != _new_ptr) {
             System.IDisposable disposable;
             byte hasValue;
-            if (cmu((ht*)self) == null) {
+            if (ReadWindowUtil((WindowUtilHandle*)self) == null) {
                 hasValue = 0;
             } else {
                 hasValue = 1;
             }
-            disposable = cmu((ht*)self) as System.IDisposable;
+            disposable = ReadWindowUtil((WindowUtilHandle*)self) as System.IDisposable;
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpg((ht*)self, _new_ptr);
+            cpg((WindowUtilHandle*)self, _new_ptr);
         }
     }
 
-    internal static unsafe void cov(msclr.gt* self, SnagitCommonDotNet.Outputs.IOutputManagerInterop _new_ptr) {
-        if (cmz((hu*)self) != _new_ptr) {
+    internal static unsafe void ReplaceOutputManager(msclr.OutputManagerRoot* self, SnagitCommonDotNet.Outputs.IOutputManagerInterop _new_ptr) {
+        if (ReadOutputManager((OutputManagerHandle*)self) != _new_ptr) {
             System.IDisposable disposable;
             byte hasValue;
-            if (cmz((hu*)self) == null) {
+            if (ReadOutputManager((OutputManagerHandle*)self) == null) {
                 hasValue = 0;
             } else {
                 hasValue = 1;
             }
-            disposable = cmz((hu*)self) as System.IDisposable;
+            disposable = ReadOutputManager((OutputManagerHandle*)self) as System.IDisposable;
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cph((hu*)self, _new_ptr);
+            cph((OutputManagerHandle*)self, _new_ptr);
         }
     }
 
-    internal static unsafe void cow(msclr.gu* self, SnagitCommonDotNet.Outputs.IOutputIdProvider _new_ptr) {
-        if (cne((hv*)self) != _new_ptr) {
+    internal static unsafe void ReplaceOutputId(msclr.OutputIdRoot* self, SnagitCommonDotNet.Outputs.IOutputIdProvider _new_ptr) {
+        if (ReadOutputId((OutputIdHandle*)self) != _new_ptr) {
             System.IDisposable disposable;
             byte hasValue;
-            if (cne((hv*)self) == null) {
+            if (ReadOutputId((OutputIdHandle*)self) == null) {
                 hasValue = 0;
             } else {
                 hasValue = 1;
             }
-            disposable = cne((hv*)self) as System.IDisposable;
+            disposable = ReadOutputId((OutputIdHandle*)self) as System.IDisposable;
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpi((hv*)self, _new_ptr);
+            cpi((OutputIdHandle*)self, _new_ptr);
         }
     }
 
-    internal static unsafe void cox(msclr.gv* self, SnagitCommonDotNet.Outputs.ISharingStateInterop _new_ptr) {
-        if (cnj((hw*)self) != _new_ptr) {
+    internal static unsafe void ReplaceSharingState(msclr.SharingStateRoot* self, SnagitCommonDotNet.Outputs.ISharingStateInterop _new_ptr) {
+        if (ReadSharingState((SharingStateHandle*)self) != _new_ptr) {
             System.IDisposable disposable;
             byte hasValue;
-            if (cnj((hw*)self) == null) {
+            if (ReadSharingState((SharingStateHandle*)self) == null) {
                 hasValue = 0;
             } else {
                 hasValue = 1;
             }
-            disposable = cnj((hw*)self) as System.IDisposable;
+            disposable = ReadSharingState((SharingStateHandle*)self) as System.IDisposable;
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpj((hw*)self, _new_ptr);
+            cpj((SharingStateHandle*)self, _new_ptr);
         }
     }
 
-    internal static unsafe void coy(msclr.gw* self, SnagitCommonDotNet.Outputs.IOutputterInterop _new_ptr) {
-        if (cno((hx*)self) != _new_ptr) {
+    internal static unsafe void ReplaceOutputter(msclr.OutputterRoot* self, SnagitCommonDotNet.Outputs.IOutputterInterop _new_ptr) {
+        if (ReadOutputter((OutputterHandle*)self) != _new_ptr) {
             System.IDisposable disposable;
             byte hasValue;
-            if (cno((hx*)self) == null) {
+            if (ReadOutputter((OutputterHandle*)self) == null) {
                 hasValue = 0;
             } else {
                 hasValue = 1;
             }
-            disposable = cno((hx*)self) as System.IDisposable;
+            disposable = ReadOutputter((OutputterHandle*)self) as System.IDisposable;
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpk((hx*)self, _new_ptr);
+            cpk((OutputterHandle*)self, _new_ptr);
         }
     }
 
-    internal static unsafe void coz(msclr.gx* self, SnagitCommonDotNet.Outputs.IOutputInstallerInterop _new_ptr) {
-        if (cnt((hy*)self) != _new_ptr) {
+    internal static unsafe void ReplaceOutputInstaller(msclr.OutputInstallerRoot* self, SnagitCommonDotNet.Outputs.IOutputInstallerInterop _new_ptr) {
+        if (ReadOutputInstaller((OutputInstallerHandle*)self) != _new_ptr) {
             System.IDisposable disposable;
             byte hasValue;
-            if (cnt((hy*)self) == null) {
+            if (ReadOutputInstaller((OutputInstallerHandle*)self) == null) {
                 hasValue = 0;
             } else {
                 hasValue = 1;
             }
-            disposable = cnt((hy*)self) as System.IDisposable;
+            disposable = ReadOutputInstaller((OutputInstallerHandle*)self) as System.IDisposable;
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpl((hy*)self, _new_ptr);
+            cpl((OutputInstallerHandle*)self, _new_ptr);
         }
     }
 
-    internal static unsafe void cpa(msclr.gy* self, SnagitCommonDotNet.FeatureSwitch.IFeatureSwitch _new_ptr) {
-        if (cny((hz*)self) != _new_ptr) {
+    internal static unsafe void ReplaceFeatureSwitch(msclr.FeatureSwitchRoot* self, SnagitCommonDotNet.FeatureSwitch.IFeatureSwitch _new_ptr) {
+        if (ReadFeatureSwitch((FeatureSwitchHandle*)self) != _new_ptr) {
             System.IDisposable disposable;
             byte hasValue;
-            if (cny((hz*)self) == null) {
+            if (ReadFeatureSwitch((FeatureSwitchHandle*)self) == null) {
                 hasValue = 0;
             } else {
                 hasValue = 1;
             }
-            disposable = cny((hz*)self) as System.IDisposable;
+            disposable = ReadFeatureSwitch((FeatureSwitchHandle*)self) as System.IDisposable;
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpm((hz*)self, _new_ptr);
+            cpm((FeatureSwitchHandle*)self, _new_ptr);
         }
     }
 
-    internal static unsafe void cpb(msclr.gz* self, SnagitCommonDotNet.Registry.IRegistryConfig _new_ptr) {
-        if (cod((ia*)self) != _new_ptr) {
+    internal static unsafe void ReplaceRegistryConfig(msclr.RegistryConfigRoot* self, SnagitCommonDotNet.Registry.IRegistryConfig _new_ptr) {
+        if (ReadRegistryConfig((RegistryConfigHandle*)self) != _new_ptr) {
             System.IDisposable disposable;
             byte hasValue;
-            if (cod((ia*)self) == null) {
+            if (ReadRegistryConfig((RegistryConfigHandle*)self) == null) {
                 hasValue = 0;
             } else {
                 hasValue = 1;
             }
-            disposable = cod((ia*)self) as System.IDisposable;
+            disposable = ReadRegistryConfig((RegistryConfigHandle*)self) as System.IDisposable;
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpn((ia*)self, _new_ptr);
+            cpn((RegistryConfigHandle*)self, _new_ptr);
         }
     }
 
@@ -268,37 +268,37 @@ internal partial class Module1 {
     /// Same replace rule as the other setters: no action on the same object, dispose the old one if
     /// it is disposable, then retarget the existing handle.
     /// </summary>
-    internal static unsafe void cpc(msclr.ha* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop _new_ptr) {
-        if (coi((ib*)self) != _new_ptr) {
+    internal static unsafe void ReplaceShareHistory(msclr.ShareHistoryRoot* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop _new_ptr) {
+        if (ReadShareHistory((ShareHistoryHandle*)self) != _new_ptr) {
             System.IDisposable disposable;
             byte hasValue;
-            if (coi((ib*)self) == null) {
+            if (ReadShareHistory((ShareHistoryHandle*)self) == null) {
                 hasValue = 0;
             } else {
                 hasValue = 1;
             }
-            disposable = coi((ib*)self) as System.IDisposable;
+            disposable = ReadShareHistory((ShareHistoryHandle*)self) as System.IDisposable;
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpo((ib*)self, _new_ptr);
+            cpo((ShareHistoryHandle*)self, _new_ptr);
         }
     }
 
-    internal static unsafe void cpd(msclr.hb* self, SnagitCommonDotNet.IToasterInterop _new_ptr) {
-        if (con((ic*)self) != _new_ptr) {
+    internal static unsafe void ReplaceToaster(msclr.ToasterRoot* self, SnagitCommonDotNet.IToasterInterop _new_ptr) {
+        if (con((ToasterHandle*)self) != _new_ptr) {
             System.IDisposable disposable;
             byte hasValue;
-            if (con((ic*)self) == null) {
+            if (con((ToasterHandle*)self) == null) {
                 hasValue = 0;
             } else {
                 hasValue = 1;
             }
-            disposable = con((ic*)self) as System.IDisposable;
+            disposable = con((ToasterHandle*)self) as System.IDisposable;
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpp((ic*)self, _new_ptr);
+            cpp((ToasterHandle*)self, _new_ptr);
         }
     }
 
@@ -308,7 +308,7 @@ internal partial class Module1 {
     /// </summary>
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe hq* cpe(hq* self, SnagitCommonDotNet.About.IAboutDialog t) {
+    internal static unsafe AboutDialogHandle* cpe(AboutDialogHandle* self, SnagitCommonDotNet.About.IAboutDialog t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -319,7 +319,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough()]
     [SecurityCritical()]
-    internal static unsafe hs* cpf(hs* self, SnagitCommonDotNet.Utilities.IDotNetAppUtils t) {
+    internal static unsafe AppUtilsHandle* cpf(AppUtilsHandle* self, SnagitCommonDotNet.Utilities.IDotNetAppUtils t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -330,7 +330,7 @@ internal partial class Module1 {
 
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe ht* cpg(ht* self, SnagitCommonDotNet.Utilities.IWindowUtil t) {
+    internal static unsafe WindowUtilHandle* cpg(WindowUtilHandle* self, SnagitCommonDotNet.Utilities.IWindowUtil t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -341,7 +341,7 @@ internal partial class Module1 {
 
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe hu* cph(hu* self, SnagitCommonDotNet.Outputs.IOutputManagerInterop t) {
+    internal static unsafe OutputManagerHandle* cph(OutputManagerHandle* self, SnagitCommonDotNet.Outputs.IOutputManagerInterop t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -352,7 +352,7 @@ internal partial class Module1 {
 
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe hv* cpi(hv* self, SnagitCommonDotNet.Outputs.IOutputIdProvider t) {
+    internal static unsafe OutputIdHandle* cpi(OutputIdHandle* self, SnagitCommonDotNet.Outputs.IOutputIdProvider t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -363,7 +363,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough()]
     [SecurityCritical()]
-    internal static unsafe hw* cpj(hw* self, SnagitCommonDotNet.Outputs.ISharingStateInterop t) {
+    internal static unsafe SharingStateHandle* cpj(SharingStateHandle* self, SnagitCommonDotNet.Outputs.ISharingStateInterop t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -374,7 +374,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough()]
     [SecurityCritical()]
-    internal static unsafe hx* cpk(hx* self, SnagitCommonDotNet.Outputs.IOutputterInterop t) {
+    internal static unsafe OutputterHandle* cpk(OutputterHandle* self, SnagitCommonDotNet.Outputs.IOutputterInterop t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -385,7 +385,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough()]
     [SecurityCritical()]
-    internal static unsafe hy* cpl(hy* self, SnagitCommonDotNet.Outputs.IOutputInstallerInterop t) {
+    internal static unsafe OutputInstallerHandle* cpl(OutputInstallerHandle* self, SnagitCommonDotNet.Outputs.IOutputInstallerInterop t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -396,7 +396,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough()]
     [SecurityCritical()]
-    internal static unsafe hz* cpm(hz* self, SnagitCommonDotNet.FeatureSwitch.IFeatureSwitch t) {
+    internal static unsafe FeatureSwitchHandle* cpm(FeatureSwitchHandle* self, SnagitCommonDotNet.FeatureSwitch.IFeatureSwitch t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -407,7 +407,7 @@ internal partial class Module1 {
 
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe ia* cpn(ia* self, SnagitCommonDotNet.Registry.IRegistryConfig t) {
+    internal static unsafe RegistryConfigHandle* cpn(RegistryConfigHandle* self, SnagitCommonDotNet.Registry.IRegistryConfig t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -418,7 +418,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough()]
     [SecurityCritical()]
-    internal static unsafe ib* cpo(ib* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop t) {
+    internal static unsafe ShareHistoryHandle* cpo(ShareHistoryHandle* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -429,7 +429,7 @@ internal partial class Module1 {
 
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe ic* cpp(ic* self, SnagitCommonDotNet.IToasterInterop t) {
+    internal static unsafe ToasterHandle* cpp(ToasterHandle* self, SnagitCommonDotNet.IToasterInterop t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -442,19 +442,19 @@ internal partial class Module1 {
     /// Reads the first word of self as a raw native pointer; no reference count or ownership
     /// changes hands.
     /// </summary>
-    internal static unsafe GeneratedClasses.ITrackerbirdController* cpq(std.fw* self) {
+    internal static unsafe GeneratedClasses.ITrackerbirdController* cpq(std.SlotFw* self) {
         return (GeneratedClasses.ITrackerbirdController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IProgramOutputManagerController* cpr(std.fx* self) {
+    internal static unsafe GeneratedClasses.IProgramOutputManagerController* cpr(std.SlotFx* self) {
         return (GeneratedClasses.IProgramOutputManagerController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IFeatureSwitchController* cps(std.fy* self) {
+    internal static unsafe GeneratedClasses.IFeatureSwitchController* cps(std.SlotFy* self) {
         return (GeneratedClasses.IFeatureSwitchController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IOutputController* cpt(std.fz* self) {
+    internal static unsafe GeneratedClasses.IOutputController* cpt(std.SlotFz* self) {
         return (GeneratedClasses.IOutputController*)(*(int*)self);
     }
 
@@ -462,7 +462,7 @@ internal partial class Module1 {
     /// Starts both the object pointer and the control-block pointer at zero before cqw takes
     /// ownership, so a failure inside cqw leaves an empty pair rather than stale values.
     /// </summary>
-    internal static unsafe std.gh* cpu(std.gh* self, GeneratedClasses.CStringListContainer* _Px) {
+    internal static unsafe std.SlotGh* cpu(std.SlotGh* self, GeneratedClasses.CStringListContainer* _Px) {
         *(int*)self = 0;
         *(int*)((int)self + 4) = 0;
         std.dp tag = default(std.dp);
@@ -470,67 +470,67 @@ internal partial class Module1 {
         return self;
     }
 
-    internal static unsafe GeneratedClasses.IImportController* cpv(std.ga* self) {
+    internal static unsafe GeneratedClasses.IImportController* cpv(std.SlotGa* self) {
         return (GeneratedClasses.IImportController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IBuiltInOutputHandler* cpw(std.gb* self) {
+    internal static unsafe GeneratedClasses.IBuiltInOutputHandler* cpw(std.SlotGb* self) {
         return (GeneratedClasses.IBuiltInOutputHandler*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IAppUtilsController* cpx(std.gc* self) {
+    internal static unsafe GeneratedClasses.IAppUtilsController* cpx(std.SlotGc* self) {
         return (GeneratedClasses.IAppUtilsController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IIPCNotifyController* cpy(std.gd* self) {
+    internal static unsafe GeneratedClasses.IIPCNotifyController* cpy(std.SlotGd* self) {
         return (GeneratedClasses.IIPCNotifyController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IRedirect* cpz(std.ge* self) {
+    internal static unsafe GeneratedClasses.IRedirect* cpz(std.SlotGe* self) {
         return (GeneratedClasses.IRedirect*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IAboutDialogController* cqa(std.gf* self) {
+    internal static unsafe GeneratedClasses.IAboutDialogController* cqa(std.SlotGf* self) {
         return (GeneratedClasses.IAboutDialogController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IAboutDialogController* cqm(std.hf* self) {
+    internal static unsafe GeneratedClasses.IAboutDialogController* cqm(std.SlotGf* self) {
         return (GeneratedClasses.IAboutDialogController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IRedirect* cqn(std.hg* self) {
+    internal static unsafe GeneratedClasses.IRedirect* cqn(std.SlotGe* self) {
         return (GeneratedClasses.IRedirect*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IIPCNotifyController* cqo(std.hh* self) {
+    internal static unsafe GeneratedClasses.IIPCNotifyController* cqo(std.SlotGd* self) {
         return (GeneratedClasses.IIPCNotifyController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IAppUtilsController* cqp(std.hi* self) {
+    internal static unsafe GeneratedClasses.IAppUtilsController* cqp(std.SlotGc* self) {
         return (GeneratedClasses.IAppUtilsController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IBuiltInOutputHandler* cqq(std.hj* self) {
+    internal static unsafe GeneratedClasses.IBuiltInOutputHandler* cqq(std.SlotGb* self) {
         return (GeneratedClasses.IBuiltInOutputHandler*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IImportController* cqr(std.hk* self) {
+    internal static unsafe GeneratedClasses.IImportController* cqr(std.SlotGa* self) {
         return (GeneratedClasses.IImportController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IOutputController* cqs(std.hl* self) {
+    internal static unsafe GeneratedClasses.IOutputController* cqs(std.SlotFz* self) {
         return (GeneratedClasses.IOutputController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IFeatureSwitchController* cqt(std.hm* self) {
+    internal static unsafe GeneratedClasses.IFeatureSwitchController* cqt(std.SlotFy* self) {
         return (GeneratedClasses.IFeatureSwitchController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IProgramOutputManagerController* cqu(std.hn* self) {
+    internal static unsafe GeneratedClasses.IProgramOutputManagerController* cqu(std.SlotFx* self) {
         return (GeneratedClasses.IProgramOutputManagerController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.ITrackerbirdController* cqv(std.ho* self) {
+    internal static unsafe GeneratedClasses.ITrackerbirdController* cqv(std.SlotFw* self) {
         return (GeneratedClasses.ITrackerbirdController*)(*(int*)self);
     }
 
@@ -538,20 +538,20 @@ internal partial class Module1 {
     /// Stores the object pointer at offset 0 and its reference-count block at offset 4, the same
     /// two-word layout cpu zeroes.
     /// </summary>
-    internal static unsafe void crc(std.gh* self, GeneratedClasses.CStringListContainer* _Px, std._Ref_count_base* _Rx) {
+    internal static unsafe void crc(std.SlotGh* self, GeneratedClasses.CStringListContainer* _Px, std._Ref_count_base* _Rx) {
         *(int*)self = (int)_Px;
         *(int*)((int)self + 4) = (int)_Rx;
     }
 
-    internal static unsafe void crd(std.hp* self, GeneratedClasses.CStringListContainer* _Other_ptr, std._Ref_count_base* _Other_rep) {
+    internal static unsafe void crd(std.SlotGh* self, GeneratedClasses.CStringListContainer* _Other_ptr, std._Ref_count_base* _Other_rep) {
         *(int*)self = (int)_Other_ptr;
         *(int*)((int)self + 4) = (int)_Other_rep;
     }
 
-    internal static unsafe void cre(std.gh* _This, GeneratedClasses.CStringListContainer* _Ptr) {
+    internal static unsafe void cre(std.SlotGh* _This, GeneratedClasses.CStringListContainer* _Ptr) {
     }
 
-    internal static unsafe void crf(std.gh* owner, GeneratedClasses.CStringListContainer* pointer, std.dp tag) {
+    internal static unsafe void crf(std.SlotGh* owner, GeneratedClasses.CStringListContainer* pointer, std.dp tag) {
     }
 
     /// <summary>
@@ -924,9 +924,9 @@ internal partial class Module1 {
         if (source == null) {
             return dest;
         }
-        dest.Executable = cem((ATL.ee*)((int)source + 4));
-        dest.DisplayName = cem((ATL.ee*)((int)source + 8));
-        dest.Parameters = cem((ATL.ee*)((int)source + 12));
+        dest.Executable = cem((ATL.CStringW*)((int)source + 4));
+        dest.DisplayName = cem((ATL.CStringW*)((int)source + 8));
+        dest.Parameters = cem((ATL.CStringW*)((int)source + 12));
         dest.IsImageOutput = *(byte*)((int)source + 16) != 0;
         dest.IsVideoOutput = *(byte*)((int)source + 17) != 0;
         dest.IsAnimatedGIFOutput = *(byte*)((int)source + 18) != 0;

@@ -235,7 +235,7 @@ internal partial class Module1
     {
         if (source != null)
         {
-            dest.FilePath = cem((ATL.ee*)((IntPtr)source + 8));
+            dest.FilePath = cem((ATL.CStringW*)((IntPtr)source + 8));
             dest.HorizontalOffset = *(double*)((IntPtr)source + 16);
             dest.VerticalOffset = *(double*)((IntPtr)source + 24);
             dest.ImageScale = *(double*)((IntPtr)source + 32);
@@ -301,7 +301,7 @@ internal partial class Module1
     {
         if (source != null)
         {
-            dest.FilePath = cem((ATL.ee*)((IntPtr)source + 8));
+            dest.FilePath = cem((ATL.CStringW*)((IntPtr)source + 8));
             dest.Dimensions = cti(*(CSize*)((IntPtr)source + 12));
             dest.FileSize = *(double*)((IntPtr)source + 24);
             dest.IsAnimatedGif = *(byte*)((IntPtr)source + 32) != 0;
@@ -312,7 +312,7 @@ internal partial class Module1
             // The handle is stored natively as 32 bits and is read as an int before being widened
             // to IntPtr, so this matches only a 32-bit native layout.
             dest.ThumbnailHandle = (IntPtr)(*(int*)((IntPtr)source + 44));
-            dest.DocumentName = cem((ATL.ee*)((IntPtr)source + 48));
+            dest.DocumentName = cem((ATL.CStringW*)((IntPtr)source + 48));
         }
 
         return dest;
@@ -376,7 +376,7 @@ internal partial class Module1
             uint count = (uint)((*(int*)((IntPtr)values + 4) - *(int*)values) >> 2);
             for (uint index = 0u; index < count; index++)
             {
-                ATL.ee* item = (ATL.ee*)((int)(index * 4u) + *(int*)values);
+                ATL.CStringW* item = (ATL.CStringW*)((int)(index * 4u) + *(int*)values);
                 dest.Values.Add(cem(item));
             }
         }
@@ -396,7 +396,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe GeneratedClasses.CEffectColorReplacement* ctk(std.es* b)
+    internal static unsafe GeneratedClasses.CEffectColorReplacement* ctk(std.el* b)
     {
         return *(GeneratedClasses.CEffectColorReplacement**)b;
     }
@@ -405,12 +405,12 @@ internal partial class Module1
     /// Returns the address begin + pos * 4. There is no bounds check, so pos must be below the
     /// element count.
     /// </summary>
-    internal static unsafe ATL.ee* ctl(std.dq* b, uint _Pos)
+    internal static unsafe ATL.CStringW* ctl(std.dq* b, uint _Pos)
     {
-        return (ATL.ee*)((int)(_Pos * 4u) + *(int*)b);
+        return (ATL.CStringW*)((int)(_Pos * 4u) + *(int*)b);
     }
 
-    internal static unsafe void ctm(std.dq* b, ATL.ee* _Val)
+    internal static unsafe void ctm(std.dq* b, ATL.CStringW* _Val)
     {
         ctn(b, _Val);
     }
@@ -442,22 +442,22 @@ internal partial class Module1
         ctt(b, _Val);
     }
 
-    internal static unsafe GeneratedClasses.CCaptionOptions* ctu(std.dx* b)
+    internal static unsafe GeneratedClasses.CCaptionOptions* ctu(std.dt* b)
     {
         return *(GeneratedClasses.CCaptionOptions**)b;
     }
 
-    internal static unsafe GeneratedClasses.CInteropColor* ctv(std.dy* b)
+    internal static unsafe GeneratedClasses.CInteropColor* ctv(std.du* b)
     {
         return *(GeneratedClasses.CInteropColor**)b;
     }
 
-    internal static unsafe GeneratedClasses.CEffectSettingsShadow* ctw(std.dz* b)
+    internal static unsafe GeneratedClasses.CEffectSettingsShadow* ctw(std.dv* b)
     {
         return *(GeneratedClasses.CEffectSettingsShadow**)b;
     }
 
-    internal static unsafe GeneratedClasses.CEffectSettingsBorder* ctx(std.ea* b)
+    internal static unsafe GeneratedClasses.CEffectSettingsBorder* ctx(std.dw* b)
     {
         return *(GeneratedClasses.CEffectSettingsBorder**)b;
     }
@@ -468,18 +468,18 @@ internal partial class Module1
     /// is freed using its capacity, and only then are the three pointers set to the new buffer. For
     /// example, newsize 3 and capacity 5 at base p give end p+12 and capacity end p+20.
     /// </summary>
-    internal static unsafe void cty(std.dq* b, ATL.ee* _Newvec, uint _Newsize, uint _Newcapacity)
+    internal static unsafe void cty(std.dq* b, ATL.CStringW* _Newvec, uint _Newsize, uint _Newcapacity)
     {
         uint ptr = (uint)(*(int*)b);
         // A null begin means no buffer was ever allocated, so there is nothing to destroy or free.
         if (ptr != 0u)
         {
-            ATL.ee* _Last = *(ATL.ee**)((IntPtr)b + 4);
-            ATL.ee* ptr2 = (ATL.ee*)ptr;
+            ATL.CStringW* _Last = *(ATL.CStringW**)((IntPtr)b + 4);
+            ATL.CStringW* ptr2 = (ATL.CStringW*)ptr;
             while (ptr2 != _Last)
             {
                 enh(ptr2);
-                ptr2 = (ATL.ee*)((IntPtr)ptr2 + 4);
+                ptr2 = (ATL.CStringW*)((IntPtr)ptr2 + 4);
             }
             ptr = (uint)(*(int*)b);
             // The capacity in elements is (capacity end - begin) / 4. It is taken from the third
@@ -491,7 +491,7 @@ internal partial class Module1
         *(int*)((IntPtr)b + 8) = (int)_Newcapacity * 4 + (int)_Newvec;
     }
 
-    internal static unsafe void ctz(std.dq* b, ATL.ee* _First, ATL.ee* _Last, ATL.ee* _Dest)
+    internal static unsafe void ctz(std.dq* b, ATL.CStringW* _First, ATL.CStringW* _Last, ATL.CStringW* _Dest)
     {
         buv(_First, _Last, _Dest, (std.ec*)b);
     }
@@ -617,7 +617,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void cuh(std.dq* b, ATL.ee* _First, ATL.ee* _Last, ATL.ee* _Dest, std.dp _0)
+    internal static unsafe void cuh(std.dq* b, ATL.CStringW* _First, ATL.CStringW* _Last, ATL.CStringW* _Dest, std.dp _0)
     {
         buv(_First, _Last, _Dest, (std.ec*)b);
     }
@@ -681,12 +681,12 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe ATL.ee* cup(ATL.ee* _Arg)
+    internal static unsafe ATL.CStringW* cup(ATL.CStringW* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe ATL.ee* cuq(ATL.ee* _Arg)
+    internal static unsafe ATL.CStringW* cuq(ATL.CStringW* _Arg)
     {
         return _Arg;
     }
@@ -696,10 +696,10 @@ internal partial class Module1
     /// succeeds, so a throwing copy leaves the size unchanged. The caller must first ensure spare
     /// capacity.
     /// </summary>
-    internal static unsafe void cur(std.dq* b, ATL.ee* _Val)
+    internal static unsafe void cur(std.dq* b, ATL.CStringW* _Val)
     {
-        ATL.ee* ptr = *(ATL.ee**)((IntPtr)b + 4);
-        ATL.ee* ptr2 = ptr;
+        ATL.CStringW* ptr = *(ATL.CStringW**)((IntPtr)b + 4);
+        ATL.CStringW* ptr2 = ptr;
         bool constructed = false;
         try
         {
@@ -720,9 +720,9 @@ internal partial class Module1
     /// Constructs one string at _Ptr. The flag marks completion so cleanup runs only on a failed
     /// construction.
     /// </summary>
-    internal static unsafe void cus(std.ec* _0, ATL.ee* _Ptr, ATL.ee* b)
+    internal static unsafe void cus(std.ec* _0, ATL.CStringW* _Ptr, ATL.CStringW* b)
     {
-        ATL.ee* ptr = _Ptr;
+        ATL.CStringW* ptr = _Ptr;
         bool constructed = false;
         try
         {
@@ -827,7 +827,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void cvh(std.dx* b, std.dx* _Right)
+    internal static unsafe void cvh(std.dt* b, std.dt* _Right)
     {
         *(int*)b = *(int*)_Right;
         *(int*)((IntPtr)b + 4) = *(int*)((IntPtr)_Right + 4);
@@ -835,7 +835,7 @@ internal partial class Module1
         *(int*)((IntPtr)_Right + 4) = 0;
     }
 
-    internal static unsafe void cvi(std.dy* b, std.dy* _Right)
+    internal static unsafe void cvi(std.du* b, std.du* _Right)
     {
         *(int*)b = *(int*)_Right;
         *(int*)((IntPtr)b + 4) = *(int*)((IntPtr)_Right + 4);
@@ -843,7 +843,7 @@ internal partial class Module1
         *(int*)((IntPtr)_Right + 4) = 0;
     }
 
-    internal static unsafe void cvj(std.dz* b, std.dz* _Right)
+    internal static unsafe void cvj(std.dv* b, std.dv* _Right)
     {
         *(int*)b = *(int*)_Right;
         *(int*)((IntPtr)b + 4) = *(int*)((IntPtr)_Right + 4);
@@ -851,7 +851,7 @@ internal partial class Module1
         *(int*)((IntPtr)_Right + 4) = 0;
     }
 
-    internal static unsafe void cvk(std.ea* b, std.ea* _Right)
+    internal static unsafe void cvk(std.dw* b, std.dw* _Right)
     {
         *(int*)b = *(int*)_Right;
         *(int*)((IntPtr)b + 4) = *(int*)((IntPtr)_Right + 4);
@@ -870,7 +870,7 @@ internal partial class Module1
         return (GeneratedEnums.Direction.Direction*)((byte*)_Dest + num);
     }
 
-    internal static unsafe void cvn(std.dq* b, ATL.ee* _0, ATL.ee* _1)
+    internal static unsafe void cvn(std.dq* b, ATL.CStringW* _0, ATL.CStringW* _1)
     {
     }
 
@@ -903,7 +903,7 @@ internal partial class Module1
         return (GeneratedEnums.Direction.Direction*)((byte*)_Dest + num);
     }
 
-    internal static unsafe void cvz(std.es* b, std.es* _Right)
+    internal static unsafe void cvz(std.el* b, std.el* _Right)
     {
         *(int*)b = *(int*)_Right;
         *(int*)((IntPtr)b + 4) = *(int*)((IntPtr)_Right + 4);
@@ -947,31 +947,31 @@ internal partial class Module1
     /// <summary>
     /// Stores the pointer and count block as given. Any count adjustment must happen in the caller.
     /// </summary>
-    internal static unsafe void cxe(std.es* b, GeneratedClasses.CEffectColorReplacement* _Other_ptr, std._Ref_count_base* _Other_rep)
+    internal static unsafe void cxe(std.el* b, GeneratedClasses.CEffectColorReplacement* _Other_ptr, std._Ref_count_base* _Other_rep)
     {
         *(int*)b = (int)_Other_ptr;
         *(int*)((IntPtr)b + 4) = (int)_Other_rep;
     }
 
-    internal static unsafe void cxf(std.dx* b, GeneratedClasses.CCaptionOptions* _Other_ptr, std._Ref_count_base* _Other_rep)
+    internal static unsafe void cxf(std.dt* b, GeneratedClasses.CCaptionOptions* _Other_ptr, std._Ref_count_base* _Other_rep)
     {
         *(int*)b = (int)_Other_ptr;
         *(int*)((IntPtr)b + 4) = (int)_Other_rep;
     }
 
-    internal static unsafe void cxg(std.dy* b, GeneratedClasses.CInteropColor* _Other_ptr, std._Ref_count_base* _Other_rep)
+    internal static unsafe void cxg(std.du* b, GeneratedClasses.CInteropColor* _Other_ptr, std._Ref_count_base* _Other_rep)
     {
         *(int*)b = (int)_Other_ptr;
         *(int*)((IntPtr)b + 4) = (int)_Other_rep;
     }
 
-    internal static unsafe void cxh(std.dz* b, GeneratedClasses.CEffectSettingsShadow* _Other_ptr, std._Ref_count_base* _Other_rep)
+    internal static unsafe void cxh(std.dv* b, GeneratedClasses.CEffectSettingsShadow* _Other_ptr, std._Ref_count_base* _Other_rep)
     {
         *(int*)b = (int)_Other_ptr;
         *(int*)((IntPtr)b + 4) = (int)_Other_rep;
     }
 
-    internal static unsafe void cxi(std.ea* b, GeneratedClasses.CEffectSettingsBorder* _Other_ptr, std._Ref_count_base* _Other_rep)
+    internal static unsafe void cxi(std.dw* b, GeneratedClasses.CEffectSettingsBorder* _Other_ptr, std._Ref_count_base* _Other_rep)
     {
         *(int*)b = (int)_Other_ptr;
         *(int*)((IntPtr)b + 4) = (int)_Other_rep;

@@ -96,7 +96,7 @@ internal partial class Module1
 
     internal static unsafe void cxz(std.kh* b)
     {
-        Module1.czc((std.kk*) b);
+        Module1.czc((std.kh*) b);
     }
 
     internal static unsafe void cyb(CVersatileCustomMessageBox* b, VersatileCustomMessageBoxData* data)
@@ -106,7 +106,7 @@ internal partial class Module1
         // so any box already held there is disposed first.
         var versatileCustomMessageBox =
             new SnagitCommonDotNet.Utilities.VersatileCustomMessageBox(
-                Module1.cem((ATL.ee*) data), Module1.cem((ATL.ee*) ((byte*) data + 4)));
+                Module1.cem((ATL.CStringW*) data), Module1.cem((ATL.CStringW*) ((byte*) data + 4)));
         Module1.czg((msclr.ki*) ((byte*) b + 12), versatileCustomMessageBox);
     }
 
@@ -121,7 +121,7 @@ internal partial class Module1
         e.Close = true;
         if (*(int*) ((byte*) b + 52) != 0)
         {
-            e.Close = Module1.czp((std.kk*) ((byte*) b + 16), e.ButtonId);
+            e.Close = Module1.czp((std.kh*) ((byte*) b + 16), e.ButtonId);
         }
     }
 
@@ -174,7 +174,7 @@ internal partial class Module1
         return Module1.cyy(ptr);
     }
 
-    internal static unsafe void cyn(std.kk* b)
+    internal static unsafe void cyn(std.kh* b)
     {
         Module1.czc(b);
     }
@@ -189,7 +189,7 @@ internal partial class Module1
 
     internal static unsafe std.kh* cyp(std.kh* b, void* A_0)
     {
-        Module1.czc((std.kk*) b);
+        Module1.czc((std.kh*) b);
         return b;
     }
 
@@ -298,14 +298,14 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool czd(std.kk* b)
+    internal static unsafe bool czd(std.kh* b)
     {
         // True when the offset-36 field is zero. This is the opposite sense of cyo on the same
         // offset.
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.kk* cze(std.kk* b)
+    internal static unsafe std.kh* cze(std.kh* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
@@ -313,7 +313,7 @@ internal partial class Module1
 
     internal static unsafe void czf(std.kh* b, std.kh* _Right)
     {
-        Module1.czk((std.kk*) b, (std.kk*) _Right);
+        Module1.czk((std.kh*) b, (std.kh*) _Right);
     }
 
     /// <summary>
@@ -351,18 +351,18 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void czh(std.kk* b, std.kn* _Ptr)
+    internal static unsafe void czh(std.kh* b, std.kn* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.kn* czi(std.kk* b)
+    internal static unsafe std.kn* czi(std.kh* b)
     {
         return (std.kn*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool czj(std.kk* b)
+    internal static unsafe bool czj(std.kh* b)
     {
         // True when the offset-36 field points back at the object itself.
         return *(int*) ((byte*) b + 36) == (int) b;
@@ -376,17 +376,17 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void* czn(std.kk* b)
+    internal static unsafe void* czn(std.kh* b)
     {
         return b;
     }
 
-    internal static unsafe void* ers(std.kk* b)
+    internal static unsafe void* ers(std.kh* b)
     {
         return b;
     }
 
-    internal static unsafe std.kk* czq(std.kk* _Arg)
+    internal static unsafe std.kh* czq(std.kh* _Arg)
     {
         return _Arg;
     }
@@ -489,102 +489,102 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void dbj(std.ld* b)
     {
-        Module1.dgi((std.nn*) b);
+        Module1.czc((std.ld*) b);
     }
 
     internal static unsafe void dbk(std.lj* b)
     {
-        Module1.dfv((std.nk*) b);
+        Module1.czc((std.lj*) b);
     }
 
     internal static unsafe void dbl(std.ln* b)
     {
-        Module1.dfo((std.ni*) b);
+        Module1.czc((std.ln*) b);
     }
 
     internal static unsafe void dbm(std.ly* b)
     {
-        Module1.dep((std.nd*) b);
+        Module1.czc((std.ly*) b);
     }
 
     internal static unsafe void dbn(std.mc* b)
     {
-        Module1.dei((std.nb*) b);
+        Module1.czc((std.mc*) b);
     }
 
     internal static unsafe void dbo(std.me* b)
     {
-        Module1.deh((std.na*) b);
+        Module1.czc((std.me*) b);
     }
 
     internal static unsafe void dbp(std.mi* b)
     {
-        Module1.dea((std.my*) b);
+        Module1.czc((std.mi*) b);
     }
 
     internal static unsafe void dbq(std.mk* b)
     {
-        Module1.ddz((std.mx*) b);
+        Module1.czc((std.mk*) b);
     }
 
     internal static unsafe void dbr(std.mm* b)
     {
-        Module1.ddy((std.mw*) b);
+        Module1.czc((std.mm*) b);
     }
 
     internal static unsafe void dbs(std.mq* b)
     {
-        Module1.ddr((std.mu*) b);
+        Module1.czc((std.mq*) b);
     }
 
-    internal static unsafe void dbv(std.mu* b)
+    internal static unsafe void dbv(std.mq* b)
     {
-        Module1.ddr(b);
+        Module1.czc(b);
     }
 
-    internal static unsafe void dby(std.mw* b)
+    internal static unsafe void dby(std.mm* b)
     {
-        Module1.ddy(b);
+        Module1.czc(b);
     }
 
-    internal static unsafe void dbz(std.mx* b)
+    internal static unsafe void dbz(std.mk* b)
     {
-        Module1.ddz(b);
+        Module1.czc(b);
     }
 
-    internal static unsafe void dca(std.my* b)
+    internal static unsafe void dca(std.mi* b)
     {
-        Module1.dea(b);
+        Module1.czc(b);
     }
 
-    internal static unsafe void dcd(std.na* b)
+    internal static unsafe void dcd(std.me* b)
     {
-        Module1.deh(b);
+        Module1.czc(b);
     }
 
-    internal static unsafe void dce(std.nb* b)
+    internal static unsafe void dce(std.mc* b)
     {
-        Module1.dei(b);
+        Module1.czc(b);
     }
 
-    internal static unsafe void dch(std.nd* b)
+    internal static unsafe void dch(std.ly* b)
     {
-        Module1.dep(b);
+        Module1.czc(b);
     }
 
-    internal static unsafe void dcq(std.ni* b)
+    internal static unsafe void dcq(std.ln* b)
     {
-        Module1.dfo(b);
+        Module1.czc(b);
     }
 
-    internal static unsafe void dct(std.nk* b)
+    internal static unsafe void dct(std.lj* b)
     {
-        Module1.dfv(b);
+        Module1.czc(b);
     }
 
-    internal static unsafe void dcy(std.nn* b)
+    internal static unsafe void dcy(std.ld* b)
     {
-        Module1.dgi(b);
+        Module1.czc(b);
     }
 
     internal static unsafe std.nq* ddl(std.np* b)
@@ -833,52 +833,52 @@ internal partial class Module1
 
     internal static unsafe void dgp(std.mq* b, std.mq* _Right)
     {
-        Module1.dhq((std.mu*) b, (std.mu*) _Right);
+        Module1.czk((std.mq*) b, (std.mq*) _Right);
     }
 
     internal static unsafe void dgr(std.mm* b, std.mm* _Right)
     {
-        Module1.dib((std.mw*) b, (std.mw*) _Right);
+        Module1.czk((std.mm*) b, (std.mm*) _Right);
     }
 
     internal static unsafe void dgt(std.mk* b, std.mk* _Right)
     {
-        Module1.dii((std.mx*) b, (std.mx*) _Right);
+        Module1.czk((std.mk*) b, (std.mk*) _Right);
     }
 
     internal static unsafe void dgv(std.mi* b, std.mi* _Right)
     {
-        Module1.dip((std.my*) b, (std.my*) _Right);
+        Module1.czk((std.mi*) b, (std.mi*) _Right);
     }
 
     internal static unsafe void dgx(std.me* b, std.me* _Right)
     {
-        Module1.dja((std.na*) b, (std.na*) _Right);
+        Module1.czk((std.me*) b, (std.me*) _Right);
     }
 
     internal static unsafe void dgz(std.mc* b, std.mc* _Right)
     {
-        Module1.djh((std.nb*) b, (std.nb*) _Right);
+        Module1.czk((std.mc*) b, (std.mc*) _Right);
     }
 
     internal static unsafe void dhb(std.ly* b, std.ly* _Right)
     {
-        Module1.djs((std.nd*) b, (std.nd*) _Right);
+        Module1.czk((std.ly*) b, (std.ly*) _Right);
     }
 
     internal static unsafe void dhd(std.ln* b, std.ln* _Right)
     {
-        Module1.dkp((std.ni*) b, (std.ni*) _Right);
+        Module1.czk((std.ln*) b, (std.ln*) _Right);
     }
 
     internal static unsafe void dhf(std.lj* b, std.lj* _Right)
     {
-        Module1.dla((std.nk*) b, (std.nk*) _Right);
+        Module1.czk((std.lj*) b, (std.lj*) _Right);
     }
 
     internal static unsafe void dhh(std.ld* b, std.ld* _Right)
     {
-        Module1.dlp((std.nn*) b, (std.nn*) _Right);
+        Module1.czk((std.ld*) b, (std.ld*) _Right);
     }
 
     internal static unsafe std.nq* dhj(std.pn* b)
@@ -906,24 +906,24 @@ internal partial class Module1
     /// object itself (checked by the "== (int) b" tests), or may point elsewhere. The setter stores
     /// _Ptr unchanged.
     /// </summary>
-    internal static unsafe void dhn(std.mu* b, std.pp* _Ptr)
+    internal static unsafe void dhn(std.mq* b, std.pp* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.pp* dho(std.mu* b)
+    internal static unsafe std.pp* dho(std.mq* b)
     {
         return (std.pp*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dhp(std.mu* b)
+    internal static unsafe bool dhp(std.mq* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dhs(std.mu* b)
+    internal static unsafe bool dhs(std.mq* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
@@ -931,7 +931,7 @@ internal partial class Module1
     /// <summary>
     /// Resets the offset-36 pointer to null, so the matching "== 0" check then returns true.
     /// </summary>
-    internal static unsafe std.mu* dht(std.mu* b)
+    internal static unsafe std.mq* dht(std.mq* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
@@ -957,85 +957,85 @@ internal partial class Module1
         return (GeneratedClasses.IDotNetAppUtils**) b;
     }
 
-    internal static unsafe void dhy(std.mw* b, std.ps* _Ptr)
+    internal static unsafe void dhy(std.mm* b, std.ps* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.ps* dhz(std.mw* b)
+    internal static unsafe std.ps* dhz(std.mm* b)
     {
         return (std.ps*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dia(std.mw* b)
+    internal static unsafe bool dia(std.mm* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool did(std.mw* b)
+    internal static unsafe bool did(std.mm* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.mw* die(std.mw* b)
+    internal static unsafe std.mm* die(std.mm* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
     }
 
-    internal static unsafe void dif(std.mx* b, std.pt* _Ptr)
+    internal static unsafe void dif(std.mk* b, std.pt* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.pt* dig(std.mx* b)
+    internal static unsafe std.pt* dig(std.mk* b)
     {
         return (std.pt*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dih(std.mx* b)
+    internal static unsafe bool dih(std.mk* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dik(std.mx* b)
+    internal static unsafe bool dik(std.mk* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.mx* dil(std.mx* b)
+    internal static unsafe std.mk* dil(std.mk* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
     }
 
-    internal static unsafe void dim(std.my* b, std.pu* _Ptr)
+    internal static unsafe void dim(std.mi* b, std.pu* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.pu* din(std.my* b)
+    internal static unsafe std.pu* din(std.mi* b)
     {
         return (std.pu*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dio(std.my* b)
+    internal static unsafe bool dio(std.mi* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dir(std.my* b)
+    internal static unsafe bool dir(std.mi* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.my* dis(std.my* b)
+    internal static unsafe std.mi* dis(std.mi* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
@@ -1061,57 +1061,57 @@ internal partial class Module1
         return (GeneratedClasses.IWindowUtil**) b;
     }
 
-    internal static unsafe void dix(std.na* b, std.px* _Ptr)
+    internal static unsafe void dix(std.me* b, std.px* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.px* diy(std.na* b)
+    internal static unsafe std.px* diy(std.me* b)
     {
         return (std.px*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool diz(std.na* b)
+    internal static unsafe bool diz(std.me* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djc(std.na* b)
+    internal static unsafe bool djc(std.me* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.na* djd(std.na* b)
+    internal static unsafe std.me* djd(std.me* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
     }
 
-    internal static unsafe void dje(std.nb* b, std.py* _Ptr)
+    internal static unsafe void dje(std.mc* b, std.py* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.py* djf(std.nb* b)
+    internal static unsafe std.py* djf(std.mc* b)
     {
         return (std.py*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djg(std.nb* b)
+    internal static unsafe bool djg(std.mc* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djj(std.nb* b)
+    internal static unsafe bool djj(std.mc* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.nb* djk(std.nb* b)
+    internal static unsafe std.mc* djk(std.mc* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
@@ -1137,29 +1137,29 @@ internal partial class Module1
         return (GeneratedClasses.IOutputManagerInterop**) b;
     }
 
-    internal static unsafe void djp(std.nd* b, std.qb* _Ptr)
+    internal static unsafe void djp(std.ly* b, std.qb* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.qb* djq(std.nd* b)
+    internal static unsafe std.qb* djq(std.ly* b)
     {
         return (std.qb*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djr(std.nd* b)
+    internal static unsafe bool djr(std.ly* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dju(std.nd* b)
+    internal static unsafe bool dju(std.ly* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.nd* djv(std.nd* b)
+    internal static unsafe std.ly* djv(std.ly* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;

@@ -11,7 +11,7 @@ namespace GeneratedClasses
         /// Holds the managed output installer; native strings are converted to managed strings
         /// before each forwarded call.
         /// </summary>
-        public COutputInstallerInteropWrapper(IOutputInstallerInterop _right)
+        public COutputInstallerInteropWrapper(SnagitCommonDotNet.Outputs.IOutputInstallerInterop _right)
         {
             Control = _right;
         }
@@ -58,6 +58,6 @@ namespace GeneratedClasses
             Control.ShowInstallPermissionsError();
         }
 
-        public IOutputInstallerInterop Control;
+        public SnagitCommonDotNet.Outputs.IOutputInstallerInterop Control;
     }
 }

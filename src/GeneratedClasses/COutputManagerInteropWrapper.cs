@@ -12,7 +12,7 @@ namespace GeneratedClasses
         /// Holds the managed output manager; native strings are converted to managed strings before
         /// forwarding.
         /// </summary>
-        public COutputManagerInteropWrapper(IOutputManagerInterop _right)
+        public COutputManagerInteropWrapper(SnagitCommonDotNet.Outputs.IOutputManagerInterop _right)
         {
             Control = _right;
         }
@@ -42,6 +42,6 @@ namespace GeneratedClasses
             return Control.CanEditOutputs();
         }
 
-        public IOutputManagerInterop Control;
+        public SnagitCommonDotNet.Outputs.IOutputManagerInterop Control;
     }
 }

@@ -10,7 +10,7 @@ namespace GeneratedClasses
         /// <summary>
         /// Holds the managed outputter; this is the only operation it exposes.
         /// </summary>
-        public COutputterInteropWrapper(IOutputterInterop _right)
+        public COutputterInteropWrapper(SnagitCommonDotNet.Outputs.IOutputterInterop _right)
         {
             Control = _right;
         }
@@ -22,6 +22,6 @@ namespace GeneratedClasses
             Control.ForceCleanupAfterOutput();
         }
 
-        public IOutputterInterop Control;
+        public SnagitCommonDotNet.Outputs.IOutputterInterop Control;
     }
 }

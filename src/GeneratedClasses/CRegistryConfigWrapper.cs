@@ -15,7 +15,7 @@ namespace GeneratedClasses
         /// <summary>
         /// Holds the managed registry settings object; each overload forwards by item enum type.
         /// </summary>
-        public CRegistryConfigWrapper(IRegistryConfig _right)
+        public CRegistryConfigWrapper(SnagitCommonDotNet.Registry.IRegistryConfig _right)
         {
             Control = _right;
         }
@@ -57,6 +57,6 @@ namespace GeneratedClasses
             return Control.KeyExists(keyPath, keyRoot);
         }
 
-        public IRegistryConfig Control;
+        public SnagitCommonDotNet.Registry.IRegistryConfig Control;
     }
 }

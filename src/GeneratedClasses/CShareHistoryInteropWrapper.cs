@@ -10,7 +10,7 @@ namespace GeneratedClasses
         /// <summary>
         /// Holds the managed share history object; every call is forwarded unchanged.
         /// </summary>
-        public CShareHistoryInteropWrapper(IShareHistoryInterop _right)
+        public CShareHistoryInteropWrapper(SnagitCommonDotNet.ShareHistory.IShareHistoryInterop _right)
         {
             Control = _right;
         }
@@ -22,6 +22,6 @@ namespace GeneratedClasses
             Control.Refresh();
         }
 
-        public IShareHistoryInterop Control;
+        public SnagitCommonDotNet.ShareHistory.IShareHistoryInterop Control;
     }
 }

@@ -7,7 +7,7 @@ namespace GeneratedClasses
     // Wrapper that forwards native calls to the managed ISharingStateInterop object
     sealed unsafe class CSharingStateInteropWrapper
     {
-        public CSharingStateInteropWrapper(ISharingStateInterop _right)
+        public CSharingStateInteropWrapper(SnagitCommonDotNet.Outputs.ISharingStateInterop _right)
         {
             Control = _right;
         }
@@ -51,6 +51,6 @@ namespace GeneratedClasses
             }
         }
 
-        public ISharingStateInterop Control;
+        public SnagitCommonDotNet.Outputs.ISharingStateInterop Control;
     }
 }

@@ -12,7 +12,7 @@ namespace GeneratedClasses
         /// The wrapper stores the managed object as given; a null value only fails on the first
         /// forwarded call.
         /// </summary>
-        public CToasterInteropWrapper(IToasterInterop _right)
+        public CToasterInteropWrapper(SnagitCommonDotNet.IToasterInterop _right)
         {
             Control = _right;
         }
@@ -27,6 +27,6 @@ namespace GeneratedClasses
             Control.ShowToaster(InteropStrings.ToManagedString(title), InteropStrings.ToManagedString(body), handle, InteropStrings.ToManagedString(clipboardStr));
         }
 
-        public IToasterInterop Control;
+        public SnagitCommonDotNet.IToasterInterop Control;
     }
 }

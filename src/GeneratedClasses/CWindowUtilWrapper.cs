@@ -11,7 +11,7 @@ namespace GeneratedClasses
         /// Holds the managed window utility; both queries are returned unchanged to the native
         /// caller.
         /// </summary>
-        public CWindowUtilWrapper(IWindowUtil _right)
+        public CWindowUtilWrapper(SnagitCommonDotNet.Utilities.IWindowUtil _right)
         {
             Control = _right;
         }
@@ -26,6 +26,6 @@ namespace GeneratedClasses
             return Control.IsModalWindowActive();
         }
 
-        public IWindowUtil Control;
+        public SnagitCommonDotNet.Utilities.IWindowUtil Control;
     }
 }

@@ -383,7 +383,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal static unsafe void FailAppDomainInit(LanguageSupport* languageSupport)
     {
-        SetLoadErrorMessage((aha*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetLoadErrorMessage((LanguageSupport*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         ell();
     }
 
@@ -395,7 +395,7 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe void FailUnloadRegistration(LanguageSupport* languageSupport)
     {
-        SetLoadErrorMessage((aha*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
+        SetLoadErrorMessage((LanguageSupport*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
         RegisterUninitializer(new EventHandler(OnUnloadEvent));
     }
 
@@ -477,14 +477,14 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe LanguageSupport* AllocateHandleSlot(LanguageSupport* languageSupport)
     {
-        AllocGcHandle((aha*)languageSupport);
+        AllocGcHandle((LanguageSupport*)languageSupport);
         return languageSupport;
     }
 
     [SecurityCritical]
     internal static unsafe void FreeHandleSlot(LanguageSupport* languageSupport)
     {
-        FreeGcHandle((aha*)languageSupport);
+        FreeGcHandle((LanguageSupport*)languageSupport);
     }
 
     /// <summary>
@@ -500,7 +500,7 @@ internal partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetLoadErrorMessage((aha*)languageSupport, "The C++ module failed to load.\n");
+            SetLoadErrorMessage((LanguageSupport*)languageSupport, "The C++ module failed to load.\n");
             // The increment sits in the finally of an empty try inside a constrained region, so a
             // thread abort cannot land between the increment and setting the flag. The flag then
             // tells the catch blocks whether bke needs undoing.
@@ -524,7 +524,7 @@ internal partial class Module1
             {
                 ReleaseOnFailure(languageSupport, loadException);
             }
-            ThrowModuleLoadException(GetLoadErrorMessage((aha*)languageSupport), loadException);
+            ThrowModuleLoadException(GetLoadErrorMessage((LanguageSupport*)languageSupport), loadException);
         }
         catch
         {
@@ -532,7 +532,7 @@ internal partial class Module1
             {
                 ReleaseOnFailure(languageSupport, null);
             }
-            ThrowModuleLoadException(GetLoadErrorMessage((aha*)languageSupport), null);
+            ThrowModuleLoadException(GetLoadErrorMessage((LanguageSupport*)languageSupport), null);
         }
     }
 
@@ -541,7 +541,7 @@ internal partial class Module1
     /// handle's target. AllocGcHandle must run before this and before SetLoadErrorMessage.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe string GetLoadErrorMessage(aha* handleSlot)
+    internal static unsafe string GetLoadErrorMessage(LanguageSupport* handleSlot)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(int*)handleSlot);
         return (string)handle.Target;
@@ -549,7 +549,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe aha* SetLoadErrorMessage(aha* handleSlot, string message)
+    internal static unsafe LanguageSupport* SetLoadErrorMessage(LanguageSupport* handleSlot, string message)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(int*)handleSlot);
         handle.Target = message;
@@ -562,7 +562,7 @@ internal partial class Module1
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(aha* handleSlot)
+    internal static unsafe void FreeGcHandle(LanguageSupport* handleSlot)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(int*)handleSlot);
         handle.Free();
@@ -574,7 +574,7 @@ internal partial class Module1
     /// </summary>
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe aha* AllocGcHandle(aha* handleSlot)
+    internal static unsafe LanguageSupport* AllocGcHandle(LanguageSupport* handleSlot)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(int*)handleSlot = handle.ToInt32();
@@ -867,7 +867,7 @@ namespace SnagitCommonInterop
     [StructLayout(LayoutKind.Sequential, Size = 56)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct CScreencastInfoDialog
+    internal struct CScreencastInfoDialogNative
     {
         /// <summary>
         /// Lets a managed event call into a native CScreencastInfoDialog through a raw pointer that
@@ -875,9 +875,9 @@ namespace SnagitCommonInterop
         /// </summary>
         public class delegate_proxy_type
         {
-            private unsafe CScreencastInfoDialog* m_p_native_target;
+            private unsafe CScreencastInfoDialogNative* m_p_native_target;
 
-            unsafe public delegate_proxy_type(CScreencastInfoDialog* pNativeTarget)
+            unsafe public delegate_proxy_type(CScreencastInfoDialogNative* pNativeTarget)
             {
                 m_p_native_target = pNativeTarget;
             }
@@ -897,7 +897,7 @@ namespace SnagitCommonInterop
             /// </summary>
             unsafe public void SignInClickedCB(object arg0, EventArgs arg1)
             {
-                CScreencastInfoDialog* pNativeTarget = this.m_p_native_target;
+                CScreencastInfoDialogNative* pNativeTarget = this.m_p_native_target;
                 if (pNativeTarget == null)
                 {
                     throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
