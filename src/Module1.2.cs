@@ -63,7 +63,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// The doubles start at 16, not 12, because of 8-byte alignment after the two ints. The two
-	/// 8-byte members at 48 and 56 are copied through bqd and bqa instead of as raw memory.
+	/// 8-byte members at 48 and 56 are copied through bpx instead of as raw memory.
 	/// </summary>
 	internal static unsafe CEffectSettingsPerspectiveShear* bma(CEffectSettingsPerspectiveShear* self, CEffectSettingsPerspectiveShear* source)
 	{
@@ -73,8 +73,8 @@ internal partial class Module1
 		*(double*)((long)self + 24L) = *(double*)((long)source + 24L);
 		*(double*)((long)self + 32L) = *(double*)((long)source + 32L);
 		*(double*)((long)self + 40L) = *(double*)((long)source + 40L);
-		bqd((dw*)((long)self + 48L), (dw*)((long)source + 48L));
-		bqa((dv*)((long)self + 56L), (dv*)((long)source + 56L));
+		bpx((dw*)((long)self + 48L), (dw*)((long)source + 48L));
+		bpx((dv*)((long)self + 56L), (dv*)((long)source + 56L));
 		return self;
 	}
 
@@ -140,8 +140,8 @@ internal partial class Module1
 		eng((CStringW*)((long)self + 24), (CStringW*)((long)source + 24));
 		eng((CStringW*)((long)self + 28), (CStringW*)((long)source + 28));
 		*(int*)((long)self + 32L) = *(int*)((long)source + 32L);
-		// dt is copied through bpu. The bytes at 44 to 46 follow its 8 bytes.
-		bpu((dt*)((long)self + 36L), (dt*)((long)source + 36L));
+		// dt is copied through bpx. The bytes at 44 to 46 follow its 8 bytes.
+		bpx((dt*)((long)self + 36L), (dt*)((long)source + 36L));
 		*(byte*)((long)self + 44L) = *(byte*)((long)source + 44L);
 		*(byte*)((long)self + 45L) = *(byte*)((long)source + 45L);
 		*(byte*)((long)self + 46L) = *(byte*)((long)source + 46L);
@@ -238,8 +238,8 @@ internal partial class Module1
 		// 40.
 		bpo((dr*)((long)self + 28L), (dr*)((long)source + 28L));
 		*(int*)((long)self + 40L) = *(int*)((long)source + 40L);
-		bqd((dw*)((long)self + 44L), (dw*)((long)source + 44L));
-		bqa((dv*)((long)self + 52L), (dv*)((long)source + 52L));
+		bpx((dw*)((long)self + 44L), (dw*)((long)source + 44L));
+		bpx((dv*)((long)self + 52L), (dv*)((long)source + 52L));
 		return self;
 	}
 
@@ -424,7 +424,7 @@ internal partial class Module1
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
 		{
-			byb(controlBlock);
+			ReleaseObject(controlBlock);
 		}
 	}
 
@@ -444,7 +444,7 @@ internal partial class Module1
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
 		{
-			byb(controlBlock);
+			ReleaseObject(controlBlock);
 		}
 	}
 
@@ -460,7 +460,7 @@ internal partial class Module1
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
 		{
-			byb(controlBlock);
+			ReleaseObject(controlBlock);
 		}
 	}
 
@@ -476,7 +476,7 @@ internal partial class Module1
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
 		{
-			byb(controlBlock);
+			ReleaseObject(controlBlock);
 		}
 	}
 
@@ -689,7 +689,7 @@ internal partial class Module1
 		}
 		if (_Newcapacity > 0x3FFFFFFF)
 		{
-			bsh();
+			brx();
 		}
 		void* buffer = bxw(_Newcapacity, 4u, 4u);
 		*(int*)self = (int)buffer;
@@ -761,7 +761,7 @@ internal partial class Module1
 				uint controlBlock = (uint)*(int*)((long)current + 4L);
 				if (controlBlock != 0)
 				{
-					byb(controlBlock);
+					ReleaseObject(controlBlock);
 				}
 			}
 			// first is read again before the free, as in bqq.
@@ -787,7 +787,7 @@ internal partial class Module1
 		// 0x1FFFFFFF to keep count * 8 inside 32 bits.
 		if (_Newcapacity > 0x1FFFFFFF)
 		{
-			bsr();
+			brx();
 		}
 		void* buffer = bxw(_Newcapacity, 8u, 4u);
 		*(int*)self = (int)buffer;
@@ -806,7 +806,7 @@ internal partial class Module1
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
 		{
-			byb(controlBlock);
+			ReleaseObject(controlBlock);
 		}
 	}
 
@@ -829,7 +829,7 @@ internal partial class Module1
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
 		{
-			byb(controlBlock);
+			ReleaseObject(controlBlock);
 		}
 	}
 
@@ -848,7 +848,7 @@ internal partial class Module1
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
 		{
-			byb(controlBlock);
+			ReleaseObject(controlBlock);
 		}
 	}
 
@@ -867,7 +867,7 @@ internal partial class Module1
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
 		{
-			byb(controlBlock);
+			ReleaseObject(controlBlock);
 		}
 	}
 

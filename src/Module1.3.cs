@@ -54,16 +54,16 @@ internal unsafe static ej* eql (ds* b) { return (ej*) b; }
 internal unsafe static void bsq (ds* b) { }
 
 /// <summary>
-/// Walks 8-byte entries, reading the second word of each, and passes every nonzero one to byb. A
-/// zero word is skipped. The cursor sits at entry + 4, so the stop test subtracts 4 again. An empty
-/// range returns before the do-loop, which would otherwise run past _Last.
+/// Walks 8-byte entries, reading the second word of each, and passes every nonzero one to
+/// ReleaseObject. A zero word is skipped. The cursor sits at entry + 4, so the stop test subtracts 4
+/// again. An empty range returns before the do-loop, which would otherwise run past _Last.
 /// </summary>
 internal unsafe static void bss (ds* b, el* _First, el* _Last) {
     if ((IntPtr) _First != (IntPtr) _Last) {
         var _Ptr2 = (el*) ((IntPtr) _First + 4);
         do {
             var _Result_ptr = (uint) (*(I4*)  _Ptr2);
-            if (_Result_ptr != 0U) byb (_Result_ptr);
+            if (_Result_ptr != 0U) ReleaseObject (_Result_ptr);
             _Ptr2 = (el*) ((IntPtr) _Ptr2 + 8);
         } while ((IntPtr) _Ptr2 + -4 != (IntPtr) _Last);
     }
@@ -258,7 +258,7 @@ internal unsafe static void buf (el* _First, el* _Last, ej* _Al) {
         var _Ptr = (el*) ((IntPtr) _First + 4);
         do {
             var _Result_ptr = (uint) (*(I4*)  _Ptr);
-            if (_Result_ptr != 0U) byb (_Result_ptr);
+            if (_Result_ptr != 0U) ReleaseObject (_Result_ptr);
             _Ptr = (el*) ((IntPtr) _Ptr + 8);
         } while ((IntPtr) _Ptr + -4 != (IntPtr) _Last);
     }
@@ -418,9 +418,9 @@ internal unsafe static void bux (dr* b, Direction* _First, Direction* _Last, for
     var _Old_capacity = (uint) (*(I4*) ((IntPtr) b + 8) - (I4) _Old_ptr >> 2);
     if (_Count > _Old_capacity) {
         // 1073741823 is the largest count of 4-byte entries whose byte size still fits in 32 bits.
-        // Larger requests go to bsh before any memory is touched.
+        // Larger requests go to brx before any memory is touched.
         if (_Count > 1073741823U) {
-            bsh ();
+            brx ();
         }
 
         var _New_capacity = (uint) _Old_capacity;
@@ -473,8 +473,8 @@ internal unsafe static el* bvb (el* _Src) { return _Src; }
 
 /// <summary>
 /// Same assign logic for 8-byte entries, with a limit of 536870911 so that count times 8 stays
-/// within 32 bits. Teardown of an entry means passing its second word to byb when that word is
-/// nonzero.
+/// within 32 bits. Teardown of an entry means passing its second word to ReleaseObject when that
+/// word is nonzero.
 /// </summary>
 internal unsafe static void bvc (ds* b, el* _First, el* _Last, forward_iterator_tag __unnamed002) {
     var _Old_ptr = (el*) *(I4*) b;
@@ -483,7 +483,7 @@ internal unsafe static void bvc (ds* b, el* _First, el* _Last, forward_iterator_
     var _Old_capacity = (uint) (*(I4*) ((IntPtr) b + 8) - (I4) _Old_ptr >> 3);
     if (_Count > _Old_capacity) {
         if (_Count > 536870911U) {
-            bsr ();
+            brx ();
         }
 
         var _New_capacity = (uint) _Old_capacity;
@@ -501,7 +501,7 @@ internal unsafe static void bvc (ds* b, el* _First, el* _Last, forward_iterator_
             var _Old_last = (el*) *(I4*) ((IntPtr) b + 4);
             for (var _First2 = _Old_ptr; _First2 != _Old_last; _First2 = (el*) ((IntPtr) _First2 + 8)) {
                 var _Result_ptr = (uint) (*(I4*) ((IntPtr) _First2 + 4));
-                if (_Result_ptr != 0U) byb (_Result_ptr);
+                if (_Result_ptr != 0U) ReleaseObject (_Result_ptr);
             }
 
             bxt ((void*) *(I4*) b, _Old_capacity, 8U, 4U);
@@ -514,7 +514,7 @@ internal unsafe static void bvc (ds* b, el* _First, el* _Last, forward_iterator_
         var _Mid = (el*) ((IntPtr) _First + (I4) (_Old_size << 3));
         var _Dest = _Old_ptr;
         for (var _Src = _First; _Src != _Mid; _Src = (el*) ((IntPtr) _Src + 8)) {
-            bxe (_Dest, _Src);
+            bpx (_Dest, _Src);
             _Dest = (el*) ((IntPtr) _Dest + 8);
         }
 
@@ -524,7 +524,7 @@ internal unsafe static void bvc (ds* b, el* _First, el* _Last, forward_iterator_
         var _Newlast = (el*) ((IntPtr) _Old_ptr + (I4) (_Count << 3));
         var _Dest3 = _Old_ptr;
         for (var _Src2 = _First; _Src2 != _Last; _Src2 = (el*) ((IntPtr) _Src2 + 8)) {
-            bxe (_Dest3, _Src2);
+            bpx (_Dest3, _Src2);
             _Dest3 = (el*) ((IntPtr) _Dest3 + 8);
         }
 
@@ -534,7 +534,7 @@ internal unsafe static void bvc (ds* b, el* _First, el* _Last, forward_iterator_
         // equals the end.
         for (var _Src3 = (el*) ((IntPtr) _Newlast + 4); (IntPtr) _Src3 + -4 != (IntPtr) _Oldlast; _Src3 = (el*) ((IntPtr) _Src3 + 8)) {
             var _Result_ptr = (uint) (*(I4*) _Src3);
-            if (_Result_ptr != 0U) byb (_Result_ptr);
+            if (_Result_ptr != 0U) ReleaseObject (_Result_ptr);
         }
 
         *(I4*) ((IntPtr) b + 4) = (I4) _Newlast;
@@ -568,7 +568,7 @@ internal unsafe static void bvi (el* _First, el* _Last, ej* _Al, dp __unnamed003
         var _Ptr = (el*) ((IntPtr) _First + 4);
         do {
             var _Result_ptr = (uint) (*(I4*)  _Ptr);
-            if (_Result_ptr != 0U) byb (_Result_ptr);
+            if (_Result_ptr != 0U) ReleaseObject (_Result_ptr);
             _Ptr = (el*) ((IntPtr) _Ptr + 8);
         } while ((IntPtr) _Ptr + -4 != (IntPtr) _Last);
     }
@@ -681,12 +681,12 @@ internal unsafe static int bwf (el* _First, el* _Last) { return (int) ((I4) _Las
 internal unsafe static el* bwg (el* _First, int _Off) { return (el*) (_Off * 8 + (I4) _First); }
 
 /// <summary>
-/// Copies 8-byte entries with bxe and returns the end of the written destination range.
+/// Copies 8-byte entries with bpx and returns the end of the written destination range.
 /// </summary>
 internal unsafe static el* bwh (el* _First, el* _Last, el* _Dest) { 
     var _Ptr2 = _Dest;
     for (var _Ptr = _First; _Ptr != _Last; _Ptr = (el*) ((IntPtr) _Ptr + 8)) {
-        bxe (_Ptr2, _Ptr);
+        bpx (_Ptr2, _Ptr);
         _Ptr2 = (el*) ((IntPtr) _Ptr2 + 8);
     }
 
@@ -709,7 +709,7 @@ internal unsafe static void bwm (ec* __unnamed000, CStringW* _Ptr) {
 /// </summary>
 internal unsafe static void bwn (ej* __unnamed000, el* _Ptr) { 
     var _Result_ptr = (uint) (*(I4*) ((IntPtr) _Ptr + 4));
-    if (_Result_ptr != 0U) byb (_Result_ptr);
+    if (_Result_ptr != 0U) ReleaseObject (_Result_ptr);
 }
 
 /// <summary>
@@ -728,19 +728,19 @@ internal unsafe static void* bwo(CStringW* b, uint A_0) {
 /// </summary>
 internal unsafe static void* bwp(el* b, uint A_0) { 
     var _Result_ptr = (uint) (*(I4*) ((IntPtr) b + 4));
-    if (_Result_ptr != 0U) byb (_Result_ptr);
+    if (_Result_ptr != 0U) ReleaseObject (_Result_ptr);
     if ((A_0 & 1U) != 0U) delete ((void*) b, 8U);
     return (void*) b;
 }
 
 internal unsafe static void bwq (el* b) { 
     var _Result_ptr = (uint) (*(I4*) ((IntPtr) b + 4));
-    if (_Result_ptr != 0U) byb (_Result_ptr);
+    if (_Result_ptr != 0U) ReleaseObject (_Result_ptr);
 }
 
 internal unsafe static void bwr(el* b) { 
     var _Result_ptr = (uint) (*(I4*) ((IntPtr) b + 4));
-    if (_Result_ptr != 0U) byb (_Result_ptr);
+    if (_Result_ptr != 0U) ReleaseObject (_Result_ptr);
 }
 
 internal unsafe static int bws (CStringW* _First, CStringW* _Last, random_access_iterator_tag __unnamed002) { return (int) ((I4) _Last - (I4) _First >> 2); }

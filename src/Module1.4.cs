@@ -30,7 +30,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void CallSetUICulture(GeneratedClasses.CDotNetAppUtilsWrapper* b, ATL.CStringW* languageCode)
     {
-        ReadAppUtils((AppUtilsHandle*)((int)b + 4)).SetUICulture(ToManagedString(languageCode));
+        ReadAppUtils((AppUtilsHandle*)((int)b + 4)).SetUICulture(GeneratedClasses.InteropStrings.ToManagedString(languageCode));
     }
     /// <summary>
     /// themeNum is passed through unchanged and nothing here checks its range, so any bound is

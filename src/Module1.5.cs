@@ -459,14 +459,14 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Starts both the object pointer and the control-block pointer at zero before cqw takes
-    /// ownership, so a failure inside cqw leaves an empty pair rather than stale values.
+    /// Starts both the object pointer and the control-block pointer at zero before cvq takes
+    /// ownership, so a failure inside cvq leaves an empty pair rather than stale values.
     /// </summary>
     internal static unsafe std.SlotGh* cpu(std.SlotGh* self, GeneratedClasses.CStringListContainer* _Px) {
         *(int*)self = 0;
         *(int*)((int)self + 4) = 0;
         std.dp tag = default(std.dp);
-        cqw(self, _Px, tag);
+        cvq(self, _Px, tag);
         return self;
     }
 
@@ -924,9 +924,9 @@ internal partial class Module1 {
         if (source == null) {
             return dest;
         }
-        dest.Executable = cem((ATL.CStringW*)((int)source + 4));
-        dest.DisplayName = cem((ATL.CStringW*)((int)source + 8));
-        dest.Parameters = cem((ATL.CStringW*)((int)source + 12));
+        dest.Executable = InteropStrings.ToManagedString((ATL.CStringW*)((int)source + 4));
+        dest.DisplayName = InteropStrings.ToManagedString((ATL.CStringW*)((int)source + 8));
+        dest.Parameters = InteropStrings.ToManagedString((ATL.CStringW*)((int)source + 12));
         dest.IsImageOutput = *(byte*)((int)source + 16) != 0;
         dest.IsVideoOutput = *(byte*)((int)source + 17) != 0;
         dest.IsAnimatedGIFOutput = *(byte*)((int)source + 18) != 0;

@@ -387,12 +387,13 @@ internal partial class Module1
         dest.PromptForUserComment = source->PromptForUserComment;
         dest.IncludeTimeDate = source->IncludeTimeDate;
         dest.PrintAtBottom = source->PrintAtBottom;
-        // Each native string field is passed by address to cem, which yields the managed string.
+        // Each native string field is passed by address to InteropStrings.ToManagedString, which
+        // yields the managed string.
         // The native object keeps its own storage.
-        dest.TimeFormat = cem(&(source->TimeFormat));
-        dest.DateFormat = cem(&(source->DateFormat));
-        dest.CustomTimeFormat = cem(&(source->CustomTimeFormat));
-        dest.CustomDateFormat = cem(&(source->CustomDateFormat));
+        dest.TimeFormat = GeneratedClasses.InteropStrings.ToManagedString(&(source->TimeFormat));
+        dest.DateFormat = GeneratedClasses.InteropStrings.ToManagedString(&(source->DateFormat));
+        dest.CustomTimeFormat = GeneratedClasses.InteropStrings.ToManagedString(&(source->CustomTimeFormat));
+        dest.CustomDateFormat = GeneratedClasses.InteropStrings.ToManagedString(&(source->CustomDateFormat));
         dest.DateTimeOrder = (SnagitCommonDotNet.EffectVms.TimeStampOrder)source->DateTimeOrder;
         // The nested caption options are mapped into a new object. A null pointer gives a null
         // ImageCaption.
@@ -458,8 +459,8 @@ internal partial class Module1
         // Font height, weight, style flags and pitch/family are copied as plain numbers with no
         // validation.
         dest.FontPitchFamily = source->FontPitchFamily;
-        dest.FontFaceName = cem(&(source->FontFaceName));
-        dest.Caption = cem(&(source->Caption));
+        dest.FontFaceName = GeneratedClasses.InteropStrings.ToManagedString(&(source->FontFaceName));
+        dest.Caption = GeneratedClasses.InteropStrings.ToManagedString(&(source->Caption));
         return dest;
     }
     internal unsafe static GeneratedClasses.CEffectSettingsColorAdjustment* ctg(SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment source)

@@ -47,8 +47,7 @@ internal partial class Module1
         if (source != null)
         {
             dest.EffectScaleType = (ScaleType)source->EffectScaleType;
-            // The native flag is an integer, so any nonzero value maps to true.
-            dest.KeepAspectRatio = source->KeepAspectRatio != 0;
+            dest.KeepAspectRatio = source->KeepAspectRatio;
             dest.TargetWidth = source->TargetWidth;
             dest.TargetHeight = source->TargetHeight;
             dest.ScalePercentageWidth = source->ScalePercentageWidth;
@@ -179,7 +178,7 @@ internal partial class Module1
         if (source != null)
         {
             // A nonzero native value means AutoTrim is on.
-            dest.AutoTrim = source->AutoTrim != 0;
+            dest.AutoTrim = source->AutoTrim;
             dest.Left = source->Left;
             dest.Top = source->Top;
             dest.Right = source->Right;
@@ -235,7 +234,7 @@ internal partial class Module1
     {
         if (source != null)
         {
-            dest.FilePath = cem((ATL.CStringW*)((IntPtr)source + 8));
+            dest.FilePath = GeneratedClasses.InteropStrings.ToManagedString((ATL.CStringW*)((IntPtr)source + 8));
             dest.HorizontalOffset = *(double*)((IntPtr)source + 16);
             dest.VerticalOffset = *(double*)((IntPtr)source + 24);
             dest.ImageScale = *(double*)((IntPtr)source + 32);
@@ -301,7 +300,7 @@ internal partial class Module1
     {
         if (source != null)
         {
-            dest.FilePath = cem((ATL.CStringW*)((IntPtr)source + 8));
+            dest.FilePath = GeneratedClasses.InteropStrings.ToManagedString((ATL.CStringW*)((IntPtr)source + 8));
             dest.Dimensions = cti(*(CSize*)((IntPtr)source + 12));
             dest.FileSize = *(double*)((IntPtr)source + 24);
             dest.IsAnimatedGif = *(byte*)((IntPtr)source + 32) != 0;
@@ -312,7 +311,7 @@ internal partial class Module1
             // The handle is stored natively as 32 bits and is read as an int before being widened
             // to IntPtr, so this matches only a 32-bit native layout.
             dest.ThumbnailHandle = (IntPtr)(*(int*)((IntPtr)source + 44));
-            dest.DocumentName = cem((ATL.CStringW*)((IntPtr)source + 48));
+            dest.DocumentName = GeneratedClasses.InteropStrings.ToManagedString((ATL.CStringW*)((IntPtr)source + 48));
         }
 
         return dest;
@@ -377,7 +376,7 @@ internal partial class Module1
             for (uint index = 0u; index < count; index++)
             {
                 ATL.CStringW* item = (ATL.CStringW*)((int)(index * 4u) + *(int*)values);
-                dest.Values.Add(cem(item));
+                dest.Values.Add(GeneratedClasses.InteropStrings.ToManagedString(item));
             }
         }
 
@@ -536,7 +535,7 @@ internal partial class Module1
 
     /// <summary>
     /// Same buffer swap for 8-byte elements. The second word of each element is released through
-    /// byb when it is nonzero, before the block is freed.
+    /// ReleaseObject when it is nonzero, before the block is freed.
     /// </summary>
     internal static unsafe void cue(std.ds* b, std.el* _Newvec, uint _Newsize, uint _Newcapacity)
     {
@@ -550,7 +549,7 @@ internal partial class Module1
                 uint num = (uint)(*(int*)((IntPtr)_First + 4));
                 if (num != 0)
                 {
-                    byb(num);
+                    ReleaseObject(num);
                 }
 
                 _First = (std.el*)((IntPtr)_First + 8);
@@ -650,7 +649,7 @@ internal partial class Module1
         *(int*)b = 0;
         *(int*)((IntPtr)b + 4) = 0;
         std.dp tag = default(std.dp);
-        cvr(b, _Px, tag);
+        cvq(b, _Px, tag);
         return b;
     }
 
@@ -659,7 +658,7 @@ internal partial class Module1
         *(int*)b = 0;
         *(int*)((IntPtr)b + 4) = 0;
         std.dp tag = default(std.dp);
-        cvs(b, _Px, tag);
+        cvq(b, _Px, tag);
         return b;
     }
 
@@ -668,7 +667,7 @@ internal partial class Module1
         *(int*)b = 0;
         *(int*)((IntPtr)b + 4) = 0;
         std.dp tag = default(std.dp);
-        cvt(b, _Px, tag);
+        cvq(b, _Px, tag);
         return b;
     }
 
@@ -677,7 +676,7 @@ internal partial class Module1
         *(int*)b = 0;
         *(int*)((IntPtr)b + 4) = 0;
         std.dp tag = default(std.dp);
-        cvu(b, _Px, tag);
+        cvq(b, _Px, tag);
         return b;
     }
 

@@ -106,8 +106,9 @@ internal partial class Module1
         // so any box already held there is disposed first.
         var versatileCustomMessageBox =
             new SnagitCommonDotNet.Utilities.VersatileCustomMessageBox(
-                Module1.cem((ATL.CStringW*) data), Module1.cem((ATL.CStringW*) ((byte*) data + 4)));
+                GeneratedClasses.InteropStrings.ToManagedString((ATL.CStringW*) data), GeneratedClasses.InteropStrings.ToManagedString((ATL.CStringW*) ((byte*) data + 4)));
         Module1.czg((msclr.ki*) ((byte*) b + 12), versatileCustomMessageBox);
+        versatileCustomMessageBox.ButtonClicked += Module1.cyk((msclr.delegate_map.@internal.kj*) ((byte*) b + 4), b).ButtonClickedCB;
     }
 
     /// <summary>

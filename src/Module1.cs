@@ -108,7 +108,7 @@ internal partial class Module1
 	[DllImport("MFC140U.dll", EntryPoint = "operator_new", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* AllocateMemory(uint size);
+	internal static extern unsafe void* @new(uint size);
 
 	[DllImport("ucrtbase.dll", EntryPoint = "_invalid_parameter_noinfo_noreturn", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -175,21 +175,21 @@ internal partial class Module1
 	[DllImport("MFC140U.dll", EntryPoint = "CStringW_assign", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ATL.CStringW* CopyComPointer(ATL.CStringW* target, ATL.CStringW* source);
+	internal static extern unsafe ATL.CStringW* eng(ATL.CStringW* target, ATL.CStringW* source);
 
 	[DllImport("MFC140U.dll", EntryPoint = "CStringW_dtor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void DisposeComPointer(ATL.CStringW* pointer);
+	internal static extern unsafe void enh(ATL.CStringW* pointer);
 
 	/// <summary>
-	/// The overload taking a target and a source initialises target from source under the same
+	/// The copy constructor: initialises target from source under the same
 	/// ThisCall rule, with target as the instance.
 	/// </summary>
 	[DllImport("MFC140U.dll", EntryPoint = "CStringW_copy_ctor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ATL.CStringW* InitializeComPointer(ATL.CStringW* target, ATL.CStringW* source);
+	internal static extern unsafe ATL.CStringW* enf(ATL.CStringW* target, ATL.CStringW* source);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

@@ -33,6 +33,7 @@ namespace SnagitCommonInterop
         {
             // Goes through the setter, but m_control is still null here, so nothing is disposed.
             Control = new ScreencastInfoDialog();
+            Control.Closing += DelegateProxy.Dialog_Closing;
         }
 
         // Wrapper property on the managed dialog.  Replacing it disposes the previous dialog.

@@ -919,10 +919,12 @@ public class ManagedTrackerbirdControllerWrapper : SnagitCommonDotNet.Trackerbir
 
     private unsafe std.amtrk_wrapper* _interface;
 
+    internal unsafe ManagedTrackerbirdControllerWrapper(std.amtrk_wrapper* p) { _interface = p; }
+
     /// <summary>
     /// Teardown is guarded by _disposed. A nonzero 32-bit value at offset 4 of the native object is
-    /// passed to byb first, then the 8-byte object is deleted and the pointer cleared, so a later
-    /// call finds nothing to free.
+    /// passed to ReleaseObject first, then the 8-byte object is deleted and the pointer cleared, so a
+    /// later call finds nothing to free.
     /// </summary>
     unsafe private void intDispose()
     {
@@ -936,7 +938,7 @@ public class ManagedTrackerbirdControllerWrapper : SnagitCommonDotNet.Trackerbir
                 uint num = *(uint*)((byte*)ptr2 + 4);
                 if (num != 0u)
                 {
-                    Module1.byb(num);
+                    Module1.ReleaseObject(num);
                 }
                 Module1.delete(ptr2, 8u);
                 this._interface = null;
@@ -983,9 +985,11 @@ public class ManagedProgramOutputManagerControllerWrapper : SnagitCommonDotNet.P
 
     private unsafe std.amtprog_wrapper* _interface;
 
+    internal unsafe ManagedProgramOutputManagerControllerWrapper(std.amtprog_wrapper* p) { _interface = p; }
+
     /// <summary>
-    /// The value at offset 4 goes to byb before the 8-byte object is deleted. Deleting first would
-    /// leave that value unreadable.
+    /// The value at offset 4 goes to ReleaseObject before the 8-byte object is deleted. Deleting
+    /// first would leave that value unreadable.
     /// </summary>
     unsafe private void intDispose()
     {
@@ -999,7 +1003,7 @@ public class ManagedProgramOutputManagerControllerWrapper : SnagitCommonDotNet.P
                 uint num = *(uint*)((byte*)ptr2 + 4);
                 if (num != 0u)
                 {
-                    Module1.byb(num);
+                    Module1.ReleaseObject(num);
                 }
                 Module1.delete(ptr2, 8u);
                 this._interface = null;
@@ -1028,14 +1032,16 @@ public class ManagedProgramOutputManagerControllerWrapper : SnagitCommonDotNet.P
 }
 
 /// <summary>
-/// Same ownership pattern for an amtftc_wrapper object: byb on the offset-4 value, then delete,
-/// both at most once.
+/// Same ownership pattern for an amtftc_wrapper object: ReleaseObject on the offset-4 value, then
+/// delete, both at most once.
 /// </summary>
 public class ManagedFeatureSwitchControllerWrapper : SnagitCommonDotNet.FeatureSwitch.IFeatureSwitchController, IDisposable
 {
     private bool _disposed;
 
     private unsafe std.amtftc_wrapper* _interface;
+
+    internal unsafe ManagedFeatureSwitchControllerWrapper(std.amtftc_wrapper* p) { _interface = p; }
 
     /// <summary>
     /// _disposed is set before any native call, so a second Dispose returns at once even if the
@@ -1053,7 +1059,7 @@ public class ManagedFeatureSwitchControllerWrapper : SnagitCommonDotNet.FeatureS
                 uint num = *(uint*)((byte*)ptr2 + 4);
                 if (num != 0u)
                 {
-                    Module1.byb(num);
+                    Module1.ReleaseObject(num);
                 }
                 Module1.delete(ptr2, 8u);
                 this._interface = null;
@@ -1083,13 +1089,15 @@ public class ManagedFeatureSwitchControllerWrapper : SnagitCommonDotNet.FeatureS
 
 
 /// <summary>
-/// Owns an amtotc_wrapper object with the same once-only release through byb and delete.
+/// Owns an amtotc_wrapper object with the same once-only release through ReleaseObject and delete.
 /// </summary>
 public class ManagedOutputControllerWrapper : SnagitCommonDotNet.Outputs.IOutputController, IDisposable
 {
     private bool _disposed;
 
     private unsafe std.amtotc_wrapper* _interface;
+
+    internal unsafe ManagedOutputControllerWrapper(std.amtotc_wrapper* p) { _interface = p; }
 
     unsafe private void intDispose()
     {
@@ -1103,7 +1111,7 @@ public class ManagedOutputControllerWrapper : SnagitCommonDotNet.Outputs.IOutput
                 uint num = *(uint*)((byte*)ptr2 + 4);
                 if (num != 0u)
                 {
-                    Module1.byb(num);
+                    Module1.ReleaseObject(num);
                 }
                 Module1.delete(ptr2, 8u);
                 this._interface = null;
@@ -1142,6 +1150,8 @@ public class ManagedImportControllerWrapper : SnagitCommonDotNet.Outputs.IImport
 
     private unsafe std.amiotc_wrapper* _interface;
 
+    internal unsafe ManagedImportControllerWrapper(std.amiotc_wrapper* p) { _interface = p; }
+
     unsafe private void intDispose()
     {
         if (!this._disposed)
@@ -1154,7 +1164,7 @@ public class ManagedImportControllerWrapper : SnagitCommonDotNet.Outputs.IImport
                 uint num = *(uint*)((byte*)ptr2 + 4);
                 if (num != 0u)
                 {
-                    Module1.byb(num);
+                    Module1.ReleaseObject(num);
                 }
                 Module1.delete(ptr2, 8u);
                 this._interface = null;
@@ -1184,13 +1194,16 @@ public class ManagedImportControllerWrapper : SnagitCommonDotNet.Outputs.IImport
 
 
 /// <summary>
-/// Owns an amtobh_wrapper object, released once through byb on its offset-4 value and then deleted.
+/// Owns an amtobh_wrapper object, released once through ReleaseObject on its offset-4 value and then
+/// deleted.
 /// </summary>
 public class ManagedBuiltInOutputHandlerWrapper : SnagitCommonDotNet.Outputs.IBuiltInOutputHandler, IDisposable
 {
     private bool _disposed;
 
     private unsafe std.amtobh_wrapper* _interface;
+
+    internal unsafe ManagedBuiltInOutputHandlerWrapper(std.amtobh_wrapper* p) { _interface = p; }
 
     /// <summary>
     /// _interface is nulled after delete, so nothing in this wrapper points at freed memory once
@@ -1208,7 +1221,7 @@ public class ManagedBuiltInOutputHandlerWrapper : SnagitCommonDotNet.Outputs.IBu
                 uint num = *(uint*)((byte*)ptr2 + 4);
                 if (num != 0u)
                 {
-                    Module1.byb(num);
+                    Module1.ReleaseObject(num);
                 }
                 Module1.delete(ptr2, 8u);
                 this._interface = null;

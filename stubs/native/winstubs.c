@@ -1,5 +1,5 @@
 /* Stands in on Linux for the Windows, C runtime, ATL and MFC functions that CommonInterop.dll calls
-   (KERNEL32, VCRUNTIME140, ucrtbase, MFC140U); CommonInterop.dll.config maps those libraries here. */
+   (KERNEL32, ucrtbase, MFC140U; VCRUNTIME140's memmove is libc's); CommonInterop.dll.config maps them here. */
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>

@@ -1,0 +1,99 @@
+using System;
+using SnagitCommonInterop;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// std::function _Tidy, shared by every std::function type here: the impl pointer at offset 36
+    /// is told to delete itself (vtable slot 4, freeing its memory only when it is not stored
+    /// inside the object), then the pointer is cleared.
+    /// </summary>
+    internal static unsafe void czc<T>(T* b) where T : unmanaged
+    {
+        void* impl = *(void**) ((byte*) b + 36);
+        if (impl != null)
+        {
+            ((delegate*<void*, byte, void>) (*(void***) impl)[4])(impl, (byte) (impl != b ? 1 : 0));
+            *(int*) ((byte*) b + 36) = 0;
+        }
+    }
+
+    /// <summary>
+    /// std::function _Swap: two impls held outside the objects just trade pointers; otherwise the
+    /// contents go through a 40-byte temporary by three moves, a local impl being moved with its
+    /// _Move (vtable slot 1) into the destination's storage and then tidied.
+    /// </summary>
+    internal static unsafe void czk<T>(T* b, T* _Right) where T : unmanaged
+    {
+        void* impl = *(void**) ((byte*) b + 36);
+        void* rightImpl = *(void**) ((byte*) _Right + 36);
+        if (impl != b && rightImpl != _Right)
+        {
+            *(void**) ((byte*) b + 36) = rightImpl;
+            *(void**) ((byte*) _Right + 36) = impl;
+            return;
+        }
+
+        byte* temp = stackalloc byte[40];
+        *(int*) (temp + 36) = 0;
+        ResetMove(temp, (byte*) b);
+        ResetMove((byte*) b, (byte*) _Right);
+        ResetMove((byte*) _Right, temp);
+
+        static void ResetMove(byte* dest, byte* src)
+        {
+            void* srcImpl = *(void**) (src + 36);
+            if (srcImpl == src)
+            {
+                *(void**) (dest + 36) = ((delegate*<void*, void*, void*>) (*(void***) srcImpl)[1])(srcImpl, dest);
+                czc(src);
+            }
+            else if (srcImpl != null)
+            {
+                *(void**) (dest + 36) = srcImpl;
+                *(int*) (src + 36) = 0;
+            }
+        }
+    }
+
+    /// <summary>
+    /// std::function&lt;bool(int)&gt;::operator(): an empty function throws; otherwise the impl's
+    /// _Do_call (vtable slot 2) gets the argument by address and its answer is returned.
+    /// </summary>
+    internal static unsafe bool czp(std.kh* b, int _Args)
+    {
+        void* impl = *(void**) ((byte*) b + 36);
+        if (impl == null)
+        {
+            throw new InvalidOperationException("bad_function_call");
+        }
+
+        return ((delegate*<void*, int*, byte>) (*(void***) impl)[2])(impl, &_Args) != 0;
+    }
+
+    /// <summary>
+    /// Constructs the 56-byte native message box: the delegate map's proxy handle at offset 8 and
+    /// the box handle at offset 12 get handles with a null target, and the button callback at
+    /// offset 16 starts empty.
+    /// </summary>
+    internal static unsafe CVersatileCustomMessageBox* cya(CVersatileCustomMessageBox* b)
+    {
+        czb((km*) ((byte*) b + 8));
+        cyu((kl*) ((byte*) b + 12), null);
+        cyq((std.kh*) ((byte*) b + 16));
+        return b;
+    }
+
+    /// <summary>
+    /// Handler for the dialog's sign-in click: calls the native sign-in callback (a
+    /// std::function&lt;void()&gt; at offset 16, impl at offset 52) only when one is set.
+    /// </summary>
+    internal static unsafe void callSignInClicked(CScreencastInfoDialogNative* b, object o, EventArgs e)
+    {
+        void* impl = *(void**) ((byte*) b + 52);
+        if (impl != null)
+        {
+            ((delegate*<void*, void>) (*(void***) impl)[2])(impl);
+        }
+    }
+}
