@@ -52,7 +52,7 @@ internal partial class Module1
 	/// shown here, so any code walking it must keep it within whatever bound the native side gives.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitend_app_domain;
+	internal static unsafe void** __onexitend_app_domain;
 
 	/// <summary>
 	/// Raw heap handle kept as an untyped pointer, in the form the Heap* functions below take as
@@ -68,7 +68,7 @@ internal partial class Module1
 	internal static uint __exit_list_size_app_domain;
 
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+	internal static unsafe void** __onexitbegin_app_domain;
 
 	/// <summary>
 	/// DecodePointer reverses EncodePointer, so a value must go through both of these in the same

@@ -49,13 +49,14 @@ internal partial class Module1
 
     /// <summary>
     /// Module exit list, begin and end kept encoded with EncodePointer, and its size in entries.
-    /// _initatexit_m sets them up, _atexit_m appends, _exit_callback runs the list.
+    /// _initatexit_m sets them up, _atexit_m appends, _exit_callback runs the list. The entries
+    /// are typed void* because Mono's JIT stops on a pointer to a function pointer type.
     /// </summary>
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* bku;
+    internal static unsafe void** bku;
 
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* bky;
+    internal static unsafe void** bky;
 
     [FixedAddressValueType]
     internal static uint bkv;
@@ -223,8 +224,8 @@ internal partial class Module1
     internal static unsafe void _app_exit_callback()
     {
         fixed (uint* size = &__exit_list_size_app_domain)
-        fixed (delegate*<void>** end = &__onexitend_app_domain)
-        fixed (delegate*<void>** begin = &__onexitbegin_app_domain)
+        fixed (void*** end = &__onexitend_app_domain)
+        fixed (void*** begin = &__onexitbegin_app_domain)
         {
             _exit_callback_helper(size, end, begin);
         }
@@ -234,8 +235,8 @@ internal partial class Module1
     internal static unsafe void _exit_callback()
     {
         fixed (uint* size = &bkv)
-        fixed (delegate*<void>** end = &bky)
-        fixed (delegate*<void>** begin = &bku)
+        fixed (void*** end = &bky)
+        fixed (void*** begin = &bku)
         {
             _exit_callback_helper(size, end, begin);
         }
@@ -248,26 +249,26 @@ internal partial class Module1
     /// again, and the lock count taken by the list's set-up is returned.
     /// </summary>
     [SecurityCritical]
-    internal static unsafe void _exit_callback_helper(uint* __pexit_list_size, delegate*<void>** __ponexitend_e, delegate*<void>** __ponexitbegin_e)
+    internal static unsafe void _exit_callback_helper(uint* __pexit_list_size, void*** __ponexitend_e, void*** __ponexitbegin_e)
     {
         if (*__pexit_list_size == 0)
         {
             return;
         }
-        delegate*<void>* begin = (delegate*<void>*)DecodePointer(*__ponexitbegin_e);
-        delegate*<void>* end = (delegate*<void>*)DecodePointer(*__ponexitend_e);
+        void** begin = (void**)DecodePointer(*__ponexitbegin_e);
+        void** end = (void**)DecodePointer(*__ponexitend_e);
         try
         {
-            delegate*<void>* cursor = end;
+            void** cursor = end;
             while (--cursor >= begin)
             {
-                delegate*<void> function = *cursor;
+                delegate*<void> function = (delegate*<void>)*cursor;
                 if (function != null)
                 {
                     *cursor = null;
                     function();
-                    delegate*<void>* newBegin = (delegate*<void>*)DecodePointer(*__ponexitbegin_e);
-                    delegate*<void>* newEnd = (delegate*<void>*)DecodePointer(*__ponexitend_e);
+                    void** newBegin = (void**)DecodePointer(*__ponexitbegin_e);
+                    void** newEnd = (void**)DecodePointer(*__ponexitend_e);
                     if (newBegin != begin || newEnd != end)
                     {
                         begin = newBegin;
@@ -292,8 +293,8 @@ internal partial class Module1
     internal static unsafe int _atexit_m(delegate*<void> func)
     {
         fixed (uint* size = &bkv)
-        fixed (delegate*<void>** end = &bky)
-        fixed (delegate*<void>** begin = &bku)
+        fixed (void*** end = &bky)
+        fixed (void*** begin = &bku)
         {
             return _atexit_helper(func, size, end, begin);
         }

@@ -725,7 +725,7 @@ internal partial class Module1
     /// memory. Returns 0 once func is stored.
     /// </summary>
     [SecurityCritical]
-    internal static unsafe int _atexit_helper(delegate*<void> func, uint* __pexit_list_size, delegate*<void>** __ponexitend_e, delegate*<void>** __ponexitbegin_e)
+    internal static unsafe int _atexit_helper(delegate*<void> func, uint* __pexit_list_size, void*** __ponexitend_e, void*** __ponexitbegin_e)
     {
         delegate*<void> registered = null;
         if (func == null)
@@ -740,8 +740,8 @@ internal partial class Module1
                 {
                     // Begin and end are kept encoded with EncodePointer. They are decoded here and
                     // encoded again only after the new entry is written.
-                    delegate*<void>* begin = (delegate*<void>*)DecodePointer(*__ponexitbegin_e);
-                    delegate*<void>* end = (delegate*<void>*)DecodePointer(*__ponexitend_e);
+                    void** begin = (void**)DecodePointer(*__ponexitbegin_e);
+                    void** end = (void**)DecodePointer(*__ponexitend_e);
                     int usedBytes = (int)((byte*)end - (byte*)begin);
                     // Entries are four bytes each, so usedBytes >> 2 is the entry count, and
                     // growth starts when no free slot would remain. With 32 slots and 31 used, 31
@@ -758,8 +758,8 @@ internal partial class Module1
                             IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(currentBytes + increment)));
                             // end is rebuilt from its byte offset because ReAllocHGlobal may move
                             // the block.
-                            end = (delegate*<void>*)((byte*)grown.ToPointer() + usedBytes);
-                            begin = (delegate*<void>*)grown.ToPointer();
+                            end = (void**)((byte*)grown.ToPointer() + usedBytes);
+                            begin = (void**)grown.ToPointer();
                             uint oldSize = *__pexit_list_size;
                             uint addedEntries = 512u < oldSize ? 512u : oldSize;
                             *__pexit_list_size = oldSize + addedEntries;
@@ -770,8 +770,8 @@ internal partial class Module1
                             // second failure reaches the outer catch, which leaves registered
                             // null, so the method returns -1.
                             IntPtr minimal = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4 + 8)));
-                            end = (delegate*<void>*)((byte*)minimal.ToPointer() + ((byte*)end - (byte*)begin));
-                            begin = (delegate*<void>*)minimal.ToPointer();
+                            end = (void**)((byte*)minimal.ToPointer() + ((byte*)end - (byte*)begin));
+                            begin = (void**)minimal.ToPointer();
                             *__pexit_list_size = *__pexit_list_size + 4;
                         }
                     }
@@ -780,8 +780,8 @@ internal partial class Module1
                     // registered is set only after the entry is written, so the return value shows
                     // whether func was actually stored.
                     registered = func;
-                    *__ponexitbegin_e = (delegate*<void>*)EncodePointer(begin);
-                    *__ponexitend_e = (delegate*<void>*)EncodePointer(end);
+                    *__ponexitbegin_e = (void**)EncodePointer(begin);
+                    *__ponexitend_e = (void**)EncodePointer(end);
                 }
                 catch (OutOfMemoryException)
                 {
@@ -811,7 +811,7 @@ internal partial class Module1
         if (EnsureStoredValue())
         {
             IntPtr block = Marshal.AllocHGlobal(128);
-            bku = (delegate*<void>*)EncodePointer(block.ToPointer());
+            bku = (void**)EncodePointer(block.ToPointer());
             bky = bku;
             bkv = 32u;
             initialized = 1;
@@ -830,7 +830,7 @@ internal partial class Module1
         if (EnsureStoredValue())
         {
             IntPtr block = Marshal.AllocHGlobal(128);
-            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(block.ToPointer());
+            __onexitbegin_app_domain = (void**)EncodePointer(block.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32u;
         }
