@@ -4,15 +4,11 @@
  * newest entry first. The at-exit lock object is kept in a GCHandle whose value sits in HeapHandle.
  */
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
-using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Security;
-using System.Threading;
-using CrtImplementationDetails;
 
 internal partial class Module1
 {
