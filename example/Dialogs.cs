@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using SnagitCommonDotNet;
 using SnagitCommonInterop;
 
@@ -38,17 +39,17 @@ partial class Program
         dialog.SignedInSuccessful();
         Console.WriteLine($"screencast dialog: SignedInSuccessful -> dialog signed in = {dialog.Control.IsSignedIn}");
 
-        var native = DialogsZeroed(56u);
+        var native = Module1.ConstructScreencastInfoDialog((CScreencastInfoDialogNative*) Module1.@new(56u));
+        var owner = (CScreencastInfoDialog) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) native + 12))).Target;
         var signIn = (void**) Module1.@new(8u);
         signIn[0] = DialogsTable(null, null, (delegate*<void*, void>) &SignInDoCall);
-        *(void**) (native + 52) = signIn;
-        var proxy = new CScreencastInfoDialogNative.delegate_proxy_type((CScreencastInfoDialogNative*) native);
-        dialog.Control.SignInClicked += proxy.SignInClickedCB;
+        Module1.czh((std.kh*) ((byte*) native + 16), (std.kn*) signIn);
         Console.WriteLine("screencast dialog: user clicks sign in");
-        dialog.Control.ClickSignIn();
-        proxy.detach();
-        try { dialog.Control.ClickSignIn(); }
-        catch (ArgumentNullException) { Console.WriteLine("screencast dialog: sign in after detach -> ArgumentNullException"); }
+        owner.Control.ClickSignIn();
+        Module1.DestroyScreencastInfoDialog(native);
+        Module1.delete(native, 56u);
+        try { owner.Control.ClickSignIn(); }
+        catch (ArgumentNullException) { Console.WriteLine("screencast dialog: sign in after the destructor -> ArgumentNullException"); }
 
         var b = (byte*) Module1.czs();
         var data = DialogsZeroed(8u);

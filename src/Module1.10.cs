@@ -490,7 +490,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Rebuilds the vector at +8: each managed replacement becomes a native one owned by a new
-	/// shared_ptr, which the vector copies before the temporary is released.
+	/// shared_ptr, which the vector moves in, leaving the temporary empty for its release.
 	/// </summary>
 	internal static unsafe CEffectSettingsColorReplacement* cth(EffectSettingsColorReplacement source, CEffectSettingsColorReplacement* dest)
 	{

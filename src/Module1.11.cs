@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using SnagitCommonInterop;
 
 internal partial class Module1
@@ -82,6 +83,35 @@ internal partial class Module1
         cyu((kl*) ((byte*) b + 12), null);
         cyq((std.kh*) ((byte*) b + 16));
         return b;
+    }
+
+    /// <summary>
+    /// Constructs the 56-byte native screencast dialog as cya does the message box: the managed
+    /// CScreencastInfoDialog's handle goes to offset 12, the delegate map's proxy handle at offset 8
+    /// holds the proxy for this object, subscribed to the dialog's SignInClicked, and the sign-in
+    /// callback at offset 16 starts empty.
+    /// </summary>
+    internal static unsafe CScreencastInfoDialogNative* ConstructScreencastInfoDialog(CScreencastInfoDialogNative* b)
+    {
+        var dialog = new CScreencastInfoDialog();
+        var proxy = new CScreencastInfoDialogNative.delegate_proxy_type(b);
+        *(int*) ((byte*) b + 8) = GCHandle.ToIntPtr(GCHandle.Alloc(proxy)).ToInt32();
+        *(int*) ((byte*) b + 12) = GCHandle.ToIntPtr(GCHandle.Alloc(dialog)).ToInt32();
+        dialog.Control.SignInClicked += proxy.SignInClickedCB;
+        cyq((std.kh*) ((byte*) b + 16));
+        return b;
+    }
+
+    /// <summary>
+    /// Destroys the native screencast dialog: the proxy is detached, so a later click throws
+    /// instead of reaching freed memory, both handles are freed and the sign-in callback is tidied.
+    /// </summary>
+    internal static unsafe void DestroyScreencastInfoDialog(CScreencastInfoDialogNative* b)
+    {
+        ((CScreencastInfoDialogNative.delegate_proxy_type) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) b + 8))).Target).detach();
+        cza((km*) ((byte*) b + 8));
+        cyt((kl*) ((byte*) b + 12));
+        czc((std.kh*) ((byte*) b + 16));
     }
 
     /// <summary>

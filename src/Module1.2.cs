@@ -558,7 +558,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Tears down a vector of 4-byte ee elements laid out as first, last and end pointers at
+	/// Tears down a vector of 4-byte CStringW elements laid out as first, last and end pointers at
 	/// offsets 0, 4 and 8. Each live element in [first, last) is destroyed with enh. The whole
 	/// capacity (end - first) is then freed, not just the live part. An empty vector with first ==
 	/// 0 is left untouched.

@@ -38,8 +38,8 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Assignment operator: replaces the held object through cpc and returns self so calls can
-    /// chain.
+    /// Assignment operator: replaces the held object through ReplaceShareHistory and returns
+    /// self so calls can chain.
     /// </summary>
     internal static unsafe msclr.ShareHistoryRoot* com(msclr.ShareHistoryRoot* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop _right) {
         ReplaceShareHistory(self, _right);

@@ -102,7 +102,7 @@ internal partial class Module1
 	internal static extern void EndProgram();
 
 	/// <summary>
-	/// Declared with the Unmanaged and PreserveSig flags instead of DllImport, so the signature is
+	/// Declared with the Unmanaged and PreserveSig flags beside DllImport, so the signature is
 	/// used exactly as written and no HRESULT is turned into an exception.
 	/// </summary>
 	[DllImport("MFC140U.dll", EntryPoint = "operator_new", CallingConvention = CallingConvention.Cdecl)]

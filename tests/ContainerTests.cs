@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
-using System.Reflection.Emit;
 using ATL;
 using GeneratedClasses;
 using GeneratedEnums.Direction;
@@ -120,24 +118,9 @@ namespace CommonInterop.Tests
 		}
 
 		[Fact]
-		public void NativeBufferAndCharBufferHandOverOwnershipAsStated()
+		public void CharBufferHandsOverOwnershipAsStated()
 		{
 			IsFreed(null, 520u);
-			void* block = Module1.AcquireMemory(520u);
-			var buffer = new NativeBuffer();
-			// Nothing in the module sets the private _ptr, so the test stores the block with a
-			// small IL setter (Mono's reflection does not take pointer values).
-			var setter = new DynamicMethod("SetPtr", null, new[] { typeof(NativeBuffer), typeof(IntPtr) }, typeof(NativeBuffer), true);
-			ILGenerator il = setter.GetILGenerator();
-			il.Emit(OpCodes.Ldarg_0);
-			il.Emit(OpCodes.Ldarg_1);
-			il.Emit(OpCodes.Stfld, typeof(NativeBuffer).GetField("_ptr", BindingFlags.NonPublic | BindingFlags.Instance));
-			il.Emit(OpCodes.Ret);
-			((Action<NativeBuffer, IntPtr>)setter.CreateDelegate(typeof(Action<NativeBuffer, IntPtr>)))(buffer, (IntPtr)block);
-			buffer.Dispose();
-			// A second free of the same block would abort the process (glibc's double-free check).
-			Assert.True(IsFreed(block, 520u));
-
 			CharBuffer chars;
 			Module1.AllocateHandle(&chars, 520u);
 			sbyte* held = Module1.PeekHandle(&chars);

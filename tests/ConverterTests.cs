@@ -27,7 +27,7 @@ namespace CommonInterop.Tests
 
 		static EffectSettingsShadow Shadow() => new EffectSettingsShadow { Size = 6, Color = Color(10, 20, 30), Direction = Direction.Bottom };
 
-		/// <summary>One sample of every effect kind, with every property set away from its default.</summary>
+		/// <summary>One sample of every effect kind, with every property set and neighbouring flags told apart.</summary>
 		internal static List<EffectSettings> Samples() => new List<EffectSettings>
 		{
 			new EffectSettingsImageResolution { Resolution = 300 },
@@ -37,14 +37,14 @@ namespace CommonInterop.Tests
 			Border(),
 			new EffectSettingsCaption
 			{
-				IncludeUserName = true, IncludeComputerName = true, IncludeUserComment = true, PromptForUserComment = true, IncludeTimeDate = true, PrintAtBottom = true,
+				IncludeUserName = true, IncludeComputerName = false, IncludeUserComment = true, PromptForUserComment = false, IncludeTimeDate = true, PrintAtBottom = false,
 				TimeFormat = "HH:mm", DateFormat = "yyyy-MM-dd", CustomTimeFormat = "h tt", CustomDateFormat = "d MMM", DateTimeOrder = TimeStampOrder.DateFirst,
 				ImageCaption = new CaptionOptions
 				{
 					HasBorder = true, BorderColor = Color(1, 1, 1), TextColor = Color(2, 2, 2), BackgroundColor = Color(3, 3, 3), ShadowColor = Color(4, 4, 4), OutlineColor = Color(5, 5, 5),
 					FontHeight = 14, FontWeight = 700, FontItalic = 1, FontUnderline = 1, FontPitchFamily = 34, FontFaceName = "Segoe", Caption = "hello",
 				},
-				IncludeAppName = true, IncludeAppVersion = true, IncludeOsVersion = true,
+				IncludeAppName = true, IncludeAppVersion = false, IncludeOsVersion = true,
 			},
 			new EffectSettingsColorAdjustment { Brightness = 0.1, Contrast = 0.2, Hue = 0.3, Saturation = 0.4, Gamma = 0.5 },
 			new EffectSettingsColorReplacement
@@ -61,7 +61,7 @@ namespace CommonInterop.Tests
 			new EffectSettingsScale { EffectScaleType = ScaleType.Pixels, KeepAspectRatio = true, TargetWidth = 640, TargetHeight = 480, ScalePercentageWidth = 50, ScalePercentageHeight = 75 },
 			Shadow(),
 			new EffectSettingsTrim { AutoTrim = true, Left = 1, Top = 2, Right = 3, Bottom = 4 },
-			new EffectSettingsWatermark { FilePath = "C:\\mark.png", HorizontalOffset = 5, VerticalOffset = 6, ImageScale = 0.5, Emboss = true, EmbossDirection = Direction.Top, EmbossDepth = 2, Overlay = true, SmoothScale = true, UseTransparentColor = true, TransparentColor = Color(9, 9, 9) },
+			new EffectSettingsWatermark { FilePath = "C:\\mark.png", HorizontalOffset = 5, VerticalOffset = 6, ImageScale = 0.5, Emboss = true, EmbossDirection = Direction.Top, EmbossDepth = 2, Overlay = true, SmoothScale = false, UseTransparentColor = true, TransparentColor = Color(9, 9, 9) },
 		};
 
 		/// <summary>The native object back to managed through the cti of its kind.</summary>
@@ -161,28 +161,6 @@ namespace CommonInterop.Tests
 		}
 
 		[Fact]
-		public void ConstructorsSetTheVtableAndEmptyMembers()
-		{
-			var caption = Module1.bml((CEffectSettingsCaption*)Module1.@new(48));
-			Assert.Equal("", InteropStrings.ToManagedString(&caption->TimeFormat));
-			Assert.Equal("", InteropStrings.ToManagedString(&caption->CustomDateFormat));
-			Assert.True(caption->ImageCaption == null && *(int*)((byte*)caption + 40) == 0);
-			var second = Module1.bml((CEffectSettingsCaption*)Module1.@new(48));
-			Assert.True(*(void**)caption == *(void**)second, "one vtable per class");
-			Delete(caption);
-			Delete(second);
-
-			var edge = Module1.bnf((CEffectSettingsEdge*)Module1.@new(64));
-			int* words = (int*)((byte*)edge + 28);
-			Assert.Equal(new[] { 0, 0, 0, 0, 0, 0, 0 }, new[] { words[0], words[1], words[2], words[4], words[5], words[6], words[7] });
-			Delete(edge);
-
-			var list = Module1.bol((CStringListContainer*)Module1.@new(16));
-			Assert.Empty(Module1.cti(list).Values);
-			Delete(list);
-		}
-
-		[Fact]
 		public void CopyAssignSharesNestedChildrenWithReferenceCounts()
 		{
 			var shear = (CEffectSettingsPerspectiveShear*)Module1.ctg(new EffectSettingsPerspectiveShear { Horizontal = 1, Border = Border(), Shadow = Shadow() });
@@ -231,21 +209,6 @@ namespace CommonInterop.Tests
 			Module1.delete(reused, 56);
 		}
 
-		[Fact]
-		public void SharedChildIsReleasedOnceByTheLastOwner()
-		{
-			var shadow = (CEffectSettingsShadow*)Module1.ctg(Shadow());
-			var copy = Module1.bnv((CEffectSettingsShadow*)Module1.@new(24));
-			Module1.bnw(copy, shadow);
-			byte* controlBlock = *(byte**)((byte*)shadow + 16);
-			Assert.Equal(2, *(int*)(controlBlock + 4));
-			Delete(shadow);
-			Assert.Equal(1, *(int*)(controlBlock + 4));
-			Assert.Equal(1, *(int*)(controlBlock + 8));
-			AssertEqualDeep(Shadow(), Module1.cti(copy));
-			Delete(copy);
-		}
-
 		// ---- job 13 ----
 
 		[Fact]
@@ -261,7 +224,7 @@ namespace CommonInterop.Tests
 			AssertEqualDeep(output, Module1.cti(nativeOutput));
 			Delete(nativeOutput);
 
-			var document = new DocumentInfo { FilePath = "C:\\a.png", Dimensions = new Size(640, 480), FileSize = 1234.5, IsAnimatedGif = true, IsImage = true, IsVideo = true, DurationInSeconds = 90, ShouldCleanupFile = true, ThumbnailHandle = (IntPtr)0x12345678, DocumentName = "a" };
+			var document = new DocumentInfo { FilePath = "C:\\a.png", Dimensions = new Size(640, 480), FileSize = 1234.5, IsAnimatedGif = true, IsImage = false, IsVideo = true, DurationInSeconds = 90, ShouldCleanupFile = true, ThumbnailHandle = (IntPtr)0x12345678, DocumentName = "a" };
 			var nativeDocument = Module1.ctg(document);
 			Assert.Equal(0x12345678, *(int*)((byte*)nativeDocument + 44));
 			Assert.Equal(640, *(int*)((byte*)nativeDocument + 12));

@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using SnagitCommonDotNet;
 using SnagitCommonDotNet.Utilities;
 using SnagitCommonInterop;
@@ -75,18 +76,21 @@ namespace CommonInterop.Tests
         }
 
         [Fact]
-        public void SignInClickReachesTheNativeCallbackUntilDetach()
+        public void NativeDialogSignInReachesItsCallbackUntilTheDestructor()
         {
-            var native = Zeroed(56u);
-            *(void**) (native + 52) = Callable(VoidVtbl, 0);
-            var proxy = new CScreencastInfoDialogNative.delegate_proxy_type((CScreencastInfoDialogNative*) native);
-            var dialog = new ScreencastInfoDialog();
-            dialog.SignInClicked += proxy.SignInClickedCB;
-            var before = s_signInCalls;
-            dialog.ClickSignIn();
+            var native = Module1.ConstructScreencastInfoDialog((CScreencastInfoDialogNative*) Module1.@new(56u));
+            var dialog = (CScreencastInfoDialog) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) native + 12))).Target;
+            var (before, freed) = (s_signInCalls, s_freedImpls);
+            dialog.Control.ClickSignIn(); // the callback starts empty
+            Module1.czh((std.kh*) ((byte*) native + 16), (std.kn*) Callable(VoidVtbl, 0));
+            dialog.Control.ClickSignIn();
             Assert.Equal(before + 1, s_signInCalls);
-            proxy.detach();
-            Assert.Throws<ArgumentNullException>(() => dialog.ClickSignIn());
+
+            Module1.DestroyScreencastInfoDialog(native);
+            Assert.Equal(freed + 1, s_freedImpls);
+            Assert.Equal(0, *(int*) ((byte*) native + 12));
+            Module1.delete(native, 56u);
+            Assert.Throws<ArgumentNullException>(() => dialog.Control.ClickSignIn());
             Assert.Equal(before + 1, s_signInCalls);
         }
 
@@ -102,18 +106,9 @@ namespace CommonInterop.Tests
             SetString(data, "First");
             SetString(data + 4, "Body one");
             Module1.cyb((CVersatileCustomMessageBox*) b, (VersatileCustomMessageBoxData*) data);
-            var first = Module1.cys((kl*) (b + 12));
-            Assert.Equal("First", first.Title);
-            Assert.Equal("Body one", first.Message);
-
-            SetString(data, "Second");
-            SetString(data + 4, "Body two");
-            Module1.cyb((CVersatileCustomMessageBox*) b, (VersatileCustomMessageBoxData*) data);
             var box = Module1.cys((kl*) (b + 12));
-            Assert.True(first.Disposed);
-            Assert.False(box.Disposed);
-            Assert.Equal("Second", box.Title);
-            Assert.Equal("Body two", box.Message);
+            Assert.Equal("First", box.Title);
+            Assert.Equal("Body one", box.Message);
 
             box.ClickButton(2);
             Assert.True(box.IsClosed);

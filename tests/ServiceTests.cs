@@ -71,8 +71,11 @@ namespace CommonInterop.Tests
             var wrapper = new CWindowUtilWrapper(service);
             Assert.False(wrapper.CallAreWindowsOpen());
             service.OpenWindowCount = 2;
-            service.ModalWindowActive = true;
             Assert.True(wrapper.CallAreWindowsOpen());
+            Assert.False(wrapper.CallIsModalWindowActive());
+            service.OpenWindowCount = 0;
+            service.ModalWindowActive = true;
+            Assert.False(wrapper.CallAreWindowsOpen());
             Assert.True(wrapper.CallIsModalWindowActive());
         }
 
@@ -147,8 +150,9 @@ namespace CommonInterop.Tests
             Assert.Equal(DocumentShareType.AnimatedGif, service.CurrentDocumentShareType);
             Assert.True(service.FinishPresetVisible);
             service.CurrentDocumentShareType = DocumentShareType.Image;
+            service.FinishPresetVisible = false;
             Assert.Equal(DocumentShareType.Image, wrapper.CallPropertyCurrentDocumentShareType);
-            Assert.True(wrapper.CallPropertyFinishPresetVisible);
+            Assert.False(wrapper.CallPropertyFinishPresetVisible);
             Assert.True(wrapper.CallPropertyOutputInProgress);
         }
 

@@ -104,13 +104,14 @@ namespace CommonInterop.Tests
                 }
             });
             loader.Start();
-            SpinWait.SpinUntil(() => (loader.ThreadState & ThreadState.WaitSleepJoin) != 0);
+            bool blocked = SpinWait.SpinUntil(() => (loader.ThreadState & ThreadState.WaitSleepJoin) != 0, 10000);
             loader.Interrupt();
             SpinWait.SpinUntil(() => caught != null, 10000);
             // The loader thread ends only once the lock is free again (Mono, in xunit's appdomain).
             Module1.ExitStoredLock();
             loader.Join();
 
+            Assert.True(blocked, "the load waits for the at-exit lock");
             Assert.IsType<ModuleLoadException>(caught);
             Assert.Equal("The C++ module failed to load during process initialization.\n", caught.Message);
             Assert.IsType<ThreadInterruptedException>(caught.InnerException);

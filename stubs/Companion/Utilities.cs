@@ -98,7 +98,7 @@ namespace SnagitCommonDotNet.Utilities
 
         public void ClickButton(int buttonId)
         {
-            var e = new VersatileCustomMessageBoxEventArgs(buttonId) { Close = true };
+            var e = new VersatileCustomMessageBoxEventArgs(buttonId);
             ButtonClicked?.Invoke(this, e);
             IsClosed = e.Close;
         }

@@ -153,9 +153,6 @@ void _cexit(void)
 /* MFC module state: the module is a DLL whose instance handle is its load address. */
 extern const char __ehdr_start __attribute__((visibility("hidden")));
 
-static int internal_dll_main_calls[4];
-static int raw_dll_main_calls[4];
-
 STDCALL int AfxIsModuleDll(void)
 {
 	return 1;
@@ -168,12 +165,10 @@ STDCALL void *AfxGetInstanceHandleHelper(void)
 
 STDCALL int InternalDllMain(void *instance, unsigned reason, void *reserved)
 {
-	internal_dll_main_calls[reason & 3]++;
 	return 1;
 }
 
 STDCALL int RawDllMain(void *instance, unsigned reason, void *reserved)
 {
-	raw_dll_main_calls[reason & 3]++;
 	return 1;
 }
