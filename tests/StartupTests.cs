@@ -135,8 +135,8 @@ namespace CommonInterop.Tests
             int signedResult = 7;
             Assert.Equal(-2147024362, Module1.TryAddInt32(&signedResult, 2147483600, 100));
             Assert.Equal(7, signedResult);
-            Assert.Equal(0, Module1.TryAddInt32(&signedResult, 5, 7));
-            Assert.Equal(12, signedResult);
+            Assert.Equal(0, Module1.TryAddInt32(&signedResult, -5, 7));
+            Assert.Equal(2, signedResult);
         }
 
         [Fact]

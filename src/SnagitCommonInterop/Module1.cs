@@ -175,7 +175,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int TryAddInt32(int* ptResult, int tLeft, int tRight)
     {
-        if (int.MaxValue - tLeft < tRight)
+        if ((long)int.MaxValue - tLeft < tRight)
         {
             return -2147024362;
         }
@@ -769,7 +769,7 @@ internal partial class Module1
                             // If the doubling reallocation fails, a much smaller one is tried. A
                             // second failure reaches the outer catch, which leaves registered
                             // null, so the method returns -1.
-                            IntPtr minimal = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4 + 8)));
+                            IntPtr minimal = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4 + 16)));
                             end = (void**)((byte*)minimal.ToPointer() + ((byte*)end - (byte*)begin));
                             begin = (void**)minimal.ToPointer();
                             *__pexit_list_size = *__pexit_list_size + 4;
