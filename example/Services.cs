@@ -31,7 +31,7 @@ partial class Program
 
     static unsafe void Services()
     {
-        // Job 2: the host's native wrappers hold the service's GCHandle at +4.
+        // App utilities and the About dialog: the host's native wrappers hold the service's GCHandle at +4.
         var utils = new DotNetAppUtils();
         var about = new AboutDialog();
         var appWrapper = (CDotNetAppUtilsWrapper*) Module1.@new(8u);
@@ -57,12 +57,12 @@ partial class Program
         Module1.delete(appWrapper, 8u);
         Module1.delete(aboutWrapper, 8u);
 
-        // Job 3
+        // Window queries
         var windows = new WindowUtil { OpenWindowCount = 1 };
         var windowWrapper = new CWindowUtilWrapper(windows);
         Console.WriteLine($"window util: CallAreWindowsOpen -> {windowWrapper.CallAreWindowsOpen()}, CallIsModalWindowActive -> {windowWrapper.CallIsModalWindowActive()}");
 
-        // Job 4
+        // Output manager
         var outputs = new OutputManagerInterop();
         outputs.InstalledOutputIds.Add("ftp");
         var outputWrapper = new COutputManagerInteropWrapper(outputs);
@@ -78,7 +78,7 @@ partial class Program
         ServicesFree(description);
         ServicesFree(ftp);
 
-        // Job 5
+        // Output installer
         var installer = new OutputInstallerInterop();
         var installerWrapper = new COutputInstallerInteropWrapper(installer);
         ATL.CStringW* package = ServicesString("/outputs/cloud.pkg"), cloud = ServicesString("cloud");
@@ -95,7 +95,7 @@ partial class Program
         ServicesFree(package);
         ServicesFree(cloud);
 
-        // Jobs 6-8
+        // Outputter, sharing state and share history
         var outputter = new OutputterInterop();
         new COutputterInteropWrapper(outputter).CallForceCleanupAfterOutput();
         Console.WriteLine($"outputter: CallForceCleanupAfterOutput -> cleanups = {outputter.ForceCleanupCount}");
@@ -108,7 +108,7 @@ partial class Program
         new CShareHistoryInteropWrapper(history).CallRefresh();
         Console.WriteLine($"share history: CallRefresh -> refreshes = {history.RefreshCount}");
 
-        // Job 9
+        // Toaster
         var toaster = new ToasterInterop();
         ATL.CStringW* toastTitle = ServicesString("Copied"), toastBody = ServicesString("Image copied to clipboard"), clip = ServicesString("https://example.invalid/x");
         new CToasterInteropWrapper(toaster).CallShowToaster(toastTitle, toastBody, (void*) 0x51, clip);
@@ -117,7 +117,7 @@ partial class Program
         ServicesFree(toastBody);
         ServicesFree(clip);
 
-        // Job 10
+        // Registry settings
         var registry = new RegistryConfig();
         var registryWrapper = new CRegistryConfigWrapper(registry);
         var folder = ServicesString(@"D:\Captures");
@@ -130,7 +130,7 @@ partial class Program
         Console.WriteLine($"registry: after the key is added, CallKeyExists -> {registryWrapper.CallKeyExists(RegistryKeyPath.Settings, RegistryKeyRoot.CurrentUser)}");
         ServicesFree(folder);
 
-        // Job 11: a service slot and the message-box slot.
+        // Managed-object slots: a service slot and the message-box slot.
         var slot = (msclr.RegistryConfigRoot*) Module1.@new(4u);
         Module1.StoreRegistryConfigRef(slot, registry);
         var handle = *(int*) slot;

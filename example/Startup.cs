@@ -11,7 +11,7 @@ partial class Program
     static void FirstExit() => exitOrder.Add("first");
     static void SecondExit() => exitOrder.Add("second");
 
-    // Jobs 1 and 19: load the module the way the host does, register two exit functions, set up dependencies.
+    // Load the module the way the host does, register two exit functions, set up dependencies.
     static unsafe void Startup()
     {
         startupSlot = Module1.AllocateHandleSlot((LanguageSupport*)Marshal.AllocHGlobal(4));

@@ -9,7 +9,7 @@ partial class Program
 {
     static unsafe void Values()
     {
-        // Job 17: managed text to native UTF-16, into a CStringW and back, embedded NUL kept.
+        // String marshalling: managed text to native UTF-16, into a CStringW and back, embedded NUL kept.
         char* chars;
         using (new UnmanagedUnicodeString(&chars, "tab\0stop"))
         {
@@ -20,7 +20,7 @@ partial class Program
             Module1.enh(&s);
         }
 
-        // Job 18: CRect, GUID, alignment, checked add.
+        // Native value helpers: CRect, GUID, alignment, checked add.
         CRect r;
         Module1.cxw(&r, 40, 30, 10, 5);
         Module1.cxv(&r);

@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Installs what the build and the 32-bit Mono runs need (shared/DESIGN.md §1). Idempotent.
+# Installs what the build and the 32-bit Mono runs need. Idempotent.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 case "$(uname -m)" in

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace CommonInterop.Tests
 {
-	/// <summary>Jobs 17 and 18: string marshalling, native value helpers, shared_ptr, vectors, std::string.</summary>
+	/// <summary>String marshalling, native value helpers, shared_ptr, vectors, std::string.</summary>
 	public unsafe class ContainerTests
 	{
 		static CStringW NativeString(string text)

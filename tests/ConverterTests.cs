@@ -13,7 +13,7 @@ using Xunit;
 
 namespace CommonInterop.Tests
 {
-	/// <summary>Jobs 12 and 13: effect settings and document data managed -> native -> managed.</summary>
+	/// <summary>Effect settings and document data managed -> native -> managed.</summary>
 	public unsafe class ConverterTests
 	{
 		sealed class UnknownEffect : EffectSettings
@@ -125,7 +125,7 @@ namespace CommonInterop.Tests
 			}
 		}
 
-		// ---- job 12 ----
+		// ---- effect settings ----
 
 		[Fact]
 		public void EveryEffectKindRoundTripsThroughTheDispatcher()
@@ -209,7 +209,7 @@ namespace CommonInterop.Tests
 			Module1.delete(reused, 56);
 		}
 
-		// ---- job 13 ----
+		// ---- document data ----
 
 		[Fact]
 		public void DocumentDataRoundTrips()

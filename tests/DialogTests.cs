@@ -61,7 +61,7 @@ namespace CommonInterop.Tests
             fixed (char* c = s) Module1.InitializeComPointer((ATL.CStringW*) at, c, s.Length);
         }
 
-        // job 14
+        // screencast info dialog
         [Fact]
         public void DialogClosingReachesTheClosingCallbackAndSignInReachesTheDialog()
         {
@@ -94,7 +94,7 @@ namespace CommonInterop.Tests
             Assert.Equal(before + 1, s_signInCalls);
         }
 
-        // job 15
+        // versatile message box
         [Fact]
         public void MessageBoxClosesWithoutCallbackAndAsksTheCallbackWhenSet()
         {
@@ -156,7 +156,7 @@ namespace CommonInterop.Tests
             Assert.Equal(0, *(int*) (remote + 36));
         }
 
-        // job 16
+        // controller wrappers
         [Fact]
         public void ControllerWrapperReleasesItsControlBlockAndFreesTheObjectOnce()
         {

@@ -18,7 +18,7 @@ using Xunit;
 
 namespace CommonInterop.Tests
 {
-    /// <summary>Jobs 2-11: host calls reach the managed services; the managed-object slots.</summary>
+    /// <summary>Host calls reach the managed services; the managed-object slots.</summary>
     public unsafe class ServiceTests
     {
         static ATL.CStringW NativeString(string text)

@@ -9,7 +9,7 @@ using Xunit;
 namespace CommonInterop.Tests
 {
     /// <summary>
-    /// Jobs 1 and 19: module load and unload, the exit lists, dependency setup. The tests share
+    /// Module load and unload, the exit lists, dependency setup. The tests share
     /// Module1's static state, so they all stay in this one class (one xunit collection, run one
     /// after another), and each leaves the module unloaded.
     /// </summary>
