@@ -43,7 +43,7 @@ partial class Program
         var owner = (CScreencastInfoDialog) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) native + 12))).Target;
         var signIn = (void**) Module1.@new(8u);
         signIn[0] = DialogsTable(null, null, (delegate*<void*, void>) &SignInDoCall);
-        Module1.czh((std.kh*) ((byte*) native + 16), (std.kn*) signIn);
+        Module1.SetFunctionImpl((std.kh*) ((byte*) native + 16), (std.kn*) signIn);
         Console.WriteLine("screencast dialog: user clicks sign in");
         owner.Control.ClickSignIn();
         Module1.DestroyScreencastInfoDialog(native);
@@ -51,19 +51,19 @@ partial class Program
         try { owner.Control.ClickSignIn(); }
         catch (ArgumentNullException) { Console.WriteLine("screencast dialog: sign in after the destructor -> ArgumentNullException"); }
 
-        var b = (byte*) Module1.czs();
+        var b = (byte*) Module1.CreateVersatileCustomMessageBox();
         var data = DialogsZeroed(8u);
-        fixed (char* t = "Save changes?") Module1.InitializeComPointer((ATL.CStringW*) data, t, 13);
-        fixed (char* m = "The image has not been saved.") Module1.InitializeComPointer((ATL.CStringW*) (data + 4), m, 29);
-        Module1.cyb((CVersatileCustomMessageBox*) b, (VersatileCustomMessageBoxData*) data);
-        var box = Module1.cys((kl*) (b + 12));
-        Console.WriteLine($"message box: cyb -> \"{box.Title}\" / \"{box.Message}\"");
+        fixed (char* t = "Save changes?") Module1.ConstructCString((ATL.CStringW*) data, t, 13);
+        fixed (char* m = "The image has not been saved.") Module1.ConstructCString((ATL.CStringW*) (data + 4), m, 29);
+        Module1.CreateMessageBoxFromData((CVersatileCustomMessageBox*) b, (VersatileCustomMessageBoxData*) data);
+        var box = Module1.ReadMessageBox((kl*) (b + 12));
+        Console.WriteLine($"message box: CreateMessageBoxFromData -> \"{box.Title}\" / \"{box.Message}\"");
         box.ClickButton(2);
         Console.WriteLine($"message box: click 2, no callback -> closed = {box.IsClosed}");
         var callable = (void**) Module1.@new(8u);
         callable[0] = DialogsTable(null, null, (delegate*<void*, int*, byte>) &BoxDoCall);
         *(int*) (callable + 1) = 2;
-        Module1.czh((std.kh*) (b + 16), (std.kn*) callable);
+        Module1.SetFunctionImpl((std.kh*) (b + 16), (std.kn*) callable);
         box.ClickButton(2);
         Console.WriteLine($"message box: click 2, callback refuses 2 -> closed = {box.IsClosed}");
         box.ClickButton(1);

@@ -31,26 +31,26 @@ partial class Program
 		return "{" + string.Join(", ", type.GetProperties().Where(p => p.Name != "EffectType").Select(p => p.Name + "=" + EffectsDescribe(p.GetValue(value)))) + "}";
 	}
 
-	// The native object back through the cti of its kind.
+	// The native object back through the ToManaged of its kind.
 	static unsafe object EffectsBack(EffectSettings kind, CEffectSettings* p)
 	{
 		switch (kind)
 		{
-			case EffectSettingsImageResolution _: return Module1.cti((CEffectSettingsImageResolution*)p);
-			case EffectSettingsPageCurl _: return Module1.cti((CEffectSettingsPageCurl*)p);
-			case EffectSettingsPerspectiveShear _: return Module1.cti((CEffectSettingsPerspectiveShear*)p);
-			case EffectSettingsSpotlightMagnify _: return Module1.cti((CEffectSettingsSpotlightMagnify*)p);
-			case EffectSettingsBorder _: return Module1.cti((CEffectSettingsBorder*)p);
-			case EffectSettingsCaption _: return Module1.cti((CEffectSettingsCaption*)p);
-			case EffectSettingsColorAdjustment _: return Module1.cti((CEffectSettingsColorAdjustment*)p);
-			case EffectSettingsColorReplacement _: return Module1.cti((CEffectSettingsColorReplacement*)p);
-			case EffectSettingsEdge _: return Module1.cti((CEffectSettingsEdge*)p);
-			case EffectSettingsFilter _: return Module1.cti((CEffectSettingsFilter*)p);
-			case EffectSettingsRotation _: return Module1.cti((CEffectSettingsRotation*)p);
-			case EffectSettingsScale _: return Module1.cti((CEffectSettingsScale*)p);
-			case EffectSettingsShadow _: return Module1.cti((CEffectSettingsShadow*)p);
-			case EffectSettingsTrim _: return Module1.cti((CEffectSettingsTrim*)p);
-			case EffectSettingsWatermark _: return Module1.cti((CEffectSettingsWatermark*)p);
+			case EffectSettingsImageResolution _: return Module1.ToManaged((CEffectSettingsImageResolution*)p);
+			case EffectSettingsPageCurl _: return Module1.ToManaged((CEffectSettingsPageCurl*)p);
+			case EffectSettingsPerspectiveShear _: return Module1.ToManaged((CEffectSettingsPerspectiveShear*)p);
+			case EffectSettingsSpotlightMagnify _: return Module1.ToManaged((CEffectSettingsSpotlightMagnify*)p);
+			case EffectSettingsBorder _: return Module1.ToManaged((CEffectSettingsBorder*)p);
+			case EffectSettingsCaption _: return Module1.ToManaged((CEffectSettingsCaption*)p);
+			case EffectSettingsColorAdjustment _: return Module1.ToManaged((CEffectSettingsColorAdjustment*)p);
+			case EffectSettingsColorReplacement _: return Module1.ToManaged((CEffectSettingsColorReplacement*)p);
+			case EffectSettingsEdge _: return Module1.ToManaged((CEffectSettingsEdge*)p);
+			case EffectSettingsFilter _: return Module1.ToManaged((CEffectSettingsFilter*)p);
+			case EffectSettingsRotation _: return Module1.ToManaged((CEffectSettingsRotation*)p);
+			case EffectSettingsScale _: return Module1.ToManaged((CEffectSettingsScale*)p);
+			case EffectSettingsShadow _: return Module1.ToManaged((CEffectSettingsShadow*)p);
+			case EffectSettingsTrim _: return Module1.ToManaged((CEffectSettingsTrim*)p);
+			case EffectSettingsWatermark _: return Module1.ToManaged((CEffectSettingsWatermark*)p);
 		}
 		return null;
 	}
@@ -87,7 +87,7 @@ partial class Program
 		};
 		foreach (EffectSettings effect in effects)
 		{
-			CEffectSettings* native = Module1.ctg(effect);
+			CEffectSettings* native = Module1.ToNative(effect);
 			object back = EffectsBack(effect, native);
 			string same = back == null ? "generic 8-byte block, type only" : EffectsDescribe(back) == EffectsDescribe(effect) ? "equal" : "DIFFERENT";
 			Console.WriteLine($"effect {effect.EffectType} -> native type {native->EffectType} -> back ({same}): {EffectsDescribe(back)}");
@@ -95,23 +95,23 @@ partial class Program
 		}
 
 		var color = EffectsColor(12, 34, 56);
-		CInteropColor* nativeColor = Module1.ctg(color);
-		Console.WriteLine($"InteropColor -> back: {EffectsDescribe(Module1.cti(nativeColor))}");
+		CInteropColor* nativeColor = Module1.ToNative(color);
+		Console.WriteLine($"InteropColor -> back: {EffectsDescribe(Module1.ToManaged(nativeColor))}");
 		EffectsDelete(nativeColor);
 
 		var output = new ProgramOutputSettings { Executable = "paint.exe", DisplayName = "Paint", Parameters = "/p \"%1\"", IsImageOutput = true, IsAnimatedGIFOutput = true };
-		CProgramOutputSettings* nativeOutput = Module1.ctg(output);
-		Console.WriteLine($"ProgramOutputSettings -> back: {EffectsDescribe(Module1.cti(nativeOutput))}");
+		CProgramOutputSettings* nativeOutput = Module1.ToNative(output);
+		Console.WriteLine($"ProgramOutputSettings -> back: {EffectsDescribe(Module1.ToManaged(nativeOutput))}");
 		EffectsDelete(nativeOutput);
 
 		var document = new DocumentInfo { FilePath = "C:\\a.png", Dimensions = new Size(640.9, 480), FileSize = 1234.5, IsImage = true, DurationInSeconds = 90, ThumbnailHandle = (IntPtr)0x1234, DocumentName = "a" };
-		CDocumentInfo* nativeDocument = Module1.ctg(document);
-		Console.WriteLine($"DocumentInfo -> back: {EffectsDescribe(Module1.cti(nativeDocument))}");
+		CDocumentInfo* nativeDocument = Module1.ToNative(document);
+		Console.WriteLine($"DocumentInfo -> back: {EffectsDescribe(Module1.ToManaged(nativeDocument))}");
 		EffectsDelete(nativeDocument);
 
-		CStringListContainer* nativeList = Module1.ctg(new StringListContainer { Values = new List<string> { "a", "b" } });
+		CStringListContainer* nativeList = Module1.ToNative(new StringListContainer { Values = new List<string> { "a", "b" } });
 		var reused = new StringListContainer { Values = new List<string> { "old" } };
-		Console.WriteLine($"StringListContainer -> back into a list holding \"old\": {EffectsDescribe(Module1.ctj(nativeList, reused))}");
+		Console.WriteLine($"StringListContainer -> back into a list holding \"old\": {EffectsDescribe(Module1.CopyToManaged(nativeList, reused))}");
 		EffectsDelete(nativeList);
 	}
 }

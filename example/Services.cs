@@ -19,13 +19,13 @@ partial class Program
     static unsafe ATL.CStringW* ServicesString(string text)
     {
         var s = (ATL.CStringW*) Module1.@new(4u);
-        fixed (char* chars = text) Module1.InitializeComPointer(s, chars, text.Length);
+        fixed (char* chars = text) Module1.ConstructCString(s, chars, text.Length);
         return s;
     }
 
     static unsafe void ServicesFree(ATL.CStringW* s)
     {
-        Module1.enh(s);
+        Module1.DestroyCString(s);
         Module1.delete(s, 4u);
     }
 
@@ -145,10 +145,10 @@ partial class Program
         catch (InvalidOperationException) { Console.WriteLine("slot: second free -> InvalidOperationException"); }
         var boxSlot = (msclr.ki*) slot;
         var oldBox = new VersatileCustomMessageBox("a", "b");
-        Module1.cyj(boxSlot, oldBox);
+        Module1.StoreMessageBoxRef(boxSlot, oldBox);
         Module1.cyi(boxSlot, new VersatileCustomMessageBox("c", "d"));
         Console.WriteLine($"message box slot: replace -> old box disposed = {oldBox.Disposed}, holds \"{Module1.cyg(boxSlot).Title}\"");
-        Module1.cyt((kl*) boxSlot);
+        Module1.FreeMessageBox((kl*) boxSlot);
         Module1.delete(slot, 4u);
     }
 }

@@ -14,17 +14,17 @@ partial class Program
         using (new UnmanagedUnicodeString(&chars, "tab\0stop"))
         {
             CStringW s;
-            Module1.InitializeComPointer(&s, chars, 8);
+            Module1.ConstructCString(&s, chars, 8);
             string back = InteropStrings.ToManagedString(&s);
             Console.WriteLine($"strings: \"tab\\0stop\" -> CStringW -> {back.Length} chars, \"{back.Replace("\0", "\\0")}\"");
-            Module1.enh(&s);
+            Module1.DestroyCString(&s);
         }
 
         // Native value helpers: CRect, GUID, alignment, checked add.
         CRect r;
-        Module1.cxw(&r, 40, 30, 10, 5);
-        Module1.cxv(&r);
-        Console.WriteLine($"CRect (40, 30, 10, 5) normalised: width {Module1.cxt(&r)}, height {Module1.cxu(&r)}");
+        Module1.ConstructRect(&r, 40, 30, 10, 5);
+        Module1.NormalizeRect(&r);
+        Console.WriteLine($"CRect (40, 30, 10, 5) normalised: width {Module1.RectWidth(&r)}, height {Module1.RectHeight(&r)}");
         var guid = new Guid("0f1e2d3c-4b5a-6978-8796-a5b4c3d2e1f0");
         uint sum = 7;
         fixed (byte* native = guid.ToByteArray())
@@ -34,38 +34,38 @@ partial class Program
 
         // shared_ptr: a copy shares the colour; it is destroyed when the last owner releases.
         du first, second;
-        Module1.cum(&first, Module1.ctg(new InteropColor { Red = 200, Green = 100, Blue = 50 }));
-        Module1.bpz(&second, null);
+        Module1.cum(&first, Module1.ToNative(new InteropColor { Red = 200, Green = 100, Blue = 50 }));
+        Module1.ConstructNullShared(&second, null);
         Module1.bpx(&second, &first);
         int* controlBlock = *(int**) ((byte*) &second + 4);
         Console.WriteLine($"shared_ptr: copy shares the colour, owners {controlBlock[1]}");
-        Module1.bpy(&first);
-        var colour = Module1.cti(Module1.ctv(&second));
+        Module1.ReleaseShared(&first);
+        var colour = Module1.ToManaged(Module1.GetSharedObject(&second));
         Console.WriteLine($"shared_ptr: first released, owners {controlBlock[1]}, colour still ({colour.Red}, {colour.Green}, {colour.Blue})");
-        Module1.bpy(&second);
+        Module1.ReleaseShared(&second);
 
         // vector<CStringW>: push_back grows the capacity to 1.5 times.
         dq names;
-        Module1.bpn(&names);
+        Module1.ConstructVector(&names);
         string capacities = "";
         foreach (string name in new[] { "a", "b", "c", "d", "e" })
         {
             CStringW s;
-            fixed (char* p = name) Module1.InitializeComPointer(&s, p, name.Length);
-            Module1.ctn(&names, &s);
-            Module1.enh(&s);
+            fixed (char* p = name) Module1.ConstructCString(&s, p, name.Length);
+            Module1.EmplaceBack(&names, &s);
+            Module1.DestroyCString(&s);
             capacities += " " + Module1.brz(&names);
         }
-        Console.WriteLine($"vector: 5 push_backs, capacities{capacities}, last \"{InteropStrings.ToManagedString(Module1.ctl(&names, 4))}\"");
+        Console.WriteLine($"vector: 5 push_backs, capacities{capacities}, last \"{InteropStrings.ToManagedString(Module1.VectorAt(&names, 4))}\"");
         Module1.bqq(&names);
 
         // std::string: resize from the 16-byte inline buffer onto the heap.
         gg text;
-        Module1.ctd(&text);
-        Module1.csl(&text, 10u, (sbyte) 'x');
-        bool inlineAt10 = !Module1.cte((jp*) &text);
-        Module1.csl(&text, 20u, (sbyte) 'y');
-        Console.WriteLine($"std::string: resize 10 inline {inlineAt10}, resize 20 on heap {Module1.cte((jp*) &text)}, \"{new string(Module1.crs(&text, 0u))}\"");
-        Module1.csq(&text);
+        Module1.InitEmptyStdString(&text);
+        Module1.ResizeStdString(&text, 10u, (sbyte) 'x');
+        bool inlineAt10 = !Module1.IsStdStringOnHeap((jp*) &text);
+        Module1.ResizeStdString(&text, 20u, (sbyte) 'y');
+        Console.WriteLine($"std::string: resize 10 inline {inlineAt10}, resize 20 on heap {Module1.IsStdStringOnHeap((jp*) &text)}, \"{new string(Module1.StdStringCharAt(&text, 0u))}\"");
+        Module1.TidyStdString(&text);
     }
 }

@@ -45,7 +45,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeletingDestructor(CEffectSettingsShadow* self, uint flags)
 	{
-		bpy((du*)((IntPtr)self + 12));
+		ReleaseShared((du*)((IntPtr)self + 12));
 		if ((flags & 1) != 0)
 		{
 			delete(self, 24u);
@@ -65,8 +65,8 @@ internal partial class Module1
 
 	internal static unsafe void* DeletingDestructor(CDocumentInfo* self, uint flags)
 	{
-		enh((CStringW*)((IntPtr)self + 48));
-		enh((CStringW*)((IntPtr)self + 8));
+		DestroyCString((CStringW*)((IntPtr)self + 48));
+		DestroyCString((CStringW*)((IntPtr)self + 8));
 		if ((flags & 1) != 0)
 		{
 			delete(self, 56u);
@@ -100,9 +100,9 @@ internal partial class Module1
 	{
 		*p = default;
 		SetVTable(p, &bll);
-		InitializeComPointer((CStringW*)((IntPtr)p + 4));
-		InitializeComPointer((CStringW*)((IntPtr)p + 8));
-		InitializeComPointer((CStringW*)((IntPtr)p + 12));
+		ConstructCString((CStringW*)((IntPtr)p + 4));
+		ConstructCString((CStringW*)((IntPtr)p + 8));
+		ConstructCString((CStringW*)((IntPtr)p + 12));
 		return p;
 	}
 
@@ -132,7 +132,7 @@ internal partial class Module1
 		*p = default;
 		SetVTable(p, &bmb);
 		bqf((dw*)&p->Border, null);
-		bqc((dv*)&p->Shadow, null);
+		ConstructNullShared((dv*)&p->Shadow, null);
 		return p;
 	}
 
@@ -143,13 +143,13 @@ internal partial class Module1
 		return p;
 	}
 
-	internal static unsafe CEffectSettingsBorder* bmh(CEffectSettingsBorder* p)
+	internal static unsafe CEffectSettingsBorder* ConstructEffectSettingsBorder(CEffectSettingsBorder* p)
 	{
 		*p = default;
-		SetVTable(p, &bmj);
-		bpz((du*)&p->MainColor, null);
-		bpz((du*)&p->HighlightColor, null);
-		bpz((du*)&p->ShadowColor, null);
+		SetVTable(p, &DeletingDestructor);
+		ConstructNullShared((du*)&p->MainColor, null);
+		ConstructNullShared((du*)&p->HighlightColor, null);
+		ConstructNullShared((du*)&p->ShadowColor, null);
 		return p;
 	}
 
@@ -157,10 +157,10 @@ internal partial class Module1
 	{
 		*p = default;
 		SetVTable(p, &bmn);
-		InitializeComPointer(&p->TimeFormat);
-		InitializeComPointer(&p->DateFormat);
-		InitializeComPointer(&p->CustomTimeFormat);
-		InitializeComPointer(&p->CustomDateFormat);
+		ConstructCString(&p->TimeFormat);
+		ConstructCString(&p->DateFormat);
+		ConstructCString(&p->CustomTimeFormat);
+		ConstructCString(&p->CustomDateFormat);
 		bpw((dt*)&p->ImageCaption, null);
 		return p;
 	}
@@ -169,13 +169,13 @@ internal partial class Module1
 	{
 		*p = default;
 		SetVTable(p, &bmr);
-		bpz((du*)&p->BorderColor, null);
-		bpz((du*)&p->TextColor, null);
-		bpz((du*)&p->BackgroundColor, null);
-		bpz((du*)&p->ShadowColor, null);
-		bpz((du*)&p->OutlineColor, null);
-		InitializeComPointer(&p->FontFaceName);
-		InitializeComPointer(&p->Caption);
+		ConstructNullShared((du*)&p->BorderColor, null);
+		ConstructNullShared((du*)&p->TextColor, null);
+		ConstructNullShared((du*)&p->BackgroundColor, null);
+		ConstructNullShared((du*)&p->ShadowColor, null);
+		ConstructNullShared((du*)&p->OutlineColor, null);
+		ConstructCString(&p->FontFaceName);
+		ConstructCString(&p->Caption);
 		return p;
 	}
 
@@ -198,8 +198,8 @@ internal partial class Module1
 	{
 		*p = default;
 		SetVTable(p, &bnd);
-		bpz((du*)&p->OldColor, null);
-		bpz((du*)&p->NewColor, null);
+		ConstructNullShared((du*)&p->OldColor, null);
+		ConstructNullShared((du*)&p->NewColor, null);
 		return p;
 	}
 
@@ -207,9 +207,9 @@ internal partial class Module1
 	{
 		*p = default;
 		SetVTable(p, &bnh);
-		bpq(&p->Directions);
+		ConstructVector(&p->Directions);
 		bqf((dw*)&p->Border, null);
-		bqc((dv*)&p->Shadow, null);
+		ConstructNullShared((dv*)&p->Shadow, null);
 		return p;
 	}
 
@@ -238,7 +238,7 @@ internal partial class Module1
 	{
 		*p = default;
 		SetVTable(p, &DeletingDestructor);
-		bpz((du*)((IntPtr)p + 12), null);
+		ConstructNullShared((du*)((IntPtr)p + 12), null);
 		return p;
 	}
 
@@ -253,8 +253,8 @@ internal partial class Module1
 	{
 		*p = default;
 		SetVTable(p, &bof);
-		InitializeComPointer((CStringW*)((IntPtr)p + 8));
-		bpz((du*)((IntPtr)p + 60), null);
+		ConstructCString((CStringW*)((IntPtr)p + 8));
+		ConstructNullShared((du*)((IntPtr)p + 60), null);
 		return p;
 	}
 
@@ -262,8 +262,8 @@ internal partial class Module1
 	{
 		*p = default;
 		SetVTable(p, &DeletingDestructor);
-		InitializeComPointer((CStringW*)((IntPtr)p + 8));
-		InitializeComPointer((CStringW*)((IntPtr)p + 48));
+		ConstructCString((CStringW*)((IntPtr)p + 8));
+		ConstructCString((CStringW*)((IntPtr)p + 48));
 		return p;
 	}
 
@@ -271,7 +271,7 @@ internal partial class Module1
 	{
 		*p = default;
 		SetVTable(p, &DeletingDestructor);
-		bpn((dq*)((IntPtr)p + 4));
+		ConstructVector((dq*)((IntPtr)p + 4));
 		return p;
 	}
 
@@ -281,61 +281,61 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void boq(CProgramOutputSettings* p)
 	{
-		enh((CStringW*)((IntPtr)p + 12));
-		enh((CStringW*)((IntPtr)p + 8));
-		enh((CStringW*)((IntPtr)p + 4));
+		DestroyCString((CStringW*)((IntPtr)p + 12));
+		DestroyCString((CStringW*)((IntPtr)p + 8));
+		DestroyCString((CStringW*)((IntPtr)p + 4));
 	}
 
 	internal static unsafe void bou(CEffectSettingsPerspectiveShear* p)
 	{
-		bqb((dv*)&p->Shadow);
-		bqe((dw*)&p->Border);
+		ReleaseShared((dv*)&p->Shadow);
+		ReleaseShared((dw*)&p->Border);
 	}
 
 	internal static unsafe void bow(CEffectSettingsBorder* p)
 	{
-		bpy((du*)&p->ShadowColor);
-		bpy((du*)&p->HighlightColor);
-		bpy((du*)&p->MainColor);
+		ReleaseShared((du*)&p->ShadowColor);
+		ReleaseShared((du*)&p->HighlightColor);
+		ReleaseShared((du*)&p->MainColor);
 	}
 
 	internal static unsafe void box(CEffectSettingsCaption* p)
 	{
 		bpv((dt*)&p->ImageCaption);
-		enh(&p->CustomDateFormat);
-		enh(&p->CustomTimeFormat);
-		enh(&p->DateFormat);
-		enh(&p->TimeFormat);
+		DestroyCString(&p->CustomDateFormat);
+		DestroyCString(&p->CustomTimeFormat);
+		DestroyCString(&p->DateFormat);
+		DestroyCString(&p->TimeFormat);
 	}
 
 	internal static unsafe void boy(CCaptionOptions* p)
 	{
-		enh(&p->Caption);
-		enh(&p->FontFaceName);
-		bpy((du*)&p->OutlineColor);
-		bpy((du*)&p->ShadowColor);
-		bpy((du*)&p->BackgroundColor);
-		bpy((du*)&p->TextColor);
-		bpy((du*)&p->BorderColor);
+		DestroyCString(&p->Caption);
+		DestroyCString(&p->FontFaceName);
+		ReleaseShared((du*)&p->OutlineColor);
+		ReleaseShared((du*)&p->ShadowColor);
+		ReleaseShared((du*)&p->BackgroundColor);
+		ReleaseShared((du*)&p->TextColor);
+		ReleaseShared((du*)&p->BorderColor);
 	}
 
 	internal static unsafe void bpb(CEffectColorReplacement* p)
 	{
-		bpy((du*)&p->NewColor);
-		bpy((du*)&p->OldColor);
+		ReleaseShared((du*)&p->NewColor);
+		ReleaseShared((du*)&p->OldColor);
 	}
 
 	internal static unsafe void bpc(CEffectSettingsEdge* p)
 	{
-		bqb((dv*)&p->Shadow);
-		bqe((dw*)&p->Border);
+		ReleaseShared((dv*)&p->Shadow);
+		ReleaseShared((dw*)&p->Border);
 		bpp(&p->Directions);
 	}
 
 	internal static unsafe void bpi(CEffectSettingsWatermark* p)
 	{
-		bpy((du*)((IntPtr)p + 60));
-		enh((CStringW*)((IntPtr)p + 8));
+		ReleaseShared((du*)((IntPtr)p + 60));
+		DestroyCString((CStringW*)((IntPtr)p + 8));
 	}
 
 	/// <summary>
@@ -348,10 +348,10 @@ internal partial class Module1
 		CStringW temporary;
 		fixed (char* chars = text)
 		{
-			InitializeComPointer(&temporary, chars, text.Length);
+			ConstructCString(&temporary, chars, text.Length);
 		}
 		eng(field, &temporary);
-		enh(&temporary);
+		DestroyCString(&temporary);
 	}
 
 	/// <summary>
@@ -361,15 +361,15 @@ internal partial class Module1
 	internal static unsafe void AssignShared(du* field, InteropColor source)
 	{
 		du temporary;
-		if (source != null) cum(&temporary, ctg(source)); else bpz(&temporary, null);
+		if (source != null) cum(&temporary, ToNative(source)); else ConstructNullShared(&temporary, null);
 		bro(field, &temporary);
-		bpy(&temporary);
+		ReleaseShared(&temporary);
 	}
 
 	internal static unsafe void AssignShared(dt* field, CaptionOptions source)
 	{
 		dt temporary;
-		if (source != null) cun(&temporary, ctg(source)); else bpw(&temporary, null);
+		if (source != null) cun(&temporary, ToNative(source)); else bpw(&temporary, null);
 		brm(field, &temporary);
 		bpv(&temporary);
 	}
@@ -377,24 +377,24 @@ internal partial class Module1
 	internal static unsafe void AssignShared(dv* field, EffectSettingsShadow source)
 	{
 		dv temporary;
-		if (source != null) cul(&temporary, ctg(source)); else bqc(&temporary, null);
+		if (source != null) cul(&temporary, ToNative(source)); else ConstructNullShared(&temporary, null);
 		brq(field, &temporary);
-		bqb(&temporary);
+		ReleaseShared(&temporary);
 	}
 
 	internal static unsafe void AssignShared(dw* field, EffectSettingsBorder source)
 	{
 		dw temporary;
-		if (source != null) cuk(&temporary, ctg(source)); else bqf(&temporary, null);
+		if (source != null) cuk(&temporary, ToNative(source)); else bqf(&temporary, null);
 		brs(field, &temporary);
-		bqe(&temporary);
+		ReleaseShared(&temporary);
 	}
 
 	/// <summary>
-	/// The cth overloads below reverse the matching ctj. A null source leaves dest untouched; +0 is
+	/// The CopyToNative overloads below reverse the matching CopyToManaged. A null source leaves dest untouched; +0 is
 	/// never written, and effect settings get EffectType at +4.
 	/// </summary>
-	internal static unsafe CProgramOutputSettings* cth(ProgramOutputSettings source, CProgramOutputSettings* dest)
+	internal static unsafe CProgramOutputSettings* CopyToNative(ProgramOutputSettings source, CProgramOutputSettings* dest)
 	{
 		if (source == null)
 		{
@@ -409,7 +409,7 @@ internal partial class Module1
 		return dest;
 	}
 
-	internal static unsafe CEffectSettingsPerspectiveShear* cth(EffectSettingsPerspectiveShear source, CEffectSettingsPerspectiveShear* dest)
+	internal static unsafe CEffectSettingsPerspectiveShear* CopyToNative(EffectSettingsPerspectiveShear source, CEffectSettingsPerspectiveShear* dest)
 	{
 		if (source == null)
 		{
@@ -424,7 +424,7 @@ internal partial class Module1
 		return dest;
 	}
 
-	internal static unsafe CEffectSettingsBorder* cth(EffectSettingsBorder source, CEffectSettingsBorder* dest)
+	internal static unsafe CEffectSettingsBorder* CopyToNative(EffectSettingsBorder source, CEffectSettingsBorder* dest)
 	{
 		if (source == null)
 		{
@@ -441,7 +441,7 @@ internal partial class Module1
 		return dest;
 	}
 
-	internal static unsafe CEffectSettingsCaption* cth(EffectSettingsCaption source, CEffectSettingsCaption* dest)
+	internal static unsafe CEffectSettingsCaption* CopyToNative(EffectSettingsCaption source, CEffectSettingsCaption* dest)
 	{
 		if (source == null)
 		{
@@ -466,7 +466,7 @@ internal partial class Module1
 		return dest;
 	}
 
-	internal static unsafe CCaptionOptions* cth(CaptionOptions source, CCaptionOptions* dest)
+	internal static unsafe CCaptionOptions* CopyToNative(CaptionOptions source, CCaptionOptions* dest)
 	{
 		if (source == null)
 		{
@@ -492,7 +492,7 @@ internal partial class Module1
 	/// Rebuilds the vector at +8: each managed replacement becomes a native one owned by a new
 	/// shared_ptr, which the vector moves in, leaving the temporary empty for its release.
 	/// </summary>
-	internal static unsafe CEffectSettingsColorReplacement* cth(EffectSettingsColorReplacement source, CEffectSettingsColorReplacement* dest)
+	internal static unsafe CEffectSettingsColorReplacement* CopyToNative(EffectSettingsColorReplacement source, CEffectSettingsColorReplacement* dest)
 	{
 		if (source == null)
 		{
@@ -506,7 +506,7 @@ internal partial class Module1
 			foreach (EffectColorReplacement replacement in source.ColorReplacements)
 			{
 				el element;
-				cuo(&element, ctg(replacement));
+				cuo(&element, ToNative(replacement));
 				cts(replacements, &element);
 				bwq(&element);
 			}
@@ -518,7 +518,7 @@ internal partial class Module1
 	/// Appends the native replacements to dest.ColorReplacements, creating the list when it is null;
 	/// a reused dest keeps its earlier entries first, as the other list mappers do.
 	/// </summary>
-	internal static unsafe EffectSettingsColorReplacement ctj(CEffectSettingsColorReplacement* source, EffectSettingsColorReplacement dest)
+	internal static unsafe EffectSettingsColorReplacement CopyToManaged(CEffectSettingsColorReplacement* source, EffectSettingsColorReplacement dest)
 	{
 		if (source == null)
 		{
@@ -531,12 +531,12 @@ internal partial class Module1
 		ds* replacements = (ds*)((IntPtr)source + 8);
 		for (uint index = 0u; index < brk(replacements); index++)
 		{
-			dest.ColorReplacements.Add(cti(ctk(ctr(replacements, index))));
+			dest.ColorReplacements.Add(ToManaged(GetSharedObject(ctr(replacements, index))));
 		}
 		return dest;
 	}
 
-	internal static unsafe CEffectColorReplacement* cth(EffectColorReplacement source, CEffectColorReplacement* dest)
+	internal static unsafe CEffectColorReplacement* CopyToNative(EffectColorReplacement source, CEffectColorReplacement* dest)
 	{
 		if (source == null)
 		{
@@ -549,7 +549,7 @@ internal partial class Module1
 		return dest;
 	}
 
-	internal static unsafe CEffectSettingsEdge* cth(EffectSettingsEdge source, CEffectSettingsEdge* dest)
+	internal static unsafe CEffectSettingsEdge* CopyToNative(EffectSettingsEdge source, CEffectSettingsEdge* dest)
 	{
 		if (source == null)
 		{
@@ -573,7 +573,7 @@ internal partial class Module1
 		return dest;
 	}
 
-	internal static unsafe CEffectSettingsShadow* cth(EffectSettingsShadow source, CEffectSettingsShadow* dest)
+	internal static unsafe CEffectSettingsShadow* CopyToNative(EffectSettingsShadow source, CEffectSettingsShadow* dest)
 	{
 		if (source == null)
 		{
@@ -586,7 +586,7 @@ internal partial class Module1
 		return dest;
 	}
 
-	internal static unsafe CEffectSettingsWatermark* cth(EffectSettingsWatermark source, CEffectSettingsWatermark* dest)
+	internal static unsafe CEffectSettingsWatermark* CopyToNative(EffectSettingsWatermark source, CEffectSettingsWatermark* dest)
 	{
 		if (source == null)
 		{
@@ -608,17 +608,17 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Writes the document fields at the offsets ctj reads; the thumbnail handle is stored as 32
+	/// Writes the document fields at the offsets CopyToManaged reads; the thumbnail handle is stored as 32
 	/// bits.
 	/// </summary>
-	internal static unsafe CDocumentInfo* cth(DocumentInfo source, CDocumentInfo* dest)
+	internal static unsafe CDocumentInfo* CopyToNative(DocumentInfo source, CDocumentInfo* dest)
 	{
 		if (source == null)
 		{
 			return dest;
 		}
 		AssignString((CStringW*)((IntPtr)dest + 8), source.FilePath);
-		ctg((CSize*)((IntPtr)dest + 12), source.Dimensions);
+		ToNative((CSize*)((IntPtr)dest + 12), source.Dimensions);
 		*(double*)((IntPtr)dest + 24) = source.FileSize;
 		*(bool*)((IntPtr)dest + 32) = source.IsAnimatedGif;
 		*(bool*)((IntPtr)dest + 33) = source.IsImage;
@@ -633,7 +633,7 @@ internal partial class Module1
 	/// <summary>
 	/// Rebuilds the string vector at +4 from source.Values; the vector copies each temporary string.
 	/// </summary>
-	internal static unsafe CStringListContainer* cth(StringListContainer source, CStringListContainer* dest)
+	internal static unsafe CStringListContainer* CopyToNative(StringListContainer source, CStringListContainer* dest)
 	{
 		if (source == null)
 		{
@@ -646,19 +646,19 @@ internal partial class Module1
 			foreach (string value in source.Values)
 			{
 				CStringW item;
-				InitializeComPointer(&item);
+				ConstructCString(&item);
 				AssignString(&item, value);
-				ctm(values, &item);
-				enh(&item);
+				PushBack(values, &item);
+				DestroyCString(&item);
 			}
 		}
 		return dest;
 	}
 
 	/// <summary>
-	/// Reads width and height as the two ints ctg(CSize*, Size) writes.
+	/// Reads width and height as the two ints ToNative(CSize*, Size) writes.
 	/// </summary>
-	internal static unsafe Size cti(CSize source)
+	internal static unsafe Size ToManaged(CSize source)
 	{
 		return new Size(*(int*)&source, *(int*)((IntPtr)(&source) + 4));
 	}

@@ -9,7 +9,7 @@ internal partial class Module1
     /// is told to delete itself (vtable slot 4, freeing its memory only when it is not stored
     /// inside the object), then the pointer is cleared.
     /// </summary>
-    internal static unsafe void czc<T>(T* b) where T : unmanaged
+    internal static unsafe void TidyFunction<T>(T* b) where T : unmanaged
     {
         void* impl = *(void**) ((byte*) b + 36);
         if (impl != null)
@@ -24,7 +24,7 @@ internal partial class Module1
     /// contents go through a 40-byte temporary by three moves, a local impl being moved with its
     /// _Move (vtable slot 1) into the destination's storage and then tidied.
     /// </summary>
-    internal static unsafe void czk<T>(T* b, T* _Right) where T : unmanaged
+    internal static unsafe void SwapFunctionImpls<T>(T* b, T* _Right) where T : unmanaged
     {
         void* impl = *(void**) ((byte*) b + 36);
         void* rightImpl = *(void**) ((byte*) _Right + 36);
@@ -47,7 +47,7 @@ internal partial class Module1
             if (srcImpl == src)
             {
                 *(void**) (dest + 36) = ((delegate*<void*, void*, void*>) (*(void***) srcImpl)[1])(srcImpl, dest);
-                czc(src);
+                TidyFunction(src);
             }
             else if (srcImpl != null)
             {
@@ -61,7 +61,7 @@ internal partial class Module1
     /// std::function&lt;bool(int)&gt;::operator(): an empty function throws; otherwise the impl's
     /// _Do_call (vtable slot 2) gets the argument by address and its answer is returned.
     /// </summary>
-    internal static unsafe bool czp(std.kh* b, int _Args)
+    internal static unsafe bool InvokeFunction(std.kh* b, int _Args)
     {
         void* impl = *(void**) ((byte*) b + 36);
         if (impl == null)
@@ -77,16 +77,16 @@ internal partial class Module1
     /// the box handle at offset 12 get handles with a null target, and the button callback at
     /// offset 16 starts empty.
     /// </summary>
-    internal static unsafe CVersatileCustomMessageBox* cya(CVersatileCustomMessageBox* b)
+    internal static unsafe CVersatileCustomMessageBox* ConstructVersatileCustomMessageBox(CVersatileCustomMessageBox* b)
     {
         czb((km*) ((byte*) b + 8));
         cyu((kl*) ((byte*) b + 12), null);
-        cyq((std.kh*) ((byte*) b + 16));
+        ConstructEmptyFunction((std.kh*) ((byte*) b + 16));
         return b;
     }
 
     /// <summary>
-    /// Constructs the 56-byte native screencast dialog as cya does the message box: the managed
+    /// Constructs the 56-byte native screencast dialog as ConstructVersatileCustomMessageBox does the message box: the managed
     /// CScreencastInfoDialog's handle goes to offset 12, the delegate map's proxy handle at offset 8
     /// holds the proxy for this object, subscribed to the dialog's SignInClicked, and the sign-in
     /// callback at offset 16 starts empty.
@@ -98,7 +98,7 @@ internal partial class Module1
         *(int*) ((byte*) b + 8) = GCHandle.ToIntPtr(GCHandle.Alloc(proxy)).ToInt32();
         *(int*) ((byte*) b + 12) = GCHandle.ToIntPtr(GCHandle.Alloc(dialog)).ToInt32();
         dialog.Control.SignInClicked += proxy.SignInClickedCB;
-        cyq((std.kh*) ((byte*) b + 16));
+        ConstructEmptyFunction((std.kh*) ((byte*) b + 16));
         return b;
     }
 
@@ -110,8 +110,8 @@ internal partial class Module1
     {
         ((CScreencastInfoDialogNative.delegate_proxy_type) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) b + 8))).Target).detach();
         cza((km*) ((byte*) b + 8));
-        cyt((kl*) ((byte*) b + 12));
-        czc((std.kh*) ((byte*) b + 16));
+        FreeMessageBox((kl*) ((byte*) b + 12));
+        TidyFunction((std.kh*) ((byte*) b + 16));
     }
 
     /// <summary>

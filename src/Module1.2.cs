@@ -116,7 +116,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void* bmj(CEffectSettingsBorder* self, uint flags)
+	internal static unsafe void* DeletingDestructor(CEffectSettingsBorder* self, uint flags)
 	{
 		bow(self);
 		if (((flags & 1) != 0))
@@ -339,7 +339,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The self-check keeps an object from assigning from itself. bus is given the source range
+	/// The self-check keeps an object from assigning from itself. AssignForwardRange is given the source range
 	/// [first, last) taken from offsets 0 and 4.
 	/// </summary>
 	internal static unsafe dq* bpl(dq* self, dq* _Right)
@@ -347,7 +347,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			forward_iterator_tag tag;
-			bus(self, *(CStringW**)_Right, *(CStringW**)((long)_Right + 4L), tag);
+			AssignForwardRange(self, *(CStringW**)_Right, *(CStringW**)((long)_Right + 4L), tag);
 		}
 		return self;
 	}
@@ -361,7 +361,7 @@ internal partial class Module1
 	/// An empty vector has first, last and end all zero. bqq and bqz rely on first == 0 to skip any
 	/// teardown.
 	/// </summary>
-	internal static unsafe dq* bpn(dq* self)
+	internal static unsafe dq* ConstructVector(dq* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
@@ -384,7 +384,7 @@ internal partial class Module1
 		bqz(self);
 	}
 
-	internal static unsafe dr* bpq(dr* self)
+	internal static unsafe dr* ConstructVector(dr* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
@@ -439,7 +439,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void bpy(du* self)
+	internal static unsafe void ReleaseShared(du* self)
 	{
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
@@ -448,14 +448,14 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe du* bpz(du* self, void* nullPointer)
+	internal static unsafe du* ConstructNullShared(du* self, void* nullPointer)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
 		return self;
 	}
 
-	internal static unsafe void bqb(dv* self)
+	internal static unsafe void ReleaseShared(dv* self)
 	{
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
@@ -464,14 +464,14 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe dv* bqc(dv* self, void* nullPointer)
+	internal static unsafe dv* ConstructNullShared(dv* self, void* nullPointer)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
 		return self;
 	}
 
-	internal static unsafe void bqe(dw* self)
+	internal static unsafe void ReleaseShared(dw* self)
 	{
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
@@ -559,7 +559,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Tears down a vector of 4-byte CStringW elements laid out as first, last and end pointers at
-	/// offsets 0, 4 and 8. Each live element in [first, last) is destroyed with enh. The whole
+	/// offsets 0, 4 and 8. Each live element in [first, last) is destroyed with DestroyCString. The whole
 	/// capacity (end - first) is then freed, not just the live part. An empty vector with first ==
 	/// 0 is left untouched.
 	/// </summary>
@@ -571,7 +571,7 @@ internal partial class Module1
 			CStringW* last = (CStringW*)*(int*)((long)self + 4L);
 			for (CStringW* current = (CStringW*)first; current != last; current = (CStringW*)((long)current + 4))
 			{
-				enh(current);
+				DestroyCString(current);
 			}
 			// first is re-read after the element loop, before the allocation is freed.
 			first = (uint)(*(int*)self);
@@ -599,10 +599,10 @@ internal partial class Module1
 			return false;
 		}
 		// 0x3FFFFFFF is the largest count whose byte size (count * 4) still fits 32 bits, the same
-		// value bsa reports as the maximum. Anything above it goes to brx before the allocation.
+		// value bsa reports as the maximum. Anything above it goes to ThrowVectorTooLong before the allocation.
 		if (_Newcapacity > 0x3FFFFFFF)
 		{
-			brx();
+			ThrowVectorTooLong();
 		}
 		void* buffer = bxw(_Newcapacity, 4u, 4u);
 		*(int*)self = (int)buffer;
@@ -689,7 +689,7 @@ internal partial class Module1
 		}
 		if (_Newcapacity > 0x3FFFFFFF)
 		{
-			brx();
+			ThrowVectorTooLong();
 		}
 		void* buffer = bxw(_Newcapacity, 4u, 4u);
 		*(int*)self = (int)buffer;
@@ -787,7 +787,7 @@ internal partial class Module1
 		// 0x1FFFFFFF to keep count * 8 inside 32 bits.
 		if (_Newcapacity > 0x1FFFFFFF)
 		{
-			brx();
+			ThrowVectorTooLong();
 		}
 		void* buffer = bxw(_Newcapacity, 8u, 4u);
 		*(int*)self = (int)buffer;
@@ -918,7 +918,7 @@ internal partial class Module1
 	{
 		for (CStringW* current = _First; current != _Last; current = (CStringW*)((long)current + 4))
 		{
-			enh(current);
+			DestroyCString(current);
 		}
 	}
 
@@ -942,7 +942,7 @@ internal partial class Module1
 	/// The allocation uses a 4-byte element size and 4-byte alignment. bsc must free with the same
 	/// pair and count.
 	/// </summary>
-	internal static unsafe CStringW* bsb(ec* self, uint _Count)
+	internal static unsafe CStringW* AllocateElements(ec* self, uint _Count)
 	{
 		return (CStringW*)bxw(_Count, 4u, 4u);
 	}

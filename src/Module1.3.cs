@@ -161,7 +161,7 @@ internal unsafe static dq* bth (dq* _Val) { return _Val; }
 
 internal unsafe static void bti (dq* b, CStringW* _First, CStringW* _Last) {
     forward_iterator_tag _Cat;
-    bus (b, _First, _Last, _Cat);
+    AssignForwardRange (b, _First, _Last, _Cat);
 }
 /// <summary>
 /// All three header words are zeroed, so start, end and capacity end are null. Size and capacity
@@ -238,11 +238,11 @@ internal unsafe static ds* buc (ds* b, _Zero_then_variadic_args_t A_0) {
 }
 
 /// <summary>
-/// Runs enh on each 4-byte entry and frees no storage.
+/// Runs DestroyCString on each 4-byte entry and frees no storage.
 /// </summary>
 internal unsafe static void bud (CStringW* _First, CStringW* _Last, ec* _Al) { 
     for (var _Ptr = _First; _Ptr != _Last; _Ptr = (CStringW*) ((IntPtr) _Ptr + 4)) {
-        enh (_Ptr);
+        DestroyCString (_Ptr);
     }
 }
 
@@ -328,17 +328,17 @@ internal unsafe static CStringW* bur (CStringW* _Src) { return _Src; }
 /// words: start, end of used entries and end of storage. Element counts come from byte differences
 /// shifted right by 2.
 /// </summary>
-internal unsafe static void bus (dq* b, CStringW* _First, CStringW* _Last, forward_iterator_tag __unnamed002) {
+internal unsafe static void AssignForwardRange (dq* b, CStringW* _First, CStringW* _Last, forward_iterator_tag __unnamed002) {
     var _Old_ptr = (CStringW*) *(I4*) b;
     var _Count = (uint) ((I4) _Last - (I4) _First >> 2);
     var _Old_size = (uint) (*(I4*) ((IntPtr) b + 4) - (I4) _Old_ptr >> 2);
     var _Old_capacity = (uint) (*(I4*) ((IntPtr) b + 8) - (I4) _Old_ptr >> 2);
-    // When the new range does not fit, every old entry goes through enh and the old block is freed
+    // When the new range does not fit, every old entry goes through DestroyCString and the old block is freed
     // before the new one is allocated. The old contents are gone before the copy, so the source
     // range must not lie inside this array.
     if (_Count > _Old_capacity) {
         if (_Count > 1073741823U) {
-            brx ();
+            ThrowVectorTooLong ();
         }
 
         // Growth is 1.5 times the old capacity unless that is less than needed. For example,
@@ -360,7 +360,7 @@ internal unsafe static void bus (dq* b, CStringW* _First, CStringW* _Last, forwa
         if (_Old_ptr != null) {
             var _Old_last = (CStringW*) *(I4*) ((IntPtr) b + 4);
             for (var _First2 = _Old_ptr; _First2 != _Old_last; _First2 = (CStringW*) ((IntPtr) _First2 + 4)) {
-                enh (_First2);
+                DestroyCString (_First2);
             }
 
             bxt ((void*) *(I4*) b, _Old_capacity, 4U, 4U);
@@ -381,7 +381,7 @@ internal unsafe static void bus (dq* b, CStringW* _First, CStringW* _Last, forwa
         *(I4*) ((IntPtr) b + 4) = (I4) buv (_Mid, _Last, _Dest2, (ec*) b);
     } else {
         // The new range is no longer than the current one. Every entry is assigned in place, and
-        // only the leftover tail from _Newlast to the old end goes through enh.
+        // only the leftover tail from _Newlast to the old end goes through DestroyCString.
         var _Newlast = (CStringW*) ((IntPtr) _Old_ptr + (I4) (_Count << 2));
         var _Dest3 = _Old_ptr;
         for (var _Src2 = _First; _Src2 != _Last; _Src2 = (CStringW*) ((IntPtr) _Src2 + 4)) {
@@ -391,7 +391,7 @@ internal unsafe static void bus (dq* b, CStringW* _First, CStringW* _Last, forwa
 
         var _Oldlast = (CStringW*) *(I4*) ((IntPtr) b + 4);
         for (var _Src3 = _Newlast; _Src3 != _Oldlast; _Src3 = (CStringW*) ((IntPtr) _Src3 + 4)) {
-            enh (_Src3);
+            DestroyCString (_Src3);
         }
 
         *(I4*) ((IntPtr) b + 4) = (I4) _Newlast;
@@ -418,9 +418,9 @@ internal unsafe static void bux (dr* b, Direction* _First, Direction* _Last, for
     var _Old_capacity = (uint) (*(I4*) ((IntPtr) b + 8) - (I4) _Old_ptr >> 2);
     if (_Count > _Old_capacity) {
         // 1073741823 is the largest count of 4-byte entries whose byte size still fits in 32 bits.
-        // Larger requests go to brx before any memory is touched.
+        // Larger requests go to ThrowVectorTooLong before any memory is touched.
         if (_Count > 1073741823U) {
-            brx ();
+            ThrowVectorTooLong ();
         }
 
         var _New_capacity = (uint) _Old_capacity;
@@ -483,7 +483,7 @@ internal unsafe static void bvc (ds* b, el* _First, el* _Last, forward_iterator_
     var _Old_capacity = (uint) (*(I4*) ((IntPtr) b + 8) - (I4) _Old_ptr >> 3);
     if (_Count > _Old_capacity) {
         if (_Count > 536870911U) {
-            brx ();
+            ThrowVectorTooLong ();
         }
 
         var _New_capacity = (uint) _Old_capacity;
@@ -554,7 +554,7 @@ internal unsafe static void bub(ej* A_0, ej* A_1, dp A_2) {}
  
 internal unsafe static void bvg(CStringW* _First, CStringW* _Last, ec* _Al, dp __unnamed003) { 
     for (; _First != _Last; _First = (CStringW*) ((IntPtr) _First + 4)) {
-        enh (_First);
+        DestroyCString (_First);
     }
 }
 
@@ -701,7 +701,7 @@ internal unsafe static el** bwl (el** _Dest, el* _Src) {
 }
 
 internal unsafe static void bwm (ec* __unnamed000, CStringW* _Ptr) { 
-    enh (_Ptr);
+    DestroyCString (_Ptr);
 }
 
 /// <summary>
@@ -713,11 +713,11 @@ internal unsafe static void bwn (ej* __unnamed000, el* _Ptr) {
 }
 
 /// <summary>
-/// Runs enh on the entry and then frees its 4 bytes only when bit 0 of A_0 is set. The pointer is
+/// Runs DestroyCString on the entry and then frees its 4 bytes only when bit 0 of A_0 is set. The pointer is
 /// returned in both cases, so without that bit the memory stays with the caller.
 /// </summary>
 internal unsafe static void* bwo(CStringW* b, uint A_0) { 
-    enh (b);
+    DestroyCString (b);
     if ((A_0 & 1U) != 0U) delete ((void*) b, 4U);
     return (void*) b;
 }

@@ -508,7 +508,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe SnagitCommonDotNet.IToasterInterop ReadToasterRef(msclr.ToasterRoot* b)
     {
-        return con((ToasterHandle*)b);
+        return ReadToaster((ToasterHandle*)b);
     }
     /// <summary>
     /// Returns b after ReplaceToaster for chaining.

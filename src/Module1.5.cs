@@ -47,7 +47,7 @@ internal partial class Module1 {
     }
 
     [SecuritySafeCritical()]
-    internal static unsafe SnagitCommonDotNet.IToasterInterop con(ToasterHandle* self) {
+    internal static unsafe SnagitCommonDotNet.IToasterInterop ReadToaster(ToasterHandle* self) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -57,7 +57,7 @@ internal partial class Module1 {
 
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe void coo(ToasterHandle* self) {
+    internal static unsafe void FreeToaster(ToasterHandle* self) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -74,9 +74,9 @@ internal partial class Module1 {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool coq(msclr.ToasterRoot* self) {
+    internal static unsafe bool HasToasterRef(msclr.ToasterRoot* self) {
         byte hasValue;
-        if (con((ToasterHandle*)self) == null) {
+        if (ReadToaster((ToasterHandle*)self) == null) {
             hasValue = 0;
         } else {
             hasValue = 1;
@@ -84,7 +84,7 @@ internal partial class Module1 {
         return hasValue != 0;
     }
 
-    internal static unsafe msclr.ToasterRoot* cor(msclr.ToasterRoot* self, SnagitCommonDotNet.IToasterInterop _right) {
+    internal static unsafe msclr.ToasterRoot* AssignToasterHandle(msclr.ToasterRoot* self, SnagitCommonDotNet.IToasterInterop _right) {
         ReplaceToaster(self, _right);
         return self;
     }
@@ -107,7 +107,7 @@ internal partial class Module1 {
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpe((AboutDialogHandle*)self, _new_ptr);
+            RetargetAboutDialog((AboutDialogHandle*)self, _new_ptr);
         }
     }
 
@@ -124,7 +124,7 @@ internal partial class Module1 {
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpf((AppUtilsHandle*)self, _new_ptr);
+            RetargetAppUtils((AppUtilsHandle*)self, _new_ptr);
         }
     }
 
@@ -141,7 +141,7 @@ internal partial class Module1 {
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpg((WindowUtilHandle*)self, _new_ptr);
+            RetargetWindowUtil((WindowUtilHandle*)self, _new_ptr);
         }
     }
 
@@ -158,7 +158,7 @@ internal partial class Module1 {
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cph((OutputManagerHandle*)self, _new_ptr);
+            RetargetOutputManager((OutputManagerHandle*)self, _new_ptr);
         }
     }
 
@@ -175,7 +175,7 @@ internal partial class Module1 {
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpi((OutputIdHandle*)self, _new_ptr);
+            RetargetOutputId((OutputIdHandle*)self, _new_ptr);
         }
     }
 
@@ -192,7 +192,7 @@ internal partial class Module1 {
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpj((SharingStateHandle*)self, _new_ptr);
+            RetargetSharingState((SharingStateHandle*)self, _new_ptr);
         }
     }
 
@@ -209,7 +209,7 @@ internal partial class Module1 {
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpk((OutputterHandle*)self, _new_ptr);
+            RetargetOutputter((OutputterHandle*)self, _new_ptr);
         }
     }
 
@@ -226,7 +226,7 @@ internal partial class Module1 {
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpl((OutputInstallerHandle*)self, _new_ptr);
+            RetargetOutputInstaller((OutputInstallerHandle*)self, _new_ptr);
         }
     }
 
@@ -243,7 +243,7 @@ internal partial class Module1 {
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpm((FeatureSwitchHandle*)self, _new_ptr);
+            RetargetFeatureSwitch((FeatureSwitchHandle*)self, _new_ptr);
         }
     }
 
@@ -260,7 +260,7 @@ internal partial class Module1 {
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpn((RegistryConfigHandle*)self, _new_ptr);
+            RetargetRegistryConfig((RegistryConfigHandle*)self, _new_ptr);
         }
     }
 
@@ -281,24 +281,24 @@ internal partial class Module1 {
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpo((ShareHistoryHandle*)self, _new_ptr);
+            RetargetShareHistory((ShareHistoryHandle*)self, _new_ptr);
         }
     }
 
     internal static unsafe void ReplaceToaster(msclr.ToasterRoot* self, SnagitCommonDotNet.IToasterInterop _new_ptr) {
-        if (con((ToasterHandle*)self) != _new_ptr) {
+        if (ReadToaster((ToasterHandle*)self) != _new_ptr) {
             System.IDisposable disposable;
             byte hasValue;
-            if (con((ToasterHandle*)self) == null) {
+            if (ReadToaster((ToasterHandle*)self) == null) {
                 hasValue = 0;
             } else {
                 hasValue = 1;
             }
-            disposable = con((ToasterHandle*)self) as System.IDisposable;
+            disposable = ReadToaster((ToasterHandle*)self) as System.IDisposable;
             if (hasValue != 0 && disposable != null) {
                 disposable.Dispose();
             }
-            cpp((ToasterHandle*)self, _new_ptr);
+            RetargetToaster((ToasterHandle*)self, _new_ptr);
         }
     }
 
@@ -308,7 +308,7 @@ internal partial class Module1 {
     /// </summary>
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe AboutDialogHandle* cpe(AboutDialogHandle* self, SnagitCommonDotNet.About.IAboutDialog t) {
+    internal static unsafe AboutDialogHandle* RetargetAboutDialog(AboutDialogHandle* self, SnagitCommonDotNet.About.IAboutDialog t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -319,7 +319,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough()]
     [SecurityCritical()]
-    internal static unsafe AppUtilsHandle* cpf(AppUtilsHandle* self, SnagitCommonDotNet.Utilities.IDotNetAppUtils t) {
+    internal static unsafe AppUtilsHandle* RetargetAppUtils(AppUtilsHandle* self, SnagitCommonDotNet.Utilities.IDotNetAppUtils t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -330,7 +330,7 @@ internal partial class Module1 {
 
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe WindowUtilHandle* cpg(WindowUtilHandle* self, SnagitCommonDotNet.Utilities.IWindowUtil t) {
+    internal static unsafe WindowUtilHandle* RetargetWindowUtil(WindowUtilHandle* self, SnagitCommonDotNet.Utilities.IWindowUtil t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -341,7 +341,7 @@ internal partial class Module1 {
 
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe OutputManagerHandle* cph(OutputManagerHandle* self, SnagitCommonDotNet.Outputs.IOutputManagerInterop t) {
+    internal static unsafe OutputManagerHandle* RetargetOutputManager(OutputManagerHandle* self, SnagitCommonDotNet.Outputs.IOutputManagerInterop t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -352,7 +352,7 @@ internal partial class Module1 {
 
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe OutputIdHandle* cpi(OutputIdHandle* self, SnagitCommonDotNet.Outputs.IOutputIdProvider t) {
+    internal static unsafe OutputIdHandle* RetargetOutputId(OutputIdHandle* self, SnagitCommonDotNet.Outputs.IOutputIdProvider t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -363,7 +363,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough()]
     [SecurityCritical()]
-    internal static unsafe SharingStateHandle* cpj(SharingStateHandle* self, SnagitCommonDotNet.Outputs.ISharingStateInterop t) {
+    internal static unsafe SharingStateHandle* RetargetSharingState(SharingStateHandle* self, SnagitCommonDotNet.Outputs.ISharingStateInterop t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -374,7 +374,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough()]
     [SecurityCritical()]
-    internal static unsafe OutputterHandle* cpk(OutputterHandle* self, SnagitCommonDotNet.Outputs.IOutputterInterop t) {
+    internal static unsafe OutputterHandle* RetargetOutputter(OutputterHandle* self, SnagitCommonDotNet.Outputs.IOutputterInterop t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -385,7 +385,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough()]
     [SecurityCritical()]
-    internal static unsafe OutputInstallerHandle* cpl(OutputInstallerHandle* self, SnagitCommonDotNet.Outputs.IOutputInstallerInterop t) {
+    internal static unsafe OutputInstallerHandle* RetargetOutputInstaller(OutputInstallerHandle* self, SnagitCommonDotNet.Outputs.IOutputInstallerInterop t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -396,7 +396,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough()]
     [SecurityCritical()]
-    internal static unsafe FeatureSwitchHandle* cpm(FeatureSwitchHandle* self, SnagitCommonDotNet.FeatureSwitch.IFeatureSwitch t) {
+    internal static unsafe FeatureSwitchHandle* RetargetFeatureSwitch(FeatureSwitchHandle* self, SnagitCommonDotNet.FeatureSwitch.IFeatureSwitch t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -407,7 +407,7 @@ internal partial class Module1 {
 
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe RegistryConfigHandle* cpn(RegistryConfigHandle* self, SnagitCommonDotNet.Registry.IRegistryConfig t) {
+    internal static unsafe RegistryConfigHandle* RetargetRegistryConfig(RegistryConfigHandle* self, SnagitCommonDotNet.Registry.IRegistryConfig t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -418,7 +418,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough()]
     [SecurityCritical()]
-    internal static unsafe ShareHistoryHandle* cpo(ShareHistoryHandle* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop t) {
+    internal static unsafe ShareHistoryHandle* RetargetShareHistory(ShareHistoryHandle* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -429,7 +429,7 @@ internal partial class Module1 {
 
     [SecurityCritical()]
     [DebuggerStepThrough()]
-    internal static unsafe ToasterHandle* cpp(ToasterHandle* self, SnagitCommonDotNet.IToasterInterop t) {
+    internal static unsafe ToasterHandle* RetargetToaster(ToasterHandle* self, SnagitCommonDotNet.IToasterInterop t) {
         nint pointer;
         pointer = new IntPtr(*(int*)self);
         GCHandle handle;
@@ -459,14 +459,14 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Starts both the object pointer and the control-block pointer at zero before cvq takes
-    /// ownership, so a failure inside cvq leaves an empty pair rather than stale values.
+    /// Starts both the object pointer and the control-block pointer at zero before TakeSharedOwnership takes
+    /// ownership, so a failure inside TakeSharedOwnership leaves an empty pair rather than stale values.
     /// </summary>
     internal static unsafe std.SlotGh* cpu(std.SlotGh* self, GeneratedClasses.CStringListContainer* _Px) {
         *(int*)self = 0;
         *(int*)((int)self + 4) = 0;
         std.dp tag = default(std.dp);
-        cvq(self, _Px, tag);
+        TakeSharedOwnership(self, _Px, tag);
         return self;
     }
 
@@ -582,7 +582,7 @@ internal partial class Module1 {
     /// word holds a pointer to heap storage. Example: capacity 15 reads text at self, capacity 31
     /// reads it through *(int*)self.
     /// </summary>
-    internal static unsafe sbyte* crs(std.gg* self, uint _Off) {
+    internal static unsafe sbyte* StdStringCharAt(std.gg* self, uint _Off) {
         sbyte* buffer;
         buffer = (sbyte*)self;
         byte isLarge;
@@ -599,7 +599,7 @@ internal partial class Module1 {
         return (sbyte*)((int)buffer + (int)_Off);
     }
 
-    internal static unsafe uint crt(std.gg* self) {
+    internal static unsafe uint StdStringSize(std.gg* self) {
         return (uint)(*(int*)((int)self + 16));
     }
 
@@ -607,7 +607,7 @@ internal partial class Module1 {
     /// Sets the size word first, then writes a terminating zero at the new end, so the text stays
     /// null-terminated. _Newsize must not exceed the capacity, or the zero lands past the buffer.
     /// </summary>
-    internal static unsafe void cru(std.gg* self, uint _Newsize) {
+    internal static unsafe void SetStdStringSize(std.gg* self, uint _Newsize) {
         *(int*)((int)self + 16) = (int)_Newsize;
         sbyte* buffer;
         buffer = (sbyte*)self;
@@ -656,7 +656,7 @@ internal partial class Module1 {
     /// <summary>
     /// Upper bound on string size, kept at the largest positive 32-bit signed value.
     /// </summary>
-    internal static unsafe uint csa(std.gg* self) {
+    internal static unsafe uint StdStringMaxSize(std.gg* self) {
         return 2147483647u;
     }
 
@@ -674,7 +674,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Allocates _Count single-byte elements with byte alignment; csp releases with the same
+    /// Allocates _Count single-byte elements with byte alignment; DeallocateChars releases with the same
     /// element size and alignment.
     /// </summary>
     internal static unsafe sbyte* csd(std.jn* self, uint _Count) {
@@ -693,16 +693,16 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Shrinking or keeping the size only moves the terminator; growing hands the difference to csk
+    /// Shrinking or keeping the size only moves the terminator; growing hands the difference to AppendRepeatedChar
     /// with fill character _Ch. Example: size 5, _Newsize 8 appends 3 copies of _Ch.
     /// </summary>
-    internal static unsafe void csl(std.gg* self, uint _Newsize, sbyte _Ch) {
+    internal static unsafe void ResizeStdString(std.gg* self, uint _Newsize, sbyte _Ch) {
         uint size;
-        size = crt(self);
+        size = StdStringSize(self);
         if (_Newsize <= size) {
-            cru(self, _Newsize);
+            SetStdStringSize(self, _Newsize);
         } else {
-            csk(self, (uint)(_Newsize - size), _Ch);
+            AppendRepeatedChar(self, (uint)(_Newsize - size), _Ch);
         }
     }
 
@@ -724,7 +724,7 @@ internal partial class Module1 {
         return _Val;
     }
 
-    internal static unsafe void csp(std.jn* self, sbyte* _Ptr, uint _Count) {
+    internal static unsafe void DeallocateChars(std.jn* self, sbyte* _Ptr, uint _Count) {
         bxt((void*)_Ptr, _Count, 1u, 1u);
     }
 
@@ -733,7 +733,7 @@ internal partial class Module1 {
     /// the terminator. It then resets to the empty inline state: size 0, capacity 15, first byte
     /// zero.
     /// </summary>
-    internal static unsafe void csq(std.gg* self) {
+    internal static unsafe void TidyStdString(std.gg* self) {
         uint capacity;
         capacity = (uint)(*(int*)((int)self + 20));
         if (16u <= capacity) {
@@ -780,7 +780,7 @@ internal partial class Module1 {
     /// Resets to the empty inline form without freeing anything, so any heap pointer held before is
     /// dropped. Call it only on a fresh or already-released buffer.
     /// </summary>
-    internal static unsafe void ctd(std.gg* self) {
+    internal static unsafe void InitEmptyStdString(std.gg* self) {
         *(int*)((int)self + 16) = 0;
         *(int*)((int)self + 20) = 15;
         *(sbyte*)self = 0;
@@ -790,7 +790,7 @@ internal partial class Module1 {
     /// True when capacity is 16 or more, meaning the text lives on the heap and not inline.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cte(std.jp* self) {
+    internal static unsafe bool IsStdStringOnHeap(std.jp* self) {
         byte isLarge;
         if (16u > (uint)(*(int*)((int)self + 20))) {
             isLarge = 0;
@@ -817,7 +817,7 @@ internal partial class Module1 {
     /// blf; the finally block frees the memory only when construction throws, so no partial object
     /// leaks. The caller owns the result.
     /// </summary>
-    internal static unsafe CInteropColor* ctg(SnagitCommonDotNet.InteropColor source) {
+    internal static unsafe CInteropColor* ToNative(SnagitCommonDotNet.InteropColor source) {
         CInteropColor* result;
         if (source == null) {
             return default(CInteropColor*);
@@ -842,13 +842,13 @@ internal partial class Module1 {
         }
         // Fills the constructed object; red, green and blue sit at offsets 4, 8 and 12, after the
         // first word.
-        return cth(source, result);
+        return CopyToNative(source, result);
     }
 
     /// <summary>
     /// A null source leaves dest untouched and returns it as is.
     /// </summary>
-    internal static unsafe CInteropColor* cth(SnagitCommonDotNet.InteropColor source, CInteropColor* dest) {
+    internal static unsafe CInteropColor* CopyToNative(SnagitCommonDotNet.InteropColor source, CInteropColor* dest) {
         if (source == null) {
             return dest;
         }
@@ -860,16 +860,16 @@ internal partial class Module1 {
 
     /// <summary>
     /// A null native pointer maps to a null managed object; otherwise a fresh object is filled by
-    /// ctj.
+    /// CopyToManaged.
     /// </summary>
-    internal static unsafe SnagitCommonDotNet.InteropColor cti(CInteropColor* source) {
+    internal static unsafe SnagitCommonDotNet.InteropColor ToManaged(CInteropColor* source) {
         if (source == null) {
             return default(SnagitCommonDotNet.InteropColor);
         }
-        return ctj(source, new SnagitCommonDotNet.InteropColor());
+        return CopyToManaged(source, new SnagitCommonDotNet.InteropColor());
     }
 
-    internal static unsafe SnagitCommonDotNet.InteropColor ctj(CInteropColor* source, SnagitCommonDotNet.InteropColor dest) {
+    internal static unsafe SnagitCommonDotNet.InteropColor CopyToManaged(CInteropColor* source, SnagitCommonDotNet.InteropColor dest) {
         if (source == null) {
             return dest;
         }
@@ -883,7 +883,7 @@ internal partial class Module1 {
     /// Same allocate-construct-fill steps as the colour form, but with a 20-byte block constructed
     /// by blj.
     /// </summary>
-    internal static unsafe CProgramOutputSettings* ctg(SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings source) {
+    internal static unsafe CProgramOutputSettings* ToNative(SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings source) {
         CProgramOutputSettings* result;
         if (source == null) {
             return default(CProgramOutputSettings*);
@@ -906,21 +906,21 @@ internal partial class Module1 {
                 }
             }
         }
-        return cth(source, result);
+        return CopyToNative(source, result);
     }
 
-    internal static unsafe SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings cti(CProgramOutputSettings* source) {
+    internal static unsafe SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings ToManaged(CProgramOutputSettings* source) {
         if (source == null) {
             return default(SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings);
         }
-        return ctj(source, new SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings());
+        return CopyToManaged(source, new SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings());
     }
 
     /// <summary>
     /// Three string fields sit at offsets 4, 8 and 12; the three output flags are single bytes at
     /// 16, 17 and 18, where any nonzero byte reads as true.
     /// </summary>
-    internal static unsafe SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings ctj(CProgramOutputSettings* source, SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings dest) {
+    internal static unsafe SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings CopyToManaged(CProgramOutputSettings* source, SnagitCommonDotNet.ProgramOutput.ProgramOutputSettings dest) {
         if (source == null) {
             return dest;
         }
@@ -938,40 +938,40 @@ internal partial class Module1 {
     /// fallback. Only an unmatched type reaches the generic 8-byte block below, which carries just
     /// the effect type.
     /// </summary>
-    internal static unsafe CEffectSettings* ctg(SnagitCommonDotNet.EffectVms.EffectSettings source) {
+    internal static unsafe CEffectSettings* ToNative(SnagitCommonDotNet.EffectVms.EffectSettings source) {
         if (source == null) {
             return default(CEffectSettings*);
         }
         if (source is SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution)(source as SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution)(source as SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl)(source as SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl)(source as SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear)(source as SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear)(source as SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify)(source as SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify)(source as SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsBorder) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsBorder)(source as SnagitCommonDotNet.EffectVms.EffectSettingsBorder));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsBorder)(source as SnagitCommonDotNet.EffectVms.EffectSettingsBorder));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsCaption) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsCaption)(source as SnagitCommonDotNet.EffectVms.EffectSettingsCaption));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsCaption)(source as SnagitCommonDotNet.EffectVms.EffectSettingsCaption));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment)(source as SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment)(source as SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement)(source as SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement)(source as SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsEdge) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsEdge)(source as SnagitCommonDotNet.EffectVms.EffectSettingsEdge));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsEdge)(source as SnagitCommonDotNet.EffectVms.EffectSettingsEdge));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsFilter) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsFilter)(source as SnagitCommonDotNet.EffectVms.EffectSettingsFilter));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsFilter)(source as SnagitCommonDotNet.EffectVms.EffectSettingsFilter));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsRotation) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsRotation)(source as SnagitCommonDotNet.EffectVms.EffectSettingsRotation));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsRotation)(source as SnagitCommonDotNet.EffectVms.EffectSettingsRotation));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsScale) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsScale)(source as SnagitCommonDotNet.EffectVms.EffectSettingsScale));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsScale)(source as SnagitCommonDotNet.EffectVms.EffectSettingsScale));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsShadow) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsShadow)(source as SnagitCommonDotNet.EffectVms.EffectSettingsShadow));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsShadow)(source as SnagitCommonDotNet.EffectVms.EffectSettingsShadow));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsTrim) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsTrim)(source as SnagitCommonDotNet.EffectVms.EffectSettingsTrim));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsTrim)(source as SnagitCommonDotNet.EffectVms.EffectSettingsTrim));
         } else if (source is SnagitCommonDotNet.EffectVms.EffectSettingsWatermark) {
-            return (CEffectSettings*)ctg((SnagitCommonDotNet.EffectVms.EffectSettingsWatermark)(source as SnagitCommonDotNet.EffectVms.EffectSettingsWatermark));
+            return (CEffectSettings*)ToNative((SnagitCommonDotNet.EffectVms.EffectSettingsWatermark)(source as SnagitCommonDotNet.EffectVms.EffectSettingsWatermark));
         }
         CEffectSettings* result;
         CEffectSettings* memory;
@@ -999,7 +999,7 @@ internal partial class Module1 {
     /// <summary>
     /// Copies only the effect type; fields of subclasses are not written here.
     /// </summary>
-    internal static unsafe CEffectSettings* cth(SnagitCommonDotNet.EffectVms.EffectSettings source, CEffectSettings* dest) {
+    internal static unsafe CEffectSettings* CopyToNative(SnagitCommonDotNet.EffectVms.EffectSettings source, CEffectSettings* dest) {
         if (source == null) {
             return dest;
         }
@@ -1010,7 +1010,7 @@ internal partial class Module1 {
     /// <summary>
     /// Returns dest unchanged for any source, so no native field reaches the managed object here.
     /// </summary>
-    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettings ctj(CEffectSettings* source, SnagitCommonDotNet.EffectVms.EffectSettings dest) {
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettings CopyToManaged(CEffectSettings* source, SnagitCommonDotNet.EffectVms.EffectSettings dest) {
         if (source == null) {
             return dest;
         }

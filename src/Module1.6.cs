@@ -12,7 +12,7 @@ internal partial class Module1
     /// Allocates and constructs a new native resolution object and copies the managed values into
     /// it. It returns a null pointer for null input. The caller owns the returned object.
     /// </summary>
-    internal unsafe static GeneratedClasses.CEffectSettingsImageResolution* ctg(SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution source)
+    internal unsafe static GeneratedClasses.CEffectSettingsImageResolution* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution source)
     {
         if (source == null)
         {
@@ -46,8 +46,8 @@ internal partial class Module1
                 delete(__retVal, 12u);
             }
         }
-        // The fields are written inline here rather than through cth, so this mapping must be kept
-        // in step with cth by hand.
+        // The fields are written inline here rather than through CopyToNative, so this mapping must be kept
+        // in step with CopyToNative by hand.
         __copyResult->Resolution = source.Resolution;
         // EffectType lives in the shared native base part. Every managed-to-native mapper writes
         // it so the native side can tell which effect the object holds.
@@ -58,7 +58,7 @@ internal partial class Module1
     /// Copies managed values into an existing native object. A null source leaves dest untouched,
     /// and dest is never checked for null.
     /// </summary>
-    internal unsafe static GeneratedClasses.CEffectSettingsImageResolution* cth(SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution source, GeneratedClasses.CEffectSettingsImageResolution* dest)
+    internal unsafe static GeneratedClasses.CEffectSettingsImageResolution* CopyToNative(SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution source, GeneratedClasses.CEffectSettingsImageResolution* dest)
     {
         if (source == null)
         {
@@ -72,7 +72,7 @@ internal partial class Module1
     /// Builds a new managed object from native data and returns null for a null pointer. EffectType
     /// is not copied back, so the managed object keeps whatever its constructor sets.
     /// </summary>
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution cti(GeneratedClasses.CEffectSettingsImageResolution* source)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution ToManaged(GeneratedClasses.CEffectSettingsImageResolution* source)
     {
         if (source == null)
         {
@@ -86,7 +86,7 @@ internal partial class Module1
     /// <summary>
     /// Overwrites the fields of an existing managed object. A null source returns dest unchanged.
     /// </summary>
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution ctj(GeneratedClasses.CEffectSettingsImageResolution* source, SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution dest)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution CopyToManaged(GeneratedClasses.CEffectSettingsImageResolution* source, SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution dest)
     {
         if (source == null)
         {
@@ -97,9 +97,9 @@ internal partial class Module1
     }
     /// <summary>
     /// Follows the same allocate, construct, then fill pattern at 16 bytes. The filling is
-    /// delegated to cth so both paths share one field list.
+    /// delegated to CopyToNative so both paths share one field list.
     /// </summary>
-    internal unsafe static GeneratedClasses.CEffectSettingsPageCurl* ctg(SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl source)
+    internal unsafe static GeneratedClasses.CEffectSettingsPageCurl* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl source)
     {
         if (source == null)
         {
@@ -123,9 +123,9 @@ internal partial class Module1
                 delete(__retVal, 16u);
             }
         }
-        return cth(source, __copyResult);
+        return CopyToNative(source, __copyResult);
     }
-    internal unsafe static GeneratedClasses.CEffectSettingsPageCurl* cth(SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl source, GeneratedClasses.CEffectSettingsPageCurl* dest)
+    internal unsafe static GeneratedClasses.CEffectSettingsPageCurl* CopyToNative(SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl source, GeneratedClasses.CEffectSettingsPageCurl* dest)
     {
         if (source == null)
         {
@@ -138,7 +138,7 @@ internal partial class Module1
         dest->__base.EffectType = (int)source.EffectType;
         return dest;
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl cti(GeneratedClasses.CEffectSettingsPageCurl* source)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl ToManaged(GeneratedClasses.CEffectSettingsPageCurl* source)
     {
         if (source == null)
         {
@@ -151,7 +151,7 @@ internal partial class Module1
 
         return __retVal;
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl ctj(GeneratedClasses.CEffectSettingsPageCurl* source, SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl dest)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl CopyToManaged(GeneratedClasses.CEffectSettingsPageCurl* source, SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl dest)
     {
         if (source == null)
         {
@@ -162,10 +162,10 @@ internal partial class Module1
         return dest;
     }
     /// <summary>
-    /// This is a 64-byte native object. Its filling goes through a cth overload that is declared
+    /// This is a 64-byte native object. Its filling goes through a CopyToNative overload that is declared
     /// elsewhere in this partial class.
     /// </summary>
-    internal unsafe static GeneratedClasses.CEffectSettingsPerspectiveShear* ctg(SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear source)
+    internal unsafe static GeneratedClasses.CEffectSettingsPerspectiveShear* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear source)
     {
         if (source == null)
         {
@@ -189,19 +189,19 @@ internal partial class Module1
                 delete(__retVal, 64u);
             }
         }
-        return cth(source, __copyResult);
+        return CopyToNative(source, __copyResult);
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear cti(GeneratedClasses.CEffectSettingsPerspectiveShear* source)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear ToManaged(GeneratedClasses.CEffectSettingsPerspectiveShear* source)
     {
         if (source == null)
         {
             return null;
         }
-        // Creating a fresh object and reusing ctj keeps the native-to-managed field list in one
+        // Creating a fresh object and reusing CopyToManaged keeps the native-to-managed field list in one
         // place.
-        return ctj(source, new SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear());
+        return CopyToManaged(source, new SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear());
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear ctj(GeneratedClasses.CEffectSettingsPerspectiveShear* source, SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear dest)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear CopyToManaged(GeneratedClasses.CEffectSettingsPerspectiveShear* source, SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear dest)
     {
         if (source == null)
         {
@@ -214,11 +214,11 @@ internal partial class Module1
         dest.Vertical = source->Vertical;
 		// Nested native pointers become new managed objects, and a null pointer gives a null
 		// property. Any earlier Border or Shadow on dest is replaced, not merged.
-		dest.Border = (source->Border == null) ? null : ctj(source->Border, new SnagitCommonDotNet.EffectVms.EffectSettingsBorder());
-        dest.Shadow = (source->Shadow == null) ? null : ctj(source->Shadow, new SnagitCommonDotNet.EffectVms.EffectSettingsShadow());
+		dest.Border = (source->Border == null) ? null : CopyToManaged(source->Border, new SnagitCommonDotNet.EffectVms.EffectSettingsBorder());
+        dest.Shadow = (source->Shadow == null) ? null : CopyToManaged(source->Shadow, new SnagitCommonDotNet.EffectVms.EffectSettingsShadow());
         return dest;
     }
-    internal unsafe static GeneratedClasses.CEffectSettingsSpotlightMagnify* ctg(SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify source)
+    internal unsafe static GeneratedClasses.CEffectSettingsSpotlightMagnify* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify source)
     {
         if (source == null)
         {
@@ -242,9 +242,9 @@ internal partial class Module1
                 delete(__retVal, 56u);
             }
         }
-        return cth(source, __copyResult);
+        return CopyToNative(source, __copyResult);
     }
-    internal unsafe static GeneratedClasses.CEffectSettingsSpotlightMagnify* cth(SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify source, GeneratedClasses.CEffectSettingsSpotlightMagnify* dest)
+    internal unsafe static GeneratedClasses.CEffectSettingsSpotlightMagnify* CopyToNative(SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify source, GeneratedClasses.CEffectSettingsSpotlightMagnify* dest)
     {
         if (source == null)
         {
@@ -262,15 +262,15 @@ internal partial class Module1
         dest->__base.EffectType = (int)source.EffectType;
         return dest;
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify cti(GeneratedClasses.CEffectSettingsSpotlightMagnify* source)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify ToManaged(GeneratedClasses.CEffectSettingsSpotlightMagnify* source)
     {
         if (source == null)
         {
             return null;
         }
-        return ctj(source, new SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify());
+        return CopyToManaged(source, new SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify());
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify ctj(GeneratedClasses.CEffectSettingsSpotlightMagnify* source, SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify dest)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify CopyToManaged(GeneratedClasses.CEffectSettingsSpotlightMagnify* source, SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify dest)
     {
         if (source == null)
         {
@@ -286,10 +286,10 @@ internal partial class Module1
         return dest;
     }
     /// <summary>
-    /// This border object is 56 bytes, and its filling goes through a cth overload declared
+    /// This border object is 56 bytes, and its filling goes through a CopyToNative overload declared
     /// elsewhere. The same native border type is also nested inside perspective and edge settings.
     /// </summary>
-    internal unsafe static GeneratedClasses.CEffectSettingsBorder* ctg(SnagitCommonDotNet.EffectVms.EffectSettingsBorder source)
+    internal unsafe static GeneratedClasses.CEffectSettingsBorder* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsBorder source)
     {
         if (source == null)
         {
@@ -302,7 +302,7 @@ internal partial class Module1
         {
             if (__retVal != null)
             {
-                __copyResult = bmh(__retVal);
+                __copyResult = ConstructEffectSettingsBorder(__retVal);
             }
             __constructed = true;
         }
@@ -313,17 +313,17 @@ internal partial class Module1
                 delete(__retVal, 56u);
             }
         }
-        return cth(source, __copyResult);
+        return CopyToNative(source, __copyResult);
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsBorder cti(GeneratedClasses.CEffectSettingsBorder* source)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsBorder ToManaged(GeneratedClasses.CEffectSettingsBorder* source)
     {
         if (source == null)
         {
             return null;
         }
-        return ctj(source, new SnagitCommonDotNet.EffectVms.EffectSettingsBorder());
+        return CopyToManaged(source, new SnagitCommonDotNet.EffectVms.EffectSettingsBorder());
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsBorder ctj(GeneratedClasses.CEffectSettingsBorder* source, SnagitCommonDotNet.EffectVms.EffectSettingsBorder dest)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsBorder CopyToManaged(GeneratedClasses.CEffectSettingsBorder* source, SnagitCommonDotNet.EffectVms.EffectSettingsBorder dest)
     {
         if (source == null)
         {
@@ -333,14 +333,14 @@ internal partial class Module1
         dest.IncreaseImageSize = source->IncreaseImageSize;
 		// Each color is copied into its own new InteropColor, so the managed object shares no
 		// memory with the native one.
-		dest.MainColor = (source->MainColor == null) ? null : ctj(source->MainColor, new SnagitCommonDotNet.InteropColor());
-		dest.HighlightColor = (source->HighlightColor == null) ? null : ctj(source->HighlightColor, new SnagitCommonDotNet.InteropColor());
-		dest.ShadowColor = (source->ShadowColor == null) ? null : ctj(source->ShadowColor, new SnagitCommonDotNet.InteropColor());
+		dest.MainColor = (source->MainColor == null) ? null : CopyToManaged(source->MainColor, new SnagitCommonDotNet.InteropColor());
+		dest.HighlightColor = (source->HighlightColor == null) ? null : CopyToManaged(source->HighlightColor, new SnagitCommonDotNet.InteropColor());
+		dest.ShadowColor = (source->ShadowColor == null) ? null : CopyToManaged(source->ShadowColor, new SnagitCommonDotNet.InteropColor());
         dest.Width = source->Width;
         dest.ShadowWidth = source->ShadowWidth;
         return dest;
     }
-    internal unsafe static GeneratedClasses.CEffectSettingsCaption* ctg(SnagitCommonDotNet.EffectVms.EffectSettingsCaption source)
+    internal unsafe static GeneratedClasses.CEffectSettingsCaption* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsCaption source)
     {
         if (source == null)
         {
@@ -364,17 +364,17 @@ internal partial class Module1
                 delete(__retVal, 48u);
             }
         }
-        return cth(source, __copyResult);
+        return CopyToNative(source, __copyResult);
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsCaption cti(GeneratedClasses.CEffectSettingsCaption* source)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsCaption ToManaged(GeneratedClasses.CEffectSettingsCaption* source)
     {
         if (source == null)
         {
             return null;
         }
-        return ctj(source, new SnagitCommonDotNet.EffectVms.EffectSettingsCaption());
+        return CopyToManaged(source, new SnagitCommonDotNet.EffectVms.EffectSettingsCaption());
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsCaption ctj(GeneratedClasses.CEffectSettingsCaption* source, SnagitCommonDotNet.EffectVms.EffectSettingsCaption dest)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsCaption CopyToManaged(GeneratedClasses.CEffectSettingsCaption* source, SnagitCommonDotNet.EffectVms.EffectSettingsCaption dest)
     {
         if (source == null)
         {
@@ -397,13 +397,13 @@ internal partial class Module1
         dest.DateTimeOrder = (SnagitCommonDotNet.EffectVms.TimeStampOrder)source->DateTimeOrder;
         // The nested caption options are mapped into a new object. A null pointer gives a null
         // ImageCaption.
-        dest.ImageCaption = (source->ImageCaption == null) ? null : ctj(source->ImageCaption, new SnagitCommonDotNet.EffectVms.CaptionOptions());
+        dest.ImageCaption = (source->ImageCaption == null) ? null : CopyToManaged(source->ImageCaption, new SnagitCommonDotNet.EffectVms.CaptionOptions());
         dest.IncludeAppName = source->IncludeAppName;
         dest.IncludeAppVersion = source->IncludeAppVersion;
         dest.IncludeOsVersion = source->IncludeOsVersion;
         return dest;
     }
-    internal unsafe static GeneratedClasses.CCaptionOptions* ctg(SnagitCommonDotNet.EffectVms.CaptionOptions source)
+    internal unsafe static GeneratedClasses.CCaptionOptions* ToNative(SnagitCommonDotNet.EffectVms.CaptionOptions source)
     {
         if (source == null)
         {
@@ -429,17 +429,17 @@ internal partial class Module1
                 delete(__retVal, 76u);
             }
         }
-        return cth(source, __copyResult);
+        return CopyToNative(source, __copyResult);
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.CaptionOptions cti(GeneratedClasses.CCaptionOptions* source)
+    internal unsafe static SnagitCommonDotNet.EffectVms.CaptionOptions ToManaged(GeneratedClasses.CCaptionOptions* source)
     {
         if (source == null)
         {
             return null;
         }
-        return ctj(source, new SnagitCommonDotNet.EffectVms.CaptionOptions());
+        return CopyToManaged(source, new SnagitCommonDotNet.EffectVms.CaptionOptions());
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.CaptionOptions ctj(GeneratedClasses.CCaptionOptions* source, SnagitCommonDotNet.EffectVms.CaptionOptions dest)
+    internal unsafe static SnagitCommonDotNet.EffectVms.CaptionOptions CopyToManaged(GeneratedClasses.CCaptionOptions* source, SnagitCommonDotNet.EffectVms.CaptionOptions dest)
     {
         if (source == null)
         {
@@ -447,11 +447,11 @@ internal partial class Module1
         }
         dest.HasBorder = source->HasBorder;
         // Each of the five colors is mapped on its own, and any of them may be null.
-        dest.BorderColor = (source->BorderColor == null) ? null : ctj(source->BorderColor, new SnagitCommonDotNet.InteropColor());
-        dest.TextColor = (source->TextColor == null) ? null : ctj(source->TextColor, new SnagitCommonDotNet.InteropColor());
-        dest.BackgroundColor = (source->BackgroundColor == null) ? null : ctj(source->BackgroundColor, new SnagitCommonDotNet.InteropColor());
-        dest.ShadowColor = (source->ShadowColor == null) ? null : ctj(source->ShadowColor, new SnagitCommonDotNet.InteropColor());
-        dest.OutlineColor = (source->OutlineColor == null) ? null : ctj(source->OutlineColor, new SnagitCommonDotNet.InteropColor());
+        dest.BorderColor = (source->BorderColor == null) ? null : CopyToManaged(source->BorderColor, new SnagitCommonDotNet.InteropColor());
+        dest.TextColor = (source->TextColor == null) ? null : CopyToManaged(source->TextColor, new SnagitCommonDotNet.InteropColor());
+        dest.BackgroundColor = (source->BackgroundColor == null) ? null : CopyToManaged(source->BackgroundColor, new SnagitCommonDotNet.InteropColor());
+        dest.ShadowColor = (source->ShadowColor == null) ? null : CopyToManaged(source->ShadowColor, new SnagitCommonDotNet.InteropColor());
+        dest.OutlineColor = (source->OutlineColor == null) ? null : CopyToManaged(source->OutlineColor, new SnagitCommonDotNet.InteropColor());
         dest.FontHeight = source->FontHeight;
         dest.FontWeight = source->FontWeight;
         dest.FontItalic = source->FontItalic;
@@ -463,7 +463,7 @@ internal partial class Module1
         dest.Caption = GeneratedClasses.InteropStrings.ToManagedString(&(source->Caption));
         return dest;
     }
-    internal unsafe static GeneratedClasses.CEffectSettingsColorAdjustment* ctg(SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment source)
+    internal unsafe static GeneratedClasses.CEffectSettingsColorAdjustment* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment source)
     {
         if (source == null)
         {
@@ -487,9 +487,9 @@ internal partial class Module1
                 delete(__retVal, 48u);
             }
         }
-        return cth(source, __copyResult);
+        return CopyToNative(source, __copyResult);
     }
-    internal unsafe static GeneratedClasses.CEffectSettingsColorAdjustment* cth(SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment source, GeneratedClasses.CEffectSettingsColorAdjustment* dest)
+    internal unsafe static GeneratedClasses.CEffectSettingsColorAdjustment* CopyToNative(SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment source, GeneratedClasses.CEffectSettingsColorAdjustment* dest)
     {
         if (source == null)
         {
@@ -505,15 +505,15 @@ internal partial class Module1
         dest->__base.EffectType = (int)source.EffectType;
         return dest;
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment cti(GeneratedClasses.CEffectSettingsColorAdjustment* source)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment ToManaged(GeneratedClasses.CEffectSettingsColorAdjustment* source)
     {
         if (source == null)
         {
             return null;
         }
-        return ctj(source, new SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment());
+        return CopyToManaged(source, new SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment());
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment ctj(GeneratedClasses.CEffectSettingsColorAdjustment* source, SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment dest)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment CopyToManaged(GeneratedClasses.CEffectSettingsColorAdjustment* source, SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment dest)
     {
         if (source == null)
         {
@@ -526,13 +526,13 @@ internal partial class Module1
         dest.Gamma = source->Gamma;
         return dest;
     }
-    internal unsafe static GeneratedClasses.CEffectSettingsColorReplacement* ctg(SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement source)
+    internal unsafe static GeneratedClasses.CEffectSettingsColorReplacement* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement source)
     {
         if (source == null)
         {
             return (GeneratedClasses.CEffectSettingsColorReplacement*)0;
         }
-        // This is a 20-byte native object. Its filling goes through a cth overload declared
+        // This is a 20-byte native object. Its filling goes through a CopyToNative overload declared
         // elsewhere.
         var __retVal = (GeneratedClasses.CEffectSettingsColorReplacement*)@new(20u);
         GeneratedClasses.CEffectSettingsColorReplacement* __copyResult = null;
@@ -552,21 +552,21 @@ internal partial class Module1
                 delete(__retVal, 20u);
             }
         }
-        return cth(source, __copyResult);
+        return CopyToNative(source, __copyResult);
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement cti(GeneratedClasses.CEffectSettingsColorReplacement* source)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement ToManaged(GeneratedClasses.CEffectSettingsColorReplacement* source)
     {
         if (source == null)
         {
             return null;
         }
-        return ctj(source, new SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement());
+        return CopyToManaged(source, new SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement());
     }
     /// <summary>
     /// Maps a single old/new color pair. This is a separate native object from the
     /// color-replacement settings container.
     /// </summary>
-    internal unsafe static GeneratedClasses.CEffectColorReplacement* ctg(SnagitCommonDotNet.EffectVms.EffectColorReplacement source)
+    internal unsafe static GeneratedClasses.CEffectColorReplacement* ToNative(SnagitCommonDotNet.EffectVms.EffectColorReplacement source)
     {
         if (source == null)
         {
@@ -590,30 +590,30 @@ internal partial class Module1
                 delete(__retVal, 40u);
             }
         }
-        return cth(source, __copyResult);
+        return CopyToNative(source, __copyResult);
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectColorReplacement cti(GeneratedClasses.CEffectColorReplacement* source)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectColorReplacement ToManaged(GeneratedClasses.CEffectColorReplacement* source)
     {
         if (source == null)
         {
             return null;
         }
-        return ctj(source, new SnagitCommonDotNet.EffectVms.EffectColorReplacement());
+        return CopyToManaged(source, new SnagitCommonDotNet.EffectVms.EffectColorReplacement());
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectColorReplacement ctj(GeneratedClasses.CEffectColorReplacement* source, SnagitCommonDotNet.EffectVms.EffectColorReplacement dest)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectColorReplacement CopyToManaged(GeneratedClasses.CEffectColorReplacement* source, SnagitCommonDotNet.EffectVms.EffectColorReplacement dest)
     {
         if (source == null)
         {
             return dest;
         }
-		dest.OldColor = (source->OldColor == null) ? null : ctj(source->OldColor, new SnagitCommonDotNet.InteropColor());
-		dest.NewColor = (source->NewColor == null) ? null : ctj(source->NewColor, new SnagitCommonDotNet.InteropColor());
+		dest.OldColor = (source->OldColor == null) ? null : CopyToManaged(source->OldColor, new SnagitCommonDotNet.InteropColor());
+		dest.NewColor = (source->NewColor == null) ? null : CopyToManaged(source->NewColor, new SnagitCommonDotNet.InteropColor());
         // The replacement mode crosses as an int and is cast back to the managed enum unchecked.
         dest.ColorReplacementMode = (SnagitCommonDotNet.EffectVms.ColorReplacementMode)source->ColorReplacementMode;
         dest.ColorAccuracy = source->ColorAccuracy;
         return dest;
     }
-    internal unsafe static GeneratedClasses.CEffectSettingsEdge* ctg(SnagitCommonDotNet.EffectVms.EffectSettingsEdge source)
+    internal unsafe static GeneratedClasses.CEffectSettingsEdge* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsEdge source)
     {
         if (source == null)
         {
@@ -639,17 +639,17 @@ internal partial class Module1
                 delete(__retVal, 64u);
             }
         }
-        return cth(source, __copyResult);
+        return CopyToNative(source, __copyResult);
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsEdge cti(GeneratedClasses.CEffectSettingsEdge* source)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsEdge ToManaged(GeneratedClasses.CEffectSettingsEdge* source)
     {
         if (source == null)
         {
             return null;
         }
-        return ctj(source, new SnagitCommonDotNet.EffectVms.EffectSettingsEdge());
+        return CopyToManaged(source, new SnagitCommonDotNet.EffectVms.EffectSettingsEdge());
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsEdge ctj(GeneratedClasses.CEffectSettingsEdge* source, SnagitCommonDotNet.EffectVms.EffectSettingsEdge dest)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsEdge CopyToManaged(GeneratedClasses.CEffectSettingsEdge* source, SnagitCommonDotNet.EffectVms.EffectSettingsEdge dest)
     {
         if (source == null)
         {
@@ -682,11 +682,11 @@ internal partial class Module1
         }
         // BevelDirection is a single Direction, separate from the Directions list above.
         dest.BevelDirection = (WPFCommonControls.Direction)source->BevelDirection;
-        dest.Border = (source->Border == null) ? null : ctj(source->Border, new SnagitCommonDotNet.EffectVms.EffectSettingsBorder());
-        dest.Shadow = (source->Shadow == null) ? null : ctj(source->Shadow, new SnagitCommonDotNet.EffectVms.EffectSettingsShadow());
+        dest.Border = (source->Border == null) ? null : CopyToManaged(source->Border, new SnagitCommonDotNet.EffectVms.EffectSettingsBorder());
+        dest.Shadow = (source->Shadow == null) ? null : CopyToManaged(source->Shadow, new SnagitCommonDotNet.EffectVms.EffectSettingsShadow());
         return dest;
     }
-    internal unsafe static GeneratedClasses.CEffectSettingsFilter* ctg(SnagitCommonDotNet.EffectVms.EffectSettingsFilter source)
+    internal unsafe static GeneratedClasses.CEffectSettingsFilter* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsFilter source)
     {
         if (source == null)
         {
@@ -710,9 +710,9 @@ internal partial class Module1
                 delete(__retVal, 16u);
             }
         }
-        return cth(source, __copyResult);
+        return CopyToNative(source, __copyResult);
     }
-    internal unsafe static GeneratedClasses.CEffectSettingsFilter* cth(SnagitCommonDotNet.EffectVms.EffectSettingsFilter source, GeneratedClasses.CEffectSettingsFilter* dest)
+    internal unsafe static GeneratedClasses.CEffectSettingsFilter* CopyToNative(SnagitCommonDotNet.EffectVms.EffectSettingsFilter source, GeneratedClasses.CEffectSettingsFilter* dest)
     {
         if (source == null)
         {
@@ -724,20 +724,20 @@ internal partial class Module1
         dest->__base.EffectType = (int)source.EffectType;
         return dest;
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsFilter cti(GeneratedClasses.CEffectSettingsFilter* source)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsFilter ToManaged(GeneratedClasses.CEffectSettingsFilter* source)
     {
         if (source == null)
         {
             return null;
         }
-        // This filter copy duplicates ctj inline, so any field added here must also be added
+        // This filter copy duplicates CopyToManaged inline, so any field added here must also be added
         // there.
         var __retVal = new SnagitCommonDotNet.EffectVms.EffectSettingsFilter();
         __retVal.CurrentFilterType = (SnagitCommonDotNet.EffectVms.FilterType)source->CurrentFilterType;
         __retVal.Intensity = source->Intensity;
         return __retVal;
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsFilter ctj(GeneratedClasses.CEffectSettingsFilter* source, SnagitCommonDotNet.EffectVms.EffectSettingsFilter dest)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsFilter CopyToManaged(GeneratedClasses.CEffectSettingsFilter* source, SnagitCommonDotNet.EffectVms.EffectSettingsFilter dest)
     {
         if (source == null)
         {
@@ -747,7 +747,7 @@ internal partial class Module1
         dest.Intensity = source->Intensity;
         return dest;
     }
-    internal unsafe static GeneratedClasses.CEffectSettingsRotation* ctg(SnagitCommonDotNet.EffectVms.EffectSettingsRotation source)
+    internal unsafe static GeneratedClasses.CEffectSettingsRotation* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsRotation source)
     {
         if (source == null)
         {
@@ -771,9 +771,9 @@ internal partial class Module1
                 delete(__retVal, 16u);
             }
         }
-        return cth(source, __copyResult);
+        return CopyToNative(source, __copyResult);
     }
-    internal unsafe static GeneratedClasses.CEffectSettingsRotation* cth(SnagitCommonDotNet.EffectVms.EffectSettingsRotation source, GeneratedClasses.CEffectSettingsRotation* dest)
+    internal unsafe static GeneratedClasses.CEffectSettingsRotation* CopyToNative(SnagitCommonDotNet.EffectVms.EffectSettingsRotation source, GeneratedClasses.CEffectSettingsRotation* dest)
     {
         if (source == null)
         {
@@ -785,7 +785,7 @@ internal partial class Module1
         dest->__base.EffectType = (int)source.EffectType;
         return dest;
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsRotation cti(GeneratedClasses.CEffectSettingsRotation* source)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsRotation ToManaged(GeneratedClasses.CEffectSettingsRotation* source)
     {
         if (source == null)
         {
@@ -798,7 +798,7 @@ internal partial class Module1
 
         return __retVal;
     }
-    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsRotation ctj(GeneratedClasses.CEffectSettingsRotation* source, SnagitCommonDotNet.EffectVms.EffectSettingsRotation dest)
+    internal unsafe static SnagitCommonDotNet.EffectVms.EffectSettingsRotation CopyToManaged(GeneratedClasses.CEffectSettingsRotation* source, SnagitCommonDotNet.EffectVms.EffectSettingsRotation dest)
     {
         if (source == null)
         {
@@ -808,14 +808,14 @@ internal partial class Module1
         dest.ResizeImage = source->ResizeImage;
         return dest;
     }
-    internal unsafe static GeneratedClasses.CEffectSettingsScale* ctg(SnagitCommonDotNet.EffectVms.EffectSettingsScale source)
+    internal unsafe static GeneratedClasses.CEffectSettingsScale* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsScale source)
     {
         if (source == null)
         {
             return (GeneratedClasses.CEffectSettingsScale*)0;
         }
         // This is a 32-byte native scale object. It uses the same construct-or-free pattern as the
-        // other mappers before being filled by cth.
+        // other mappers before being filled by CopyToNative.
         var __retVal = (GeneratedClasses.CEffectSettingsScale*)@new(32u);
         GeneratedClasses.CEffectSettingsScale* __copyResult = null;
         bool __constructed = false;
@@ -834,6 +834,6 @@ internal partial class Module1
                 delete(__retVal, 32u);
             }
         }
-        return cth(source, __copyResult);
+        return CopyToNative(source, __copyResult);
     }
 }

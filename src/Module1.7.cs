@@ -16,7 +16,7 @@ internal partial class Module1
     /// offsets, so moving either native field silently corrupts the other. dest is dereferenced
     /// with no null check, so callers must pass a non-null dest whenever source is non-null.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsScale* cth(EffectSettingsScale source, GeneratedClasses.CEffectSettingsScale* dest)
+    internal static unsafe GeneratedClasses.CEffectSettingsScale* CopyToNative(EffectSettingsScale source, GeneratedClasses.CEffectSettingsScale* dest)
     {
         // When source is null, dest is returned untouched.
         if (source != null)
@@ -33,16 +33,16 @@ internal partial class Module1
         return dest;
     }
 
-    internal static unsafe EffectSettingsScale cti(GeneratedClasses.CEffectSettingsScale* source)
+    internal static unsafe EffectSettingsScale ToManaged(GeneratedClasses.CEffectSettingsScale* source)
     {
-        return (source != null) ? ctj(source, new EffectSettingsScale()) : null;
+        return (source != null) ? CopyToManaged(source, new EffectSettingsScale()) : null;
     }
 
     /// <summary>
     /// Fills an existing view model from native scale settings. The effect type is not copied back,
     /// so dest keeps whatever its constructor set.
     /// </summary>
-    internal static unsafe EffectSettingsScale ctj(GeneratedClasses.CEffectSettingsScale* source, EffectSettingsScale dest)
+    internal static unsafe EffectSettingsScale CopyToManaged(GeneratedClasses.CEffectSettingsScale* source, EffectSettingsScale dest)
     {
         if (source != null)
         {
@@ -62,7 +62,7 @@ internal partial class Module1
     /// success the caller owns the returned pointer. A null source gives null and allocates
     /// nothing.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsShadow* ctg(EffectSettingsShadow source)
+    internal static unsafe GeneratedClasses.CEffectSettingsShadow* ToNative(EffectSettingsShadow source)
     {
         if (source == null)
         {
@@ -94,15 +94,15 @@ internal partial class Module1
             }
         }
 
-        return cth(source, native);
+        return CopyToNative(source, native);
     }
 
-    internal static unsafe EffectSettingsShadow cti(GeneratedClasses.CEffectSettingsShadow* source)
+    internal static unsafe EffectSettingsShadow ToManaged(GeneratedClasses.CEffectSettingsShadow* source)
     {
-        return (source != null) ? ctj(source, new EffectSettingsShadow()) : null;
+        return (source != null) ? CopyToManaged(source, new EffectSettingsShadow()) : null;
     }
 
-    internal static unsafe EffectSettingsShadow ctj(GeneratedClasses.CEffectSettingsShadow* source, EffectSettingsShadow dest)
+    internal static unsafe EffectSettingsShadow CopyToManaged(GeneratedClasses.CEffectSettingsShadow* source, EffectSettingsShadow dest)
     {
         if (source != null)
         {
@@ -110,7 +110,7 @@ internal partial class Module1
             // The colour is held by pointer at byte offset 12. A null pointer maps to a null Color
             // instead of a default colour.
             GeneratedClasses.CInteropColor* color = *(GeneratedClasses.CInteropColor**)((IntPtr)source + 12);
-            dest.Color = (color != null) ? ctj(color, new InteropColor()) : null;
+            dest.Color = (color != null) ? CopyToManaged(color, new InteropColor()) : null;
             dest.Direction = (Direction)source->Direction;
         }
 
@@ -120,7 +120,7 @@ internal partial class Module1
     /// <summary>
     /// Same allocate, construct, then copy pattern as the shadow version, using a 28-byte block.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsTrim* ctg(EffectSettingsTrim source)
+    internal static unsafe GeneratedClasses.CEffectSettingsTrim* ToNative(EffectSettingsTrim source)
     {
         if (source == null)
         {
@@ -146,14 +146,14 @@ internal partial class Module1
             }
         }
 
-        return cth(source, native);
+        return CopyToNative(source, native);
     }
 
     /// <summary>
     /// Layout rule: the effect type is at byte offset 4. As with the scale settings, dest must be
     /// non-null when source is non-null.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsTrim* cth(EffectSettingsTrim source, GeneratedClasses.CEffectSettingsTrim* dest)
+    internal static unsafe GeneratedClasses.CEffectSettingsTrim* CopyToNative(EffectSettingsTrim source, GeneratedClasses.CEffectSettingsTrim* dest)
     {
         if (source != null)
         {
@@ -168,12 +168,12 @@ internal partial class Module1
         return dest;
     }
 
-    internal static unsafe EffectSettingsTrim cti(GeneratedClasses.CEffectSettingsTrim* source)
+    internal static unsafe EffectSettingsTrim ToManaged(GeneratedClasses.CEffectSettingsTrim* source)
     {
-        return (source != null) ? ctj(source, new EffectSettingsTrim()) : null;
+        return (source != null) ? CopyToManaged(source, new EffectSettingsTrim()) : null;
     }
 
-    internal static unsafe EffectSettingsTrim ctj(GeneratedClasses.CEffectSettingsTrim* source, EffectSettingsTrim dest)
+    internal static unsafe EffectSettingsTrim CopyToManaged(GeneratedClasses.CEffectSettingsTrim* source, EffectSettingsTrim dest)
     {
         if (source != null)
         {
@@ -191,7 +191,7 @@ internal partial class Module1
     /// <summary>
     /// Same allocate, construct, then copy pattern, using a 72-byte block.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsWatermark* ctg(EffectSettingsWatermark source)
+    internal static unsafe GeneratedClasses.CEffectSettingsWatermark* ToNative(EffectSettingsWatermark source)
     {
         if (source == null)
         {
@@ -217,12 +217,12 @@ internal partial class Module1
             }
         }
 
-        return cth(source, native);
+        return CopyToNative(source, native);
     }
 
-    internal static unsafe EffectSettingsWatermark cti(GeneratedClasses.CEffectSettingsWatermark* source)
+    internal static unsafe EffectSettingsWatermark ToManaged(GeneratedClasses.CEffectSettingsWatermark* source)
     {
-        return (source != null) ? ctj(source, new EffectSettingsWatermark()) : null;
+        return (source != null) ? CopyToManaged(source, new EffectSettingsWatermark()) : null;
     }
 
     /// <summary>
@@ -230,7 +230,7 @@ internal partial class Module1
     /// a flag byte at 40; a 32-bit direction at 44; a double at 48; flag bytes at 56, 57 and 58;
     /// and a colour pointer at 60. Any change to the native struct must be mirrored here.
     /// </summary>
-    internal static unsafe EffectSettingsWatermark ctj(GeneratedClasses.CEffectSettingsWatermark* source, EffectSettingsWatermark dest)
+    internal static unsafe EffectSettingsWatermark CopyToManaged(GeneratedClasses.CEffectSettingsWatermark* source, EffectSettingsWatermark dest)
     {
         if (source != null)
         {
@@ -248,7 +248,7 @@ internal partial class Module1
 
             // A null colour pointer maps to a null TransparentColor.
             GeneratedClasses.CInteropColor* transparentColor = *(GeneratedClasses.CInteropColor**)((IntPtr)source + 60);
-            dest.TransparentColor = (transparentColor != null) ? ctj(transparentColor, new InteropColor()) : null;
+            dest.TransparentColor = (transparentColor != null) ? CopyToManaged(transparentColor, new InteropColor()) : null;
         }
 
         return dest;
@@ -257,7 +257,7 @@ internal partial class Module1
     /// <summary>
     /// Same allocate, construct, then copy pattern, using a 56-byte block.
     /// </summary>
-    internal static unsafe GeneratedClasses.CDocumentInfo* ctg(DocumentInfo source)
+    internal static unsafe GeneratedClasses.CDocumentInfo* ToNative(DocumentInfo source)
     {
         if (source == null)
         {
@@ -283,12 +283,12 @@ internal partial class Module1
             }
         }
 
-        return cth(source, native);
+        return CopyToNative(source, native);
     }
 
-    internal static unsafe DocumentInfo cti(GeneratedClasses.CDocumentInfo* source)
+    internal static unsafe DocumentInfo ToManaged(GeneratedClasses.CDocumentInfo* source)
     {
-        return (source != null) ? ctj(source, new DocumentInfo()) : null;
+        return (source != null) ? CopyToManaged(source, new DocumentInfo()) : null;
     }
 
     /// <summary>
@@ -296,12 +296,12 @@ internal partial class Module1
     /// flag bytes at 32 to 34, a 32-bit duration at 36, a flag at 40, a 32-bit handle at 44, and a
     /// string at 48.
     /// </summary>
-    internal static unsafe DocumentInfo ctj(GeneratedClasses.CDocumentInfo* source, DocumentInfo dest)
+    internal static unsafe DocumentInfo CopyToManaged(GeneratedClasses.CDocumentInfo* source, DocumentInfo dest)
     {
         if (source != null)
         {
             dest.FilePath = GeneratedClasses.InteropStrings.ToManagedString((ATL.CStringW*)((IntPtr)source + 8));
-            dest.Dimensions = cti(*(CSize*)((IntPtr)source + 12));
+            dest.Dimensions = ToManaged(*(CSize*)((IntPtr)source + 12));
             dest.FileSize = *(double*)((IntPtr)source + 24);
             dest.IsAnimatedGif = *(byte*)((IntPtr)source + 32) != 0;
             dest.IsImage = *(byte*)((IntPtr)source + 33) != 0;
@@ -320,7 +320,7 @@ internal partial class Module1
     /// <summary>
     /// Same allocate, construct, then copy pattern, using a 16-byte block.
     /// </summary>
-    internal static unsafe GeneratedClasses.CStringListContainer* ctg(StringListContainer source)
+    internal static unsafe GeneratedClasses.CStringListContainer* ToNative(StringListContainer source)
     {
         if (source == null)
         {
@@ -346,19 +346,19 @@ internal partial class Module1
             }
         }
 
-        return cth(source, native);
+        return CopyToNative(source, native);
     }
 
-    internal static unsafe StringListContainer cti(GeneratedClasses.CStringListContainer* source)
+    internal static unsafe StringListContainer ToManaged(GeneratedClasses.CStringListContainer* source)
     {
-        return (source != null) ? ctj(source, new StringListContainer()) : null;
+        return (source != null) ? CopyToManaged(source, new StringListContainer()) : null;
     }
 
     /// <summary>
     /// Appends the native strings to dest.Values without clearing it first. Reusing a dest that
     /// already holds values keeps the old entries ahead of the new ones.
     /// </summary>
-    internal static unsafe StringListContainer ctj(GeneratedClasses.CStringListContainer* source, StringListContainer dest)
+    internal static unsafe StringListContainer CopyToManaged(GeneratedClasses.CStringListContainer* source, StringListContainer dest)
     {
         if (source != null)
         {
@@ -387,7 +387,7 @@ internal partial class Module1
     /// Stores width then height as 32-bit ints. The double-to-int casts truncate toward zero, so
     /// 10.7 becomes 10 and -0.5 becomes 0.
     /// </summary>
-    internal static unsafe CSize* ctg(CSize* b, Size source)
+    internal static unsafe CSize* ToNative(CSize* b, Size source)
     {
         int height = (int)source.Height;
         *(int*)b = (int)source.Width;
@@ -395,7 +395,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe GeneratedClasses.CEffectColorReplacement* ctk(std.el* b)
+    internal static unsafe GeneratedClasses.CEffectColorReplacement* GetSharedObject(std.el* b)
     {
         return *(GeneratedClasses.CEffectColorReplacement**)b;
     }
@@ -404,20 +404,20 @@ internal partial class Module1
     /// Returns the address begin + pos * 4. There is no bounds check, so pos must be below the
     /// element count.
     /// </summary>
-    internal static unsafe ATL.CStringW* ctl(std.dq* b, uint _Pos)
+    internal static unsafe ATL.CStringW* VectorAt(std.dq* b, uint _Pos)
     {
         return (ATL.CStringW*)((int)(_Pos * 4u) + *(int*)b);
     }
 
-    internal static unsafe void ctm(std.dq* b, ATL.CStringW* _Val)
+    internal static unsafe void PushBack(std.dq* b, ATL.CStringW* _Val)
     {
-        ctn(b, _Val);
+        EmplaceBack(b, _Val);
     }
 
     /// <summary>
     /// Same indexing as above, for 4-byte direction elements.
     /// </summary>
-    internal static unsafe GeneratedEnums.Direction.Direction* cto(std.dr* b, uint _Pos)
+    internal static unsafe GeneratedEnums.Direction.Direction* VectorAt(std.dr* b, uint _Pos)
     {
         return (GeneratedEnums.Direction.Direction*)((int)(_Pos * 4u) + *(int*)b);
     }
@@ -446,7 +446,7 @@ internal partial class Module1
         return *(GeneratedClasses.CCaptionOptions**)b;
     }
 
-    internal static unsafe GeneratedClasses.CInteropColor* ctv(std.du* b)
+    internal static unsafe GeneratedClasses.CInteropColor* GetSharedObject(std.du* b)
     {
         return *(GeneratedClasses.CInteropColor**)b;
     }
@@ -467,7 +467,7 @@ internal partial class Module1
     /// is freed using its capacity, and only then are the three pointers set to the new buffer. For
     /// example, newsize 3 and capacity 5 at base p give end p+12 and capacity end p+20.
     /// </summary>
-    internal static unsafe void cty(std.dq* b, ATL.CStringW* _Newvec, uint _Newsize, uint _Newcapacity)
+    internal static unsafe void ReplaceVectorBuffer(std.dq* b, ATL.CStringW* _Newvec, uint _Newsize, uint _Newcapacity)
     {
         uint ptr = (uint)(*(int*)b);
         // A null begin means no buffer was ever allocated, so there is nothing to destroy or free.
@@ -477,7 +477,7 @@ internal partial class Module1
             ATL.CStringW* ptr2 = (ATL.CStringW*)ptr;
             while (ptr2 != _Last)
             {
-                enh(ptr2);
+                DestroyCString(ptr2);
                 ptr2 = (ATL.CStringW*)((IntPtr)ptr2 + 4);
             }
             ptr = (uint)(*(int*)b);
@@ -490,7 +490,7 @@ internal partial class Module1
         *(int*)((IntPtr)b + 8) = (int)_Newcapacity * 4 + (int)_Newvec;
     }
 
-    internal static unsafe void ctz(std.dq* b, ATL.CStringW* _First, ATL.CStringW* _Last, ATL.CStringW* _Dest)
+    internal static unsafe void RelocateElements(std.dq* b, ATL.CStringW* _First, ATL.CStringW* _Last, ATL.CStringW* _Dest)
     {
         buv(_First, _Last, _Dest, (std.ec*)b);
     }
@@ -632,7 +632,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Zeroes both words before handing the pointer to cvq, so b is already a valid empty pair if
+    /// Zeroes both words before handing the pointer to TakeSharedOwnership, so b is already a valid empty pair if
     /// that call does not complete.
     /// </summary>
     internal static unsafe std.dw* cuk(std.dw* b, GeneratedClasses.CEffectSettingsBorder* _Px)
@@ -640,7 +640,7 @@ internal partial class Module1
         *(int*)b = 0;
         *(int*)((IntPtr)b + 4) = 0;
         std.dp tag = default(std.dp);
-        cvq(b, _Px, tag);
+        TakeSharedOwnership(b, _Px, tag);
         return b;
     }
 
@@ -649,7 +649,7 @@ internal partial class Module1
         *(int*)b = 0;
         *(int*)((IntPtr)b + 4) = 0;
         std.dp tag = default(std.dp);
-        cvq(b, _Px, tag);
+        TakeSharedOwnership(b, _Px, tag);
         return b;
     }
 
@@ -658,7 +658,7 @@ internal partial class Module1
         *(int*)b = 0;
         *(int*)((IntPtr)b + 4) = 0;
         std.dp tag = default(std.dp);
-        cvq(b, _Px, tag);
+        TakeSharedOwnership(b, _Px, tag);
         return b;
     }
 
@@ -667,7 +667,7 @@ internal partial class Module1
         *(int*)b = 0;
         *(int*)((IntPtr)b + 4) = 0;
         std.dp tag = default(std.dp);
-        cvq(b, _Px, tag);
+        TakeSharedOwnership(b, _Px, tag);
         return b;
     }
 
@@ -676,7 +676,7 @@ internal partial class Module1
         *(int*)b = 0;
         *(int*)((IntPtr)b + 4) = 0;
         std.dp tag = default(std.dp);
-        cvq(b, _Px, tag);
+        TakeSharedOwnership(b, _Px, tag);
         return b;
     }
 
@@ -695,7 +695,7 @@ internal partial class Module1
     /// succeeds, so a throwing copy leaves the size unchanged. The caller must first ensure spare
     /// capacity.
     /// </summary>
-    internal static unsafe void cur(std.dq* b, ATL.CStringW* _Val)
+    internal static unsafe void AppendWithSpareCapacity(std.dq* b, ATL.CStringW* _Val)
     {
         ATL.CStringW* ptr = *(ATL.CStringW**)((IntPtr)b + 4);
         ATL.CStringW* ptr2 = ptr;
@@ -719,7 +719,7 @@ internal partial class Module1
     /// Constructs one string at _Ptr. The flag marks completion so cleanup runs only on a failed
     /// construction.
     /// </summary>
-    internal static unsafe void cus(std.ec* _0, ATL.CStringW* _Ptr, ATL.CStringW* b)
+    internal static unsafe void ConstructElement(std.ec* _0, ATL.CStringW* _Ptr, ATL.CStringW* b)
     {
         ATL.CStringW* ptr = _Ptr;
         bool constructed = false;

@@ -11,7 +11,7 @@ internal partial class Module1
     /// 4, 8, 12): right minus left. A rectangle left=10, right=4 gives -6, because nothing here
     /// normalises first.
     /// </summary>
-    internal static unsafe int cxt(CRect* b)
+    internal static unsafe int RectWidth(CRect* b)
     {
         return *(int*) ((byte*) b + 8) - *(int*) b;
     }
@@ -19,7 +19,7 @@ internal partial class Module1
     /// <summary>
     /// Height: bottom (offset 12) minus top (offset 4). For example, top=20 and bottom=50 gives 30.
     /// </summary>
-    internal static unsafe int cxu(CRect* b)
+    internal static unsafe int RectHeight(CRect* b)
     {
         return *(int*) ((byte*) b + 12) - *(int*) ((byte*) b + 4);
     }
@@ -29,7 +29,7 @@ internal partial class Module1
     /// pair independently. For example, (30, 5, 10, 40) becomes (10, 5, 30, 40). Equal edges are
     /// left as they are.
     /// </summary>
-    internal static unsafe void cxv(CRect* b)
+    internal static unsafe void NormalizeRect(CRect* b)
     {
         int h, l, n, r;
         int p = *(int*) b;
@@ -57,10 +57,10 @@ internal partial class Module1
 
     /// <summary>
     /// Fills the four edges in the order left, top, right, bottom and returns the same pointer, so
-    /// the call can be chained. No ordering is imposed; pass the result through cxv if edges may be
+    /// the call can be chained. No ordering is imposed; pass the result through NormalizeRect if edges may be
     /// reversed.
     /// </summary>
-    internal static unsafe CRect* cxw(CRect* h, int l, int t, int r, int b)
+    internal static unsafe CRect* ConstructRect(CRect* h, int l, int t, int r, int b)
     {
         *(int*) h = l;
         *(int*) ((byte*) h + 4) = t;
@@ -71,9 +71,9 @@ internal partial class Module1
 
     /// <summary>
     /// Zeroes all four edges, giving an empty rectangle at the origin whose width and height from
-    /// cxt and cxu are both 0.
+    /// RectWidth and RectHeight are both 0.
     /// </summary>
-    internal static unsafe CRect* cxw(CRect* b)
+    internal static unsafe CRect* ConstructRect(CRect* b)
     {
         *(int*) b = 0;
         *(int*) ((byte*) b + 4) = 0;
@@ -96,18 +96,18 @@ internal partial class Module1
 
     internal static unsafe void cxz(std.kh* b)
     {
-        Module1.czc((std.kh*) b);
+        Module1.TidyFunction((std.kh*) b);
     }
 
-    internal static unsafe void cyb(CVersatileCustomMessageBox* b, VersatileCustomMessageBoxData* data)
+    internal static unsafe void CreateMessageBoxFromData(CVersatileCustomMessageBox* b, VersatileCustomMessageBoxData* data)
     {
         // Builds the managed message box from two native strings, read from offset 0 and offset 4
-        // of the data block. The result is stored through czg into the handle slot at offset 12,
+        // of the data block. The result is stored through ReplaceMessageBox into the handle slot at offset 12,
         // so any box already held there is disposed first.
         var versatileCustomMessageBox =
             new SnagitCommonDotNet.Utilities.VersatileCustomMessageBox(
                 GeneratedClasses.InteropStrings.ToManagedString((ATL.CStringW*) data), GeneratedClasses.InteropStrings.ToManagedString((ATL.CStringW*) ((byte*) data + 4)));
-        Module1.czg((msclr.ki*) ((byte*) b + 12), versatileCustomMessageBox);
+        Module1.ReplaceMessageBox((msclr.ki*) ((byte*) b + 12), versatileCustomMessageBox);
         versatileCustomMessageBox.ButtonClicked += Module1.cyk((msclr.delegate_map.@internal.kj*) ((byte*) b + 4), b).ButtonClickedCB;
     }
 
@@ -116,30 +116,30 @@ internal partial class Module1
     /// side is asked only when the flag at offset 52 is non-zero. In that case its answer for this
     /// ButtonId replaces the default and can keep the box open.
     /// </summary>
-    internal static unsafe void cye(CVersatileCustomMessageBox* b, object o,
+    internal static unsafe void OnMessageBoxButtonClicked(CVersatileCustomMessageBox* b, object o,
         SnagitCommonDotNet.Utilities.VersatileCustomMessageBoxEventArgs e)
     {
         e.Close = true;
         if (*(int*) ((byte*) b + 52) != 0)
         {
-            e.Close = Module1.czp((std.kh*) ((byte*) b + 16), e.ButtonId);
+            e.Close = Module1.InvokeFunction((std.kh*) ((byte*) b + 16), e.ButtonId);
         }
     }
 
     internal static unsafe SnagitCommonDotNet.Utilities.VersatileCustomMessageBox cyg(msclr.ki* b)
     {
-        return Module1.cys((kl*) b);
+        return Module1.ReadMessageBox((kl*) b);
     }
 
     internal static unsafe SnagitCommonDotNet.Utilities.VersatileCustomMessageBox cyh(msclr.ki* b)
     {
-        return Module1.cys((kl*) b);
+        return Module1.ReadMessageBox((kl*) b);
     }
 
     internal static unsafe msclr.ki* cyi(msclr.ki* b,
         SnagitCommonDotNet.Utilities.VersatileCustomMessageBox _right)
     {
-        Module1.czg(b, _right);
+        Module1.ReplaceMessageBox(b, _right);
         return b;
     }
 
@@ -148,7 +148,7 @@ internal partial class Module1
     /// managed object reachable while only native code refers to it. The int cast assumes handle
     /// values fit in 32 bits, which holds only for a 32-bit process.
     /// </summary>
-    internal static unsafe msclr.ki* cyj(msclr.ki* b,
+    internal static unsafe msclr.ki* StoreMessageBoxRef(msclr.ki* b,
         SnagitCommonDotNet.Utilities.VersatileCustomMessageBox _ptr)
     {
         *(int*) b = GCHandle.ToIntPtr(GCHandle.Alloc(_ptr)).ToInt32();
@@ -177,7 +177,7 @@ internal partial class Module1
 
     internal static unsafe void cyn(std.kh* b)
     {
-        Module1.czc(b);
+        Module1.TidyFunction(b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -188,23 +188,23 @@ internal partial class Module1
         return *(int*) ((byte*) b + 36) != 0;
     }
 
-    internal static unsafe std.kh* cyp(std.kh* b, void* A_0)
+    internal static unsafe std.kh* AssignNullFunction(std.kh* b, void* A_0)
     {
-        Module1.czc((std.kh*) b);
+        Module1.TidyFunction((std.kh*) b);
         return b;
     }
 
     /// <summary>
     /// Clears the offset-36 field, so cyo on this object then returns false.
     /// </summary>
-    internal static unsafe std.kh* cyq(std.kh* b)
+    internal static unsafe std.kh* ConstructEmptyFunction(std.kh* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe SnagitCommonDotNet.Utilities.VersatileCustomMessageBox cys(kl* b)
+    internal static unsafe SnagitCommonDotNet.Utilities.VersatileCustomMessageBox ReadMessageBox(kl* b)
     {
         // Resolves the stored handle back to the message box. The stored int must be a live
         // handle, because FromIntPtr on a freed or zero value throws.
@@ -213,9 +213,9 @@ internal partial class Module1
     }
 
     [SecurityCritical, DebuggerStepThrough]
-    internal static unsafe void cyt(kl* b)
+    internal static unsafe void FreeMessageBox(kl* b)
     {
-        // Frees the handle and zeroes the slot. After this, cys and czm must not be called on the
+        // Frees the handle and zeroes the slot. After this, ReadMessageBox and czm must not be called on the
         // slot until a new handle is stored.
         GCHandle.FromIntPtr(new IntPtr(*(int*) b)).Free();
         *(int*) b = 0;
@@ -237,7 +237,7 @@ internal partial class Module1
         int thisForm;
         // True only when the handle's target is non-null; an empty handle counts as holding no
         // box.
-        if (Module1.cys((kl*) b) == null)
+        if (Module1.ReadMessageBox((kl*) b) == null)
         {
             thisForm = 0;
         }
@@ -252,7 +252,7 @@ internal partial class Module1
     internal static unsafe msclr.ki* cyw(msclr.ki* b,
         SnagitCommonDotNet.Utilities.VersatileCustomMessageBox _right)
     {
-        Module1.czg(b, _right);
+        Module1.ReplaceMessageBox(b, _right);
         return b;
     }
 
@@ -314,20 +314,20 @@ internal partial class Module1
 
     internal static unsafe void czf(std.kh* b, std.kh* _Right)
     {
-        Module1.czk((std.kh*) b, (std.kh*) _Right);
+        Module1.SwapFunctionImpls((std.kh*) b, (std.kh*) _Right);
     }
 
     /// <summary>
     /// Replaces the held box. Assigning the box that is already held does nothing, so it is not
     /// disposed and then reused.
     /// </summary>
-    internal static unsafe void czg(msclr.ki* b,
+    internal static unsafe void ReplaceMessageBox(msclr.ki* b,
         SnagitCommonDotNet.Utilities.VersatileCustomMessageBox _new_ptr)
     {
-        if ((object) Module1.cys((kl*) b) != _new_ptr)
+        if ((object) Module1.ReadMessageBox((kl*) b) != _new_ptr)
         {
             int num;
-            if (Module1.cys((kl*) b) == null)
+            if (Module1.ReadMessageBox((kl*) b) == null)
             {
                 num = 0;
             }
@@ -341,7 +341,7 @@ internal partial class Module1
             // current box and leaves the handle empty.
             if ((byte) num != 0)
             {
-                var disposable = Module1.cys((kl*) b) as IDisposable;
+                var disposable = Module1.ReadMessageBox((kl*) b) as IDisposable;
                 if (disposable != null)
                 {
                     disposable.Dispose();
@@ -352,7 +352,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void czh(std.kh* b, std.kn* _Ptr)
+    internal static unsafe void SetFunctionImpl(std.kh* b, std.kn* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
@@ -398,11 +398,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Allocates 56 bytes of native storage and constructs the message box in it through cya. If
-    /// cya throws, the flag is still false, so the finally block frees the raw storage and it is
+    /// Allocates 56 bytes of native storage and constructs the message box in it through ConstructVersatileCustomMessageBox. If
+    /// ConstructVersatileCustomMessageBox throws, the flag is still false, so the finally block frees the raw storage and it is
     /// not leaked.
     /// </summary>
-    internal static unsafe IVersatileCustomMessageBox* czs()
+    internal static unsafe IVersatileCustomMessageBox* CreateVersatileCustomMessageBox()
     {
         var cversatileCustomMessageBox = (CVersatileCustomMessageBox*) @new(56u);
         CVersatileCustomMessageBox* result;
@@ -412,7 +412,7 @@ internal partial class Module1
             // A null allocation yields a null result rather than a constructor call on null.
             if (cversatileCustomMessageBox != null)
             {
-                result = cya(cversatileCustomMessageBox);
+                result = ConstructVersatileCustomMessageBox(cversatileCustomMessageBox);
                 flag = true;
             }
             else
@@ -490,102 +490,102 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void dbj(std.ld* b)
     {
-        Module1.czc((std.ld*) b);
+        Module1.TidyFunction((std.ld*) b);
     }
 
     internal static unsafe void dbk(std.lj* b)
     {
-        Module1.czc((std.lj*) b);
+        Module1.TidyFunction((std.lj*) b);
     }
 
     internal static unsafe void dbl(std.ln* b)
     {
-        Module1.czc((std.ln*) b);
+        Module1.TidyFunction((std.ln*) b);
     }
 
     internal static unsafe void dbm(std.ly* b)
     {
-        Module1.czc((std.ly*) b);
+        Module1.TidyFunction((std.ly*) b);
     }
 
     internal static unsafe void dbn(std.mc* b)
     {
-        Module1.czc((std.mc*) b);
+        Module1.TidyFunction((std.mc*) b);
     }
 
     internal static unsafe void dbo(std.me* b)
     {
-        Module1.czc((std.me*) b);
+        Module1.TidyFunction((std.me*) b);
     }
 
     internal static unsafe void dbp(std.mi* b)
     {
-        Module1.czc((std.mi*) b);
+        Module1.TidyFunction((std.mi*) b);
     }
 
     internal static unsafe void dbq(std.mk* b)
     {
-        Module1.czc((std.mk*) b);
+        Module1.TidyFunction((std.mk*) b);
     }
 
     internal static unsafe void dbr(std.mm* b)
     {
-        Module1.czc((std.mm*) b);
+        Module1.TidyFunction((std.mm*) b);
     }
 
     internal static unsafe void dbs(std.mq* b)
     {
-        Module1.czc((std.mq*) b);
+        Module1.TidyFunction((std.mq*) b);
     }
 
     internal static unsafe void dbv(std.mq* b)
     {
-        Module1.czc(b);
+        Module1.TidyFunction(b);
     }
 
     internal static unsafe void dby(std.mm* b)
     {
-        Module1.czc(b);
+        Module1.TidyFunction(b);
     }
 
     internal static unsafe void dbz(std.mk* b)
     {
-        Module1.czc(b);
+        Module1.TidyFunction(b);
     }
 
     internal static unsafe void dca(std.mi* b)
     {
-        Module1.czc(b);
+        Module1.TidyFunction(b);
     }
 
     internal static unsafe void dcd(std.me* b)
     {
-        Module1.czc(b);
+        Module1.TidyFunction(b);
     }
 
     internal static unsafe void dce(std.mc* b)
     {
-        Module1.czc(b);
+        Module1.TidyFunction(b);
     }
 
     internal static unsafe void dch(std.ly* b)
     {
-        Module1.czc(b);
+        Module1.TidyFunction(b);
     }
 
     internal static unsafe void dcq(std.ln* b)
     {
-        Module1.czc(b);
+        Module1.TidyFunction(b);
     }
 
     internal static unsafe void dct(std.lj* b)
     {
-        Module1.czc(b);
+        Module1.TidyFunction(b);
     }
 
     internal static unsafe void dcy(std.ld* b)
     {
-        Module1.czc(b);
+        Module1.TidyFunction(b);
     }
 
     internal static unsafe std.nq* ddl(std.np* b)
@@ -834,52 +834,52 @@ internal partial class Module1
 
     internal static unsafe void dgp(std.mq* b, std.mq* _Right)
     {
-        Module1.czk((std.mq*) b, (std.mq*) _Right);
+        Module1.SwapFunctionImpls((std.mq*) b, (std.mq*) _Right);
     }
 
     internal static unsafe void dgr(std.mm* b, std.mm* _Right)
     {
-        Module1.czk((std.mm*) b, (std.mm*) _Right);
+        Module1.SwapFunctionImpls((std.mm*) b, (std.mm*) _Right);
     }
 
     internal static unsafe void dgt(std.mk* b, std.mk* _Right)
     {
-        Module1.czk((std.mk*) b, (std.mk*) _Right);
+        Module1.SwapFunctionImpls((std.mk*) b, (std.mk*) _Right);
     }
 
     internal static unsafe void dgv(std.mi* b, std.mi* _Right)
     {
-        Module1.czk((std.mi*) b, (std.mi*) _Right);
+        Module1.SwapFunctionImpls((std.mi*) b, (std.mi*) _Right);
     }
 
     internal static unsafe void dgx(std.me* b, std.me* _Right)
     {
-        Module1.czk((std.me*) b, (std.me*) _Right);
+        Module1.SwapFunctionImpls((std.me*) b, (std.me*) _Right);
     }
 
     internal static unsafe void dgz(std.mc* b, std.mc* _Right)
     {
-        Module1.czk((std.mc*) b, (std.mc*) _Right);
+        Module1.SwapFunctionImpls((std.mc*) b, (std.mc*) _Right);
     }
 
     internal static unsafe void dhb(std.ly* b, std.ly* _Right)
     {
-        Module1.czk((std.ly*) b, (std.ly*) _Right);
+        Module1.SwapFunctionImpls((std.ly*) b, (std.ly*) _Right);
     }
 
     internal static unsafe void dhd(std.ln* b, std.ln* _Right)
     {
-        Module1.czk((std.ln*) b, (std.ln*) _Right);
+        Module1.SwapFunctionImpls((std.ln*) b, (std.ln*) _Right);
     }
 
     internal static unsafe void dhf(std.lj* b, std.lj* _Right)
     {
-        Module1.czk((std.lj*) b, (std.lj*) _Right);
+        Module1.SwapFunctionImpls((std.lj*) b, (std.lj*) _Right);
     }
 
     internal static unsafe void dhh(std.ld* b, std.ld* _Right)
     {
-        Module1.czk((std.ld*) b, (std.ld*) _Right);
+        Module1.SwapFunctionImpls((std.ld*) b, (std.ld*) _Right);
     }
 
     internal static unsafe std.nq* dhj(std.pn* b)

@@ -8,7 +8,7 @@ using std;
 internal partial class Module1
 {
 	/// <summary>
-	/// The vtable shared by every control block cvq makes, allocated on first use: slot 0
+	/// The vtable shared by every control block TakeSharedOwnership makes, allocated on first use: slot 0
 	/// RefCountDestroy, slot 1 RefCountDeleteThis, slot 2 unused, slot 3 cri.
 	/// </summary>
 	internal static unsafe void** RefCountVtable;
@@ -42,17 +42,17 @@ internal partial class Module1
 
 	/// <summary>
 	/// Appends _Count copies of _Ch and a terminator. Past the capacity the text moves to a heap
-	/// buffer of (new size | 15) or 1.5 times the old capacity, whichever is larger, at most csa;
+	/// buffer of (new size | 15) or 1.5 times the old capacity, whichever is larger, at most StdStringMaxSize;
 	/// the old buffer is freed only when it was on the heap (capacity 16 or more).
 	/// </summary>
-	internal static unsafe void csk(gg* self, uint _Count, sbyte _Ch)
+	internal static unsafe void AppendRepeatedChar(gg* self, uint _Count, sbyte _Ch)
 	{
-		uint size = crt(self);
+		uint size = StdStringSize(self);
 		uint capacity = (uint)*(int*)((long)self + 20L);
-		sbyte* text = crs(self, 0u);
+		sbyte* text = StdStringCharAt(self, 0u);
 		if (_Count > capacity - size)
 		{
-			uint max = csa(self);
+			uint max = StdStringMaxSize(self);
 			if (_Count > max - size)
 			{
 				throw new ArgumentOutOfRangeException(null, "string too long");
@@ -70,7 +70,7 @@ internal partial class Module1
 			memmove(newText, text, size);
 			if (capacity >= 16u)
 			{
-				csp((jn*)self, text, capacity + 1);
+				DeallocateChars((jn*)self, text, capacity + 1);
 			}
 			*(int*)self = (int)newText;
 			*(int*)((long)self + 20L) = (int)newCapacity;
@@ -80,7 +80,7 @@ internal partial class Module1
 		{
 			text[size + i] = _Ch;
 		}
-		cru(self, size + _Count);
+		SetStdStringSize(self, size + _Count);
 	}
 
 	/// <summary>
@@ -147,7 +147,7 @@ internal partial class Module1
 	/// Makes the empty shared pointer self the first owner of _Px, for every shared-pointer type: a
 	/// new 16-byte control block {RefCountVtable, uses 1, weaks 1, _Px} goes to +4 and _Px to +0.
 	/// </summary>
-	internal static unsafe void cvq<T>(T* self, void* _Px, dp tag) where T : unmanaged
+	internal static unsafe void TakeSharedOwnership<T>(T* self, void* _Px, dp tag) where T : unmanaged
 	{
 		if (RefCountVtable == null)
 		{
@@ -212,25 +212,25 @@ internal partial class Module1
 	/// <summary>
 	/// Appends a copy of _Val. Without spare capacity the buffer grows to bvo's 1.5 times; the new
 	/// element is built first, so _Val may lie in the old buffer, then the old elements are copied
-	/// and cty frees the old buffer.
+	/// and ReplaceVectorBuffer frees the old buffer.
 	/// </summary>
-	internal static unsafe void ctn(dq* self, CStringW* _Val)
+	internal static unsafe void EmplaceBack(dq* self, CStringW* _Val)
 	{
 		if (cua(self))
 		{
-			cur(self, _Val);
+			AppendWithSpareCapacity(self, _Val);
 			return;
 		}
 		uint size = bqs(self);
 		if (size == bsa(self))
 		{
-			brx();
+			ThrowVectorTooLong();
 		}
 		uint newCapacity = bvo(self, size + 1);
-		CStringW* newVec = bsb((ec*)self, newCapacity);
-		cus((ec*)self, (CStringW*)((long)newVec + size * 4), _Val);
-		ctz(self, *(CStringW**)self, *(CStringW**)((long)self + 4L), newVec);
-		cty(self, newVec, size + 1, newCapacity);
+		CStringW* newVec = AllocateElements((ec*)self, newCapacity);
+		ConstructElement((ec*)self, (CStringW*)((long)newVec + size * 4), _Val);
+		RelocateElements(self, *(CStringW**)self, *(CStringW**)((long)self + 4L), newVec);
+		ReplaceVectorBuffer(self, newVec, size + 1, newCapacity);
 	}
 
 	/// <summary>
@@ -248,7 +248,7 @@ internal partial class Module1
 		uint size = brb(self);
 		if (size == bsk(self))
 		{
-			brx();
+			ThrowVectorTooLong();
 		}
 		uint newCapacity = bvp(self, size + 1);
 		Direction* newVec = bsl((eg*)self, newCapacity);
@@ -271,7 +271,7 @@ internal partial class Module1
 		uint size = brk(self);
 		if (size == bsu(self))
 		{
-			brx();
+			ThrowVectorTooLong();
 		}
 		uint newCapacity = bvq(self, size + 1);
 		el* newVec = bsv((ej*)self, newCapacity);
@@ -283,7 +283,7 @@ internal partial class Module1
 	/// <summary>
 	/// vector's length error for every element type: the count asked for is past the maximum.
 	/// </summary>
-	internal static void brx()
+	internal static void ThrowVectorTooLong()
 	{
 		throw new ArgumentOutOfRangeException(null, "vector too long");
 	}

@@ -30,13 +30,13 @@ internal partial class Module1
 	internal static Progress CurrentProgress;
 
 	[FixedAddressValueType]
-	internal static int ProgressCount;
+	internal static int UnloadEventRunning;
 
 	[FixedAddressValueType]
 	internal static Progress PendingProgress;
 
 	[FixedAddressValueType]
-	internal static int PendingCount;
+	internal static int UnloadEventsArmed;
 
 	[FixedAddressValueType]
 	internal static Progress ReportedProgress;
@@ -55,14 +55,14 @@ internal partial class Module1
 	internal static unsafe void** __onexitend_app_domain;
 
 	/// <summary>
-	/// Raw heap handle kept as an untyped pointer, in the form the Heap* functions below take as
-	/// their first argument.
+	/// The GCHandle of the at-exit lock object, kept as an untyped pointer; null while there is no
+	/// lock object.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static unsafe void* HeapHandle;
+	internal static unsafe void* LockObjectHandle;
 
 	[FixedAddressValueType]
-	internal static int ExitCode;
+	internal static int LockDepth;
 
 	[FixedAddressValueType]
 	internal static uint __exit_list_size_app_domain;
@@ -161,7 +161,7 @@ internal partial class Module1
 	[DllImport("MFC140U.dll", EntryPoint = "CStringW_ctor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ATL.CStringW* InitializeComPointer(ATL.CStringW* pointer);
+	internal static extern unsafe ATL.CStringW* ConstructCString(ATL.CStringW* pointer);
 
 	/// <summary>
 	/// Copies count bytes even when the source and destination ranges overlap, and returns
@@ -180,7 +180,7 @@ internal partial class Module1
 	[DllImport("MFC140U.dll", EntryPoint = "CStringW_dtor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void enh(ATL.CStringW* pointer);
+	internal static extern unsafe void DestroyCString(ATL.CStringW* pointer);
 
 	/// <summary>
 	/// The copy constructor: initialises target from source under the same
@@ -236,12 +236,12 @@ internal partial class Module1
 	[DllImport("MFC140U.dll", EntryPoint = "CStringW_ctor_chars", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ATL.CStringW* InitializeComPointer(ATL.CStringW* target, char* text, int length);
+	internal static extern unsafe ATL.CStringW* ConstructCString(ATL.CStringW* target, char* text, int length);
 
 	[DllImport("MFC140U.dll", EntryPoint = "CSimpleStringW_GetString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe char* GetFieldCursorValue(FieldCursor* cursor);
+	internal static extern unsafe char* GetString(CSimpleStringT* self);
 
 	[DllImport("MFC140U.dll", EntryPoint = "operator_delete_array", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -261,7 +261,7 @@ internal partial class Module1
 	[DllImport("MFC140U.dll", EntryPoint = "CSimpleStringW_GetLength", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int AdvanceFieldCursor(FieldCursor* cursor);
+	internal static extern unsafe int GetLength(CSimpleStringT* self);
 
 	/// <summary>
 	/// Performs a runtime dynamic cast. When isReference is 0 a failed cast returns null, and when

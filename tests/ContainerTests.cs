@@ -18,7 +18,7 @@ namespace CommonInterop.Tests
 			CStringW s;
 			fixed (char* chars = text)
 			{
-				Module1.InitializeComPointer(&s, chars, text.Length);
+				Module1.ConstructCString(&s, chars, text.Length);
 			}
 			return s;
 		}
@@ -79,7 +79,7 @@ namespace CommonInterop.Tests
 			*length = -1;
 			Assert.Throws<ArgumentOutOfRangeException>(() => InteropStrings.ToManagedString(native));
 			*length = 4;
-			Module1.enh(&s);
+			Module1.DestroyCString(&s);
 		}
 
 		[Fact]
@@ -140,14 +140,14 @@ namespace CommonInterop.Tests
 		public void RectangleWidthHeightNormaliseAndFill()
 		{
 			CRect r;
-			Module1.cxw(&r, 30, 50, 10, 20);
-			Assert.Equal(-20, Module1.cxt(&r));
-			Assert.Equal(-30, Module1.cxu(&r));
-			Module1.cxv(&r);
+			Module1.ConstructRect(&r, 30, 50, 10, 20);
+			Assert.Equal(-20, Module1.RectWidth(&r));
+			Assert.Equal(-30, Module1.RectHeight(&r));
+			Module1.NormalizeRect(&r);
 			Assert.Equal(new[] { 10, 20, 30, 50 }, new[] { ((int*)&r)[0], ((int*)&r)[1], ((int*)&r)[2], ((int*)&r)[3] });
-			Assert.Equal(20, Module1.cxt(&r));
-			Module1.cxw(&r);
-			Assert.Equal(0, Module1.cxt(&r) | Module1.cxu(&r) | ((int*)&r)[0] | ((int*)&r)[1]);
+			Assert.Equal(20, Module1.RectWidth(&r));
+			Module1.ConstructRect(&r);
+			Assert.Equal(0, Module1.RectWidth(&r) | Module1.RectHeight(&r) | ((int*)&r)[0] | ((int*)&r)[1]);
 		}
 
 		[Fact]
@@ -175,8 +175,8 @@ namespace CommonInterop.Tests
 			destroyed = 0;
 			du a, b, c;
 			Module1.cum(&a, NativeObject());
-			Module1.bpz(&b, null);
-			Module1.bpz(&c, null);
+			Module1.ConstructNullShared(&b, null);
+			Module1.ConstructNullShared(&c, null);
 			Assert.Equal(1, Uses(&a));
 
 			Module1.bpx(&b, &a);
@@ -184,13 +184,13 @@ namespace CommonInterop.Tests
 			Assert.True(*(void**)&b == *(void**)&a);
 			Assert.Equal(2, Uses(&a));
 
-			Module1.bpy(&a);
+			Module1.ReleaseShared(&a);
 			Assert.Equal(0, destroyed);
 			Module1.bro(&b, &c);
 			Assert.True(*(void**)&b == null);
 			Assert.Equal(1, Uses(&c));
 
-			Module1.bpy(&c);
+			Module1.ReleaseShared(&c);
 			Assert.Equal(1, destroyed);
 		}
 
@@ -203,26 +203,26 @@ namespace CommonInterop.Tests
 				strings[i] = NativeString("s" + i);
 			}
 			dq names;
-			Module1.bpn(&names);
-			Module1.bus(&names, strings, strings + 4, default);
+			Module1.ConstructVector(&names);
+			Module1.AssignForwardRange(&names, strings, strings + 4, default);
 			Assert.Equal(4u, Capacity(&names, 4));
-			Module1.bus(&names, strings, strings + 5, default);
+			Module1.AssignForwardRange(&names, strings, strings + 5, default);
 			Assert.Equal(6u, Capacity(&names, 4));
-			Module1.ctn(&names, Module1.ctl(&names, 0));
+			Module1.EmplaceBack(&names, Module1.VectorAt(&names, 0));
 			Assert.Equal(6u, Module1.bqs(&names));
-			Module1.ctn(&names, Module1.ctl(&names, 4));
+			Module1.EmplaceBack(&names, Module1.VectorAt(&names, 4));
 			Assert.Equal(9u, Capacity(&names, 4));
 			var values = new List<string>();
 			for (uint i = 0; i < Module1.bqs(&names); i++)
 			{
-				values.Add(InteropStrings.ToManagedString(Module1.ctl(&names, i)));
+				values.Add(InteropStrings.ToManagedString(Module1.VectorAt(&names, i)));
 			}
 			Assert.Equal(new[] { "s0", "s1", "s2", "s3", "s4", "s0", "s4" }, values);
 			Module1.bqq(&names);
 			Assert.Equal(1, References(strings + 4));
 
 			dr directions;
-			Module1.bpq(&directions);
+			Module1.ConstructVector(&directions);
 			var capacities = new List<uint>();
 			for (int i = 0; i < 5; i++)
 			{
@@ -231,20 +231,20 @@ namespace CommonInterop.Tests
 				capacities.Add(Capacity(&directions, 4));
 			}
 			Assert.Equal(new uint[] { 1, 2, 3, 4, 6 }, capacities);
-			Assert.Equal(Direction.Left, *Module1.cto(&directions, 4));
+			Assert.Equal(Direction.Left, *Module1.VectorAt(&directions, 4));
 			dr assigned;
-			Module1.bpq(&assigned);
-			Module1.bux(&assigned, Module1.cto(&directions, 0), Module1.cto(&directions, 4), default);
+			Module1.ConstructVector(&assigned);
+			Module1.bux(&assigned, Module1.VectorAt(&directions, 0), Module1.VectorAt(&directions, 4), default);
 			Assert.Equal(4u, Capacity(&assigned, 4));
-			Module1.bux(&assigned, Module1.cto(&directions, 0), Module1.cto(&directions, 5), default);
+			Module1.bux(&assigned, Module1.VectorAt(&directions, 0), Module1.VectorAt(&directions, 5), default);
 			Assert.Equal(6u, Capacity(&assigned, 4));
-			Assert.Equal(Direction.Top, *Module1.cto(&assigned, 1));
+			Assert.Equal(Direction.Top, *Module1.VectorAt(&assigned, 1));
 			Module1.bqz(&assigned);
 			Module1.bqz(&directions);
 
 			for (int i = 0; i < 5; i++)
 			{
-				Module1.enh(strings + i);
+				Module1.DestroyCString(strings + i);
 			}
 		}
 
@@ -257,12 +257,12 @@ namespace CommonInterop.Tests
 				strings[i] = NativeString("t" + i);
 			}
 			dq names;
-			Module1.bpn(&names);
-			Module1.bus(&names, strings, strings + 3, default);
+			Module1.ConstructVector(&names);
+			Module1.AssignForwardRange(&names, strings, strings + 3, default);
 			Assert.Equal(2, References(strings + 2));
-			Module1.bus(&names, strings + 1, strings + 2, default);
+			Module1.AssignForwardRange(&names, strings + 1, strings + 2, default);
 			Assert.Equal(1, References(strings + 2));
-			Assert.Equal("t1", InteropStrings.ToManagedString(Module1.ctl(&names, 0)));
+			Assert.Equal("t1", InteropStrings.ToManagedString(Module1.VectorAt(&names, 0)));
 			Module1.bqq(&names);
 			Assert.Equal(1, References(strings + 1));
 			Assert.True(*(int*)&names == 0);
@@ -299,24 +299,24 @@ namespace CommonInterop.Tests
 		public void StdStringGrowsOutOfItsInlineBufferAndResets()
 		{
 			gg s;
-			Module1.ctd(&s);
-			Module1.csl(&s, 5u, (sbyte)'a');
-			Assert.False(Module1.cte((jp*)&s));
-			Assert.True(Module1.crs(&s, 0u) == (sbyte*)&s);
-			Assert.Equal("aaaaa", new string(Module1.crs(&s, 0u)));
+			Module1.InitEmptyStdString(&s);
+			Module1.ResizeStdString(&s, 5u, (sbyte)'a');
+			Assert.False(Module1.IsStdStringOnHeap((jp*)&s));
+			Assert.True(Module1.StdStringCharAt(&s, 0u) == (sbyte*)&s);
+			Assert.Equal("aaaaa", new string(Module1.StdStringCharAt(&s, 0u)));
 
-			Module1.csl(&s, 20u, (sbyte)'b');
-			Assert.True(Module1.cte((jp*)&s));
+			Module1.ResizeStdString(&s, 20u, (sbyte)'b');
+			Assert.True(Module1.IsStdStringOnHeap((jp*)&s));
 			Assert.Equal(31, ((int*)&s)[5]);
-			Assert.Equal("aaaaabbbbbbbbbbbbbbb", new string(Module1.crs(&s, 0u)));
+			Assert.Equal("aaaaabbbbbbbbbbbbbbb", new string(Module1.StdStringCharAt(&s, 0u)));
 
-			Module1.csl(&s, 3u, (sbyte)'x');
-			Assert.Equal(3u, Module1.crt(&s));
-			Assert.Equal("aaa", new string(Module1.crs(&s, 0u)));
+			Module1.ResizeStdString(&s, 3u, (sbyte)'x');
+			Assert.Equal(3u, Module1.StdStringSize(&s));
+			Assert.Equal("aaa", new string(Module1.StdStringCharAt(&s, 0u)));
 
-			Module1.csq(&s);
+			Module1.TidyStdString(&s);
 			Assert.Equal(new[] { 0, 15 }, new[] { ((int*)&s)[4], ((int*)&s)[5] });
-			Assert.False(Module1.cte((jp*)&s));
+			Assert.False(Module1.IsStdStringOnHeap((jp*)&s));
 		}
 	}
 }

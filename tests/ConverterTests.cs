@@ -64,26 +64,26 @@ namespace CommonInterop.Tests
 			new EffectSettingsWatermark { FilePath = "C:\\mark.png", HorizontalOffset = 5, VerticalOffset = 6, ImageScale = 0.5, Emboss = true, EmbossDirection = Direction.Top, EmbossDepth = 2, Overlay = true, SmoothScale = false, UseTransparentColor = true, TransparentColor = Color(9, 9, 9) },
 		};
 
-		/// <summary>The native object back to managed through the cti of its kind.</summary>
+		/// <summary>The native object back to managed through the ToManaged of its kind.</summary>
 		internal static EffectSettings Back(EffectSettings kind, CEffectSettings* p)
 		{
 			switch (kind)
 			{
-				case EffectSettingsImageResolution _: return Module1.cti((CEffectSettingsImageResolution*)p);
-				case EffectSettingsPageCurl _: return Module1.cti((CEffectSettingsPageCurl*)p);
-				case EffectSettingsPerspectiveShear _: return Module1.cti((CEffectSettingsPerspectiveShear*)p);
-				case EffectSettingsSpotlightMagnify _: return Module1.cti((CEffectSettingsSpotlightMagnify*)p);
-				case EffectSettingsBorder _: return Module1.cti((CEffectSettingsBorder*)p);
-				case EffectSettingsCaption _: return Module1.cti((CEffectSettingsCaption*)p);
-				case EffectSettingsColorAdjustment _: return Module1.cti((CEffectSettingsColorAdjustment*)p);
-				case EffectSettingsColorReplacement _: return Module1.cti((CEffectSettingsColorReplacement*)p);
-				case EffectSettingsEdge _: return Module1.cti((CEffectSettingsEdge*)p);
-				case EffectSettingsFilter _: return Module1.cti((CEffectSettingsFilter*)p);
-				case EffectSettingsRotation _: return Module1.cti((CEffectSettingsRotation*)p);
-				case EffectSettingsScale _: return Module1.cti((CEffectSettingsScale*)p);
-				case EffectSettingsShadow _: return Module1.cti((CEffectSettingsShadow*)p);
-				case EffectSettingsTrim _: return Module1.cti((CEffectSettingsTrim*)p);
-				case EffectSettingsWatermark _: return Module1.cti((CEffectSettingsWatermark*)p);
+				case EffectSettingsImageResolution _: return Module1.ToManaged((CEffectSettingsImageResolution*)p);
+				case EffectSettingsPageCurl _: return Module1.ToManaged((CEffectSettingsPageCurl*)p);
+				case EffectSettingsPerspectiveShear _: return Module1.ToManaged((CEffectSettingsPerspectiveShear*)p);
+				case EffectSettingsSpotlightMagnify _: return Module1.ToManaged((CEffectSettingsSpotlightMagnify*)p);
+				case EffectSettingsBorder _: return Module1.ToManaged((CEffectSettingsBorder*)p);
+				case EffectSettingsCaption _: return Module1.ToManaged((CEffectSettingsCaption*)p);
+				case EffectSettingsColorAdjustment _: return Module1.ToManaged((CEffectSettingsColorAdjustment*)p);
+				case EffectSettingsColorReplacement _: return Module1.ToManaged((CEffectSettingsColorReplacement*)p);
+				case EffectSettingsEdge _: return Module1.ToManaged((CEffectSettingsEdge*)p);
+				case EffectSettingsFilter _: return Module1.ToManaged((CEffectSettingsFilter*)p);
+				case EffectSettingsRotation _: return Module1.ToManaged((CEffectSettingsRotation*)p);
+				case EffectSettingsScale _: return Module1.ToManaged((CEffectSettingsScale*)p);
+				case EffectSettingsShadow _: return Module1.ToManaged((CEffectSettingsShadow*)p);
+				case EffectSettingsTrim _: return Module1.ToManaged((CEffectSettingsTrim*)p);
+				case EffectSettingsWatermark _: return Module1.ToManaged((CEffectSettingsWatermark*)p);
 			}
 			throw new ArgumentException(kind.GetType().Name);
 		}
@@ -132,7 +132,7 @@ namespace CommonInterop.Tests
 		{
 			foreach (EffectSettings effect in Samples())
 			{
-				CEffectSettings* native = Module1.ctg(effect);
+				CEffectSettings* native = Module1.ToNative(effect);
 				Assert.Equal((int)effect.EffectType, *(int*)((byte*)native + 4));
 				AssertEqualDeep(effect, Back(effect, native), effect.GetType().Name);
 				Delete(native);
@@ -142,9 +142,9 @@ namespace CommonInterop.Tests
 		[Fact]
 		public void UnknownEffectTypeGivesTheGenericBlockWithItsType()
 		{
-			CEffectSettings* native = Module1.ctg(new UnknownEffect());
+			CEffectSettings* native = Module1.ToNative(new UnknownEffect());
 			Assert.Equal(42, native->EffectType);
-			Assert.True(Module1.ctg((EffectSettings)null) == null);
+			Assert.True(Module1.ToNative((EffectSettings)null) == null);
 			Delete(native);
 		}
 
@@ -152,18 +152,18 @@ namespace CommonInterop.Tests
 		public void NullChildrenStayNull()
 		{
 			var edge = new EffectSettingsEdge { Directions = new ObservableCollection<Direction>() };
-			var native = (CEffectSettingsEdge*)Module1.ctg((EffectSettings)edge);
-			AssertEqualDeep(edge, Module1.cti(native));
+			var native = (CEffectSettingsEdge*)Module1.ToNative((EffectSettings)edge);
+			AssertEqualDeep(edge, Module1.ToManaged(native));
 			Delete(native);
-			var replacement = (CEffectSettingsColorReplacement*)Module1.ctg((EffectSettings)new EffectSettingsColorReplacement());
-			Assert.Empty(Module1.cti(replacement).ColorReplacements);
+			var replacement = (CEffectSettingsColorReplacement*)Module1.ToNative((EffectSettings)new EffectSettingsColorReplacement());
+			Assert.Empty(Module1.ToManaged(replacement).ColorReplacements);
 			Delete(replacement);
 		}
 
 		[Fact]
 		public void CopyAssignSharesNestedChildrenWithReferenceCounts()
 		{
-			var shear = (CEffectSettingsPerspectiveShear*)Module1.ctg(new EffectSettingsPerspectiveShear { Horizontal = 1, Border = Border(), Shadow = Shadow() });
+			var shear = (CEffectSettingsPerspectiveShear*)Module1.ToNative(new EffectSettingsPerspectiveShear { Horizontal = 1, Border = Border(), Shadow = Shadow() });
 			var copy = Module1.blz((CEffectSettingsPerspectiveShear*)Module1.@new(64));
 			void* vtable = *(void**)copy;
 			Module1.bma(copy, shear);
@@ -173,37 +173,37 @@ namespace CommonInterop.Tests
 			Assert.True(*(void**)copy == vtable, "+0 is kept");
 			Delete(shear);
 			Assert.Equal(1, Uses(&copy->Border));
-			AssertEqualDeep(Border(), Module1.cti(copy->Border));
+			AssertEqualDeep(Border(), Module1.ToManaged(copy->Border));
 			Delete(copy);
 
-			var border = (CEffectSettingsBorder*)Module1.ctg(Border());
-			var borderCopy = Module1.bmh((CEffectSettingsBorder*)Module1.@new(56));
+			var border = (CEffectSettingsBorder*)Module1.ToNative(Border());
+			var borderCopy = Module1.ConstructEffectSettingsBorder((CEffectSettingsBorder*)Module1.@new(56));
 			Module1.bmi(borderCopy, border);
 			Assert.Equal(2, Uses(&border->HighlightColor));
 			Delete(border);
-			AssertEqualDeep(Border(), Module1.cti(borderCopy));
+			AssertEqualDeep(Border(), Module1.ToManaged(borderCopy));
 			Delete(borderCopy);
 
 			var edgeSample = (EffectSettingsEdge)Samples()[8];
-			var edge = (CEffectSettingsEdge*)Module1.ctg(edgeSample);
+			var edge = (CEffectSettingsEdge*)Module1.ToNative(edgeSample);
 			var edgeCopy = Module1.bnf((CEffectSettingsEdge*)Module1.@new(64));
 			Module1.bng(edgeCopy, edge);
 			Assert.NotEqual(*(int*)&edge->Directions, *(int*)&edgeCopy->Directions);
 			Assert.Equal(2, Uses(&edge->Border));
 			Delete(edge);
-			AssertEqualDeep(edgeSample, Module1.cti(edgeCopy));
+			AssertEqualDeep(edgeSample, Module1.ToManaged(edgeCopy));
 			Delete(edgeCopy);
 		}
 
 		[Fact]
 		public void DeletingDestructorsFreeOnlyWhenBitZeroIsSet()
 		{
-			var border = Module1.bmh((CEffectSettingsBorder*)Module1.@new(56));
-			Module1.bmj(border, 0u);
+			var border = Module1.ConstructEffectSettingsBorder((CEffectSettingsBorder*)Module1.@new(56));
+			Module1.DeletingDestructor(border, 0u);
 			void* other = Module1.@new(56);
 			Assert.True(other != border, "flags 0 keeps the memory");
 			Module1.delete(other, 56);
-			Module1.bmj(Module1.bmh(border), 1u);
+			Module1.DeletingDestructor(Module1.ConstructEffectSettingsBorder(border), 1u);
 			void* reused = Module1.@new(56);
 			Assert.True(reused == border, "flags 1 frees it");
 			Module1.delete(reused, 56);
@@ -215,20 +215,20 @@ namespace CommonInterop.Tests
 		public void DocumentDataRoundTrips()
 		{
 			var color = Color(12, 34, 56);
-			var nativeColor = Module1.ctg(color);
-			AssertEqualDeep(color, Module1.cti(nativeColor));
+			var nativeColor = Module1.ToNative(color);
+			AssertEqualDeep(color, Module1.ToManaged(nativeColor));
 			Delete(nativeColor);
 
 			var output = new ProgramOutputSettings { Executable = "paint.exe", DisplayName = "Paint", Parameters = "/p \"%1\"", IsImageOutput = true, IsVideoOutput = false, IsAnimatedGIFOutput = true };
-			var nativeOutput = Module1.ctg(output);
-			AssertEqualDeep(output, Module1.cti(nativeOutput));
+			var nativeOutput = Module1.ToNative(output);
+			AssertEqualDeep(output, Module1.ToManaged(nativeOutput));
 			Delete(nativeOutput);
 
 			var document = new DocumentInfo { FilePath = "C:\\a.png", Dimensions = new Size(640, 480), FileSize = 1234.5, IsAnimatedGif = true, IsImage = false, IsVideo = true, DurationInSeconds = 90, ShouldCleanupFile = true, ThumbnailHandle = (IntPtr)0x12345678, DocumentName = "a" };
-			var nativeDocument = Module1.ctg(document);
+			var nativeDocument = Module1.ToNative(document);
 			Assert.Equal(0x12345678, *(int*)((byte*)nativeDocument + 44));
 			Assert.Equal(640, *(int*)((byte*)nativeDocument + 12));
-			AssertEqualDeep(document, Module1.cti(nativeDocument));
+			AssertEqualDeep(document, Module1.ToManaged(nativeDocument));
 			Delete(nativeDocument);
 		}
 
@@ -236,17 +236,17 @@ namespace CommonInterop.Tests
 		public void SizeGoesToCSizeTruncatedAndBack()
 		{
 			CSize size = default;
-			Module1.ctg(&size, new Size(10.7, 3));
-			Assert.Equal(new Size(10, 3), Module1.cti(size));
+			Module1.ToNative(&size, new Size(10.7, 3));
+			Assert.Equal(new Size(10, 3), Module1.ToManaged(size));
 		}
 
 		[Fact]
 		public void StringListAppendsIntoAReusedListAfterTheOldValues()
 		{
-			var native = Module1.ctg(new StringListContainer { Values = new List<string> { "a", "b", "c" } });
-			Assert.Equal(new[] { "a", "b", "c" }, Module1.cti(native).Values);
+			var native = Module1.ToNative(new StringListContainer { Values = new List<string> { "a", "b", "c" } });
+			Assert.Equal(new[] { "a", "b", "c" }, Module1.ToManaged(native).Values);
 			var reused = new StringListContainer { Values = new List<string> { "old" } };
-			Assert.Equal(new[] { "old", "a", "b", "c" }, Module1.ctj(native, reused).Values);
+			Assert.Equal(new[] { "old", "a", "b", "c" }, Module1.CopyToManaged(native, reused).Values);
 			Delete(native);
 		}
 	}

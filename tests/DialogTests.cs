@@ -58,7 +58,7 @@ namespace CommonInterop.Tests
 
         static void SetString(byte* at, string s)
         {
-            fixed (char* c = s) Module1.InitializeComPointer((ATL.CStringW*) at, c, s.Length);
+            fixed (char* c = s) Module1.ConstructCString((ATL.CStringW*) at, c, s.Length);
         }
 
         // screencast info dialog
@@ -82,7 +82,7 @@ namespace CommonInterop.Tests
             var dialog = (CScreencastInfoDialog) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) native + 12))).Target;
             var (before, freed) = (s_signInCalls, s_freedImpls);
             dialog.Control.ClickSignIn(); // the callback starts empty
-            Module1.czh((std.kh*) ((byte*) native + 16), (std.kn*) Callable(VoidVtbl, 0));
+            Module1.SetFunctionImpl((std.kh*) ((byte*) native + 16), (std.kn*) Callable(VoidVtbl, 0));
             dialog.Control.ClickSignIn();
             Assert.Equal(before + 1, s_signInCalls);
 
@@ -98,22 +98,22 @@ namespace CommonInterop.Tests
         [Fact]
         public void MessageBoxClosesWithoutCallbackAndAsksTheCallbackWhenSet()
         {
-            var b = (byte*) Module1.czs();
+            var b = (byte*) Module1.CreateVersatileCustomMessageBox();
             Assert.Equal(0, *(int*) (b + 52));
-            Assert.Null(Module1.cys((kl*) (b + 12)));
+            Assert.Null(Module1.ReadMessageBox((kl*) (b + 12)));
 
             var data = Zeroed(8u);
             SetString(data, "First");
             SetString(data + 4, "Body one");
-            Module1.cyb((CVersatileCustomMessageBox*) b, (VersatileCustomMessageBoxData*) data);
-            var box = Module1.cys((kl*) (b + 12));
+            Module1.CreateMessageBoxFromData((CVersatileCustomMessageBox*) b, (VersatileCustomMessageBoxData*) data);
+            var box = Module1.ReadMessageBox((kl*) (b + 12));
             Assert.Equal("First", box.Title);
             Assert.Equal("Body one", box.Message);
 
             box.ClickButton(2);
             Assert.True(box.IsClosed);
 
-            Module1.czh((std.kh*) (b + 16), (std.kn*) Callable(FuncVtbl, 2));
+            Module1.SetFunctionImpl((std.kh*) (b + 16), (std.kn*) Callable(FuncVtbl, 2));
             box.ClickButton(2);
             Assert.False(box.IsClosed);
             box.ClickButton(1);
@@ -124,7 +124,7 @@ namespace CommonInterop.Tests
         public void CallingAnEmptyFunctionThrowsBadFunctionCall()
         {
             var f = Zeroed(40u);
-            var e = Assert.Throws<InvalidOperationException>(() => Module1.czp((std.kh*) f, 1));
+            var e = Assert.Throws<InvalidOperationException>(() => Module1.InvokeFunction((std.kh*) f, 1));
             Assert.Contains("bad_function_call", e.Message);
         }
 
@@ -143,13 +143,13 @@ namespace CommonInterop.Tests
             Module1.czf((std.kh*) local, (std.kh*) remote);
             Assert.Equal((long) impl, (long) *(void**) (local + 36));
             Assert.Equal((long) remote, (long) *(void**) (remote + 36));
-            Assert.False(Module1.czp((std.kh*) local, 7));
-            Assert.False(Module1.czp((std.kh*) remote, 5));
-            Assert.True(Module1.czp((std.kh*) remote, 7));
+            Assert.False(Module1.InvokeFunction((std.kh*) local, 7));
+            Assert.False(Module1.InvokeFunction((std.kh*) remote, 5));
+            Assert.True(Module1.InvokeFunction((std.kh*) remote, 7));
             Assert.Equal(locals + 2, s_localDeletes); // each moved-from local impl (the original, the temporary) tidied in place
 
-            Module1.cyp((std.kh*) local, null);
-            Module1.cyp((std.kh*) remote, null);
+            Module1.AssignNullFunction((std.kh*) local, null);
+            Module1.AssignNullFunction((std.kh*) remote, null);
             Assert.Equal(freed + 1, s_freedImpls);
             Assert.Equal(locals + 3, s_localDeletes);
             Assert.Equal(0, *(int*) (local + 36));

@@ -26,7 +26,7 @@ namespace CommonInterop.Tests
             ATL.CStringW s;
             fixed (char* chars = text)
             {
-                Module1.InitializeComPointer(&s, chars, text.Length);
+                Module1.ConstructCString(&s, chars, text.Length);
             }
             return s;
         }
@@ -57,7 +57,7 @@ namespace CommonInterop.Tests
             Assert.Equal(2, utils.ColorPickerReloadCount);
             Assert.Equal(new IntPtr(0x1234), about.ParentHandle);
 
-            Module1.enh(&culture);
+            Module1.DestroyCString(&culture);
             Module1.FreeAppUtils((AppUtilsHandle*)((byte*)appWrapper + 4));
             Module1.FreeAboutDialog((AboutDialogHandle*)((byte*)aboutWrapper + 4));
             Module1.delete(appWrapper, 8);
@@ -100,10 +100,10 @@ namespace CommonInterop.Tests
             Assert.Equal("Send\0attached", output.Description);
             Assert.Equal(new IntPtr(0x77), output.Icon);
             Assert.Equal(DocumentShareType.Video, output.ShareTypes);
-            Module1.enh(&id);
-            Module1.enh(&title);
-            Module1.enh(&description);
-            Module1.enh(&other);
+            Module1.DestroyCString(&id);
+            Module1.DestroyCString(&title);
+            Module1.DestroyCString(&description);
+            Module1.DestroyCString(&other);
         }
 
         [Fact]
@@ -128,8 +128,8 @@ namespace CommonInterop.Tests
             wrapper.CallInstallOutput(&package, true);
             wrapper.CallUninstallOutputs();
             Assert.Empty(service.InstalledOutputIds);
-            Module1.enh(&package);
-            Module1.enh(&plugin);
+            Module1.DestroyCString(&package);
+            Module1.DestroyCString(&plugin);
         }
 
         [Fact]
@@ -174,9 +174,9 @@ namespace CommonInterop.Tests
             Assert.Equal("Image copied\r\nto library", service.LastBody);
             Assert.Equal(new IntPtr(0x42), service.LastIconHandle);
             Assert.Equal("https://example.invalid/a", service.LastClipboardText);
-            Module1.enh(&title);
-            Module1.enh(&body);
-            Module1.enh(&clip);
+            Module1.DestroyCString(&title);
+            Module1.DestroyCString(&body);
+            Module1.DestroyCString(&clip);
         }
 
         [Fact]
@@ -196,7 +196,7 @@ namespace CommonInterop.Tests
             service.Keys.Add((RegistryKeyPath.Outputs, RegistryKeyRoot.LocalMachine));
             Assert.True(wrapper.CallKeyExists(RegistryKeyPath.Outputs, RegistryKeyRoot.LocalMachine));
             Assert.False(wrapper.CallKeyExists(RegistryKeyPath.Outputs, RegistryKeyRoot.CurrentUser));
-            Module1.enh(&folder);
+            Module1.DestroyCString(&folder);
         }
 
         sealed class DisposableToaster : SnagitCommonDotNet.IToasterInterop, IDisposable
@@ -215,7 +215,7 @@ namespace CommonInterop.Tests
         }
 
         // Every service slot takes this path (Store/Read/Has/Assign -> Replace -> retarget, Free); the toaster's
-        // runs through both the Module1.4 names and their Module1.5 twins (con/coo/coq/cor/cpp).
+        // runs through both the Module1.4 names and their Module1.5 twins (ReadToaster/FreeToaster/HasToasterRef/AssignToasterHandle/RetargetToaster).
         [Fact]
         public void ServiceSlotKeepsReplacesAndFrees()
         {
@@ -228,26 +228,26 @@ namespace CommonInterop.Tests
             Assert.True(stored.IsAlive);
             var first = (DisposableToaster)Module1.ReadToasterRef(slot);
             Assert.Same(stored.Target, first);
-            Assert.True(Module1.coq(slot));
+            Assert.True(Module1.HasToasterRef(slot));
 
             var second = new DisposableToaster();
             Module1.AssignToasterRef(slot, second);
             Assert.Equal(1, first.DisposeCount);
             Assert.Equal(handle, word);
-            Assert.Same(second, Module1.con((ToasterHandle*)slot));
-            Module1.cor(slot, second);
+            Assert.Same(second, Module1.ReadToaster((ToasterHandle*)slot));
+            Module1.AssignToasterHandle(slot, second);
             Assert.Equal(0, second.DisposeCount);
             Assert.Equal(1, first.DisposeCount);
 
             Module1.AssignToasterRef(slot, null);
             Assert.Equal(1, second.DisposeCount);
-            Assert.False(Module1.coq(slot));
+            Assert.False(Module1.HasToasterRef(slot));
             Assert.Equal(handle, word);
 
-            Module1.coo((ToasterHandle*)slot);
+            Module1.FreeToaster((ToasterHandle*)slot);
             Assert.Equal(0, word);
             var freed = (IntPtr)slot;
-            Assert.Throws<InvalidOperationException>(() => Module1.coo((ToasterHandle*)freed));
+            Assert.Throws<InvalidOperationException>(() => Module1.FreeToaster((ToasterHandle*)freed));
         }
 
         [Fact]
@@ -256,7 +256,7 @@ namespace CommonInterop.Tests
             int word;
             var slot = (msclr.ki*)&word;
             var first = new VersatileCustomMessageBox("t", "m");
-            Module1.cyj(slot, first);
+            Module1.StoreMessageBoxRef(slot, first);
             int handle = word;
             Assert.Same(first, Module1.cyg(slot));
             Assert.True(Module1.cyv(slot));
@@ -266,13 +266,13 @@ namespace CommonInterop.Tests
             Assert.Equal(handle, word);
             Module1.cyw(slot, second);
             Assert.False(second.Disposed);
-            Module1.czg(slot, null);
+            Module1.ReplaceMessageBox(slot, null);
             Assert.True(second.Disposed);
             Assert.False(Module1.cyv(slot));
-            Module1.cyt((kl*)slot);
+            Module1.FreeMessageBox((kl*)slot);
             Assert.Equal(0, word);
             var freed = (IntPtr)slot;
-            Assert.Throws<InvalidOperationException>(() => Module1.cyt((kl*)freed));
+            Assert.Throws<InvalidOperationException>(() => Module1.FreeMessageBox((kl*)freed));
         }
     }
 }

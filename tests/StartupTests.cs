@@ -53,8 +53,8 @@ namespace CommonInterop.Tests
         {
             ran.Clear();
             LanguageSupport* slot = Load();
-            Assert.Equal(1, Module1.bke);
-            Assert.Equal(32u, Module1.bkv);
+            Assert.Equal(1, Module1.LoadedDomainCount);
+            Assert.Equal(32u, Module1.__exit_list_size_m);
             Assert.Equal(32u, Module1.__exit_list_size_app_domain);
             Assert.Equal(0, Module1._atexit_m(&First));
             Assert.Equal(0, Module1._atexit_m(&Second));
@@ -62,10 +62,10 @@ namespace CommonInterop.Tests
             Module1.OnUnloadEvent(null, EventArgs.Empty);
             Module1.RunNativeExitCleanup(null);
             Assert.Equal(new[] { "second", "first" }, ran);
-            Assert.Equal(0, Module1.bke);
-            Assert.Equal(0u, Module1.bkv);
-            Assert.Equal(0, Module1.ExitCode);
-            Assert.True(Module1.HeapHandle == null);
+            Assert.Equal(0, Module1.LoadedDomainCount);
+            Assert.Equal(0u, Module1.__exit_list_size_m);
+            Assert.Equal(0, Module1.LockDepth);
+            Assert.True(Module1.LockObjectHandle == null);
         }
 
         [Fact]
@@ -77,10 +77,10 @@ namespace CommonInterop.Tests
             {
                 Assert.Equal(0, Module1._atexit_m(&Count));
             }
-            Assert.Equal(64u, Module1.bkv);
+            Assert.Equal(64u, Module1.__exit_list_size_m);
             Unload(slot);
             Assert.Equal(40, counted);
-            Assert.Equal(0, Module1.bke);
+            Assert.Equal(0, Module1.LoadedDomainCount);
         }
 
         [Fact]
@@ -115,12 +115,12 @@ namespace CommonInterop.Tests
             Assert.IsType<ModuleLoadException>(caught);
             Assert.Equal("The C++ module failed to load during process initialization.\n", caught.Message);
             Assert.IsType<ThreadInterruptedException>(caught.InnerException);
-            Assert.Equal(0, Module1.bke);
+            Assert.Equal(0, Module1.LoadedDomainCount);
 
             Module1.RunNativeExitCleanup(null);
             Module1.ReleaseLockDepth();
             FreeSlot((LanguageSupport*)slot);
-            Assert.Equal(0, Module1.ExitCode);
+            Assert.Equal(0, Module1.LockDepth);
         }
 
         [Fact]

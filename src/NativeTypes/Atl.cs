@@ -13,7 +13,7 @@ namespace ATL
         {
             fixed (CStringW* self = &this)
             {
-                return Module1.AdvanceFieldCursor((Atl.FieldCursor*)self);
+                return Module1.GetLength((Atl.CSimpleStringT*)self);
             }
         }
 
@@ -21,7 +21,7 @@ namespace ATL
         {
             fixed (CStringW* self = &this)
             {
-                return Module1.GetFieldCursorValue((Atl.FieldCursor*)self);
+                return Module1.GetString((Atl.CSimpleStringT*)self);
             }
         }
     }
@@ -176,7 +176,7 @@ namespace Atl
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct FieldCursor
+    internal struct CSimpleStringT
     {}
 
     [StructLayout(LayoutKind.Sequential, Size = 40)]

@@ -225,7 +225,7 @@ internal struct CVersatileCustomMessageBox
             {
                 throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
             }
-            Module1.cye(pNativeTarget, arg0, arg1);
+            Module1.OnMessageBoxButtonClicked(pNativeTarget, arg0, arg1);
         }
     }
 }

@@ -1,7 +1,7 @@
 /*
- * The start of the module's load: elz runs the load steps in the C runtime's order, each after
+ * The start of the module's load: RunLoadSteps runs the load steps in the C runtime's order, each after
  * storing its own error text, and the exit lists that the steps set up are run here at unload,
- * newest entry first. The at-exit lock object is kept in a GCHandle whose value sits in HeapHandle.
+ * newest entry first. The at-exit lock object is kept in a GCHandle whose value sits in LockObjectHandle.
  */
 using System;
 using System.Diagnostics;
@@ -16,29 +16,29 @@ internal partial class Module1
     /// Counts the loads of the module; the load that brings it back to 0 at unload runs emc.
     /// </summary>
     [FixedAddressValueType]
-    internal static int bke;
+    internal static int LoadedDomainCount;
 
     /// <summary>
-    /// Set by elz once the per-process step has run; RunNativeExitCleanup clears it.
+    /// Set by RunLoadSteps once the per-process step has run; RunNativeExitCleanup clears it.
     /// </summary>
     [FixedAddressValueType]
     internal static bool bkd;
 
     /// <summary>
-    /// Set by elz when its native step moved the native start-up state to initialized, so that
+    /// Set by RunLoadSteps when its native step moved the native start-up state to initialized, so that
     /// RunNativeExitCleanup calls _cexit once.
     /// </summary>
     [FixedAddressValueType]
     internal static bool bkh;
 
     /// <summary>
-    /// Set by elz when the native step starts; RunNativeExitCleanup clears it.
+    /// Set by RunLoadSteps when the native step starts; RunNativeExitCleanup clears it.
     /// </summary>
     [FixedAddressValueType]
     internal static bool bkk;
 
     /// <summary>
-    /// Set by elz once the default domain is initialised, so that emc runs RunNativeExitCleanup.
+    /// Set by RunLoadSteps once the default domain is initialised, so that emc runs RunNativeExitCleanup.
     /// </summary>
     [FixedAddressValueType]
     internal static bool bkb;
@@ -49,13 +49,13 @@ internal partial class Module1
     /// are typed void* because Mono's JIT stops on a pointer to a function pointer type.
     /// </summary>
     [FixedAddressValueType]
-    internal static unsafe void** bku;
+    internal static unsafe void** __onexitbegin_m;
 
     [FixedAddressValueType]
-    internal static unsafe void** bky;
+    internal static unsafe void** __onexitend_m;
 
     [FixedAddressValueType]
-    internal static uint bkv;
+    internal static uint __exit_list_size_m;
 
     /// <summary>
     /// The native DllMain reason while native code is in DllMain (0 detach, 1 attach). It starts
@@ -81,7 +81,7 @@ internal partial class Module1
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void elz(LanguageSupport* languageSupport)
+    internal static unsafe void RunLoadSteps(LanguageSupport* languageSupport)
     {
         IsInitialized = AppDomain.CurrentDomain.IsDefaultAppDomain();
         if (IsInitialized)
@@ -115,7 +115,7 @@ internal partial class Module1
         bkb = true;
         SetLoadErrorMessage(languageSupport, "The C++ module failed to load during appdomain initialization.\n");
         _initatexit_app_domain();
-        PendingCount = 1;
+        UnloadEventsArmed = 1;
         FailUnloadRegistration(languageSupport);
     }
 
@@ -138,7 +138,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// True: elz has a per-process step (the exit list and the DllMain attach calls).
+    /// True: RunLoadSteps has a per-process step (the exit list and the DllMain attach calls).
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool elh()
@@ -147,7 +147,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// True: elz has a native step (the native start-up state that _cexit later undoes).
+    /// True: RunLoadSteps has a native step (the native start-up state that _cexit later undoes).
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool eli()
@@ -156,7 +156,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Runs the native exit cleanup once the default domain was initialised by elz.
+    /// Runs the native exit cleanup once the default domain was initialised by RunLoadSteps.
     /// </summary>
     [SecurityCritical]
     internal static unsafe void emc()
@@ -168,7 +168,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Makes value the lock object: a new handle when HeapHandle holds none, else a new target.
+    /// Makes value the lock object: a new handle when LockObjectHandle holds none, else a new target.
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
@@ -177,7 +177,7 @@ internal partial class Module1
         ValueType stored = GetStoredValue();
         if (stored == null)
         {
-            HeapHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+            LockObjectHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
         }
         else
         {
@@ -187,7 +187,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The lock object, or null when HeapHandle holds no handle.
+    /// The lock object, or null when LockObjectHandle holds no handle.
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
@@ -202,7 +202,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Frees the lock object's handle and clears HeapHandle.
+    /// Frees the lock object's handle and clears LockObjectHandle.
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
@@ -212,7 +212,7 @@ internal partial class Module1
         if (stored != null)
         {
             ((GCHandle)stored).Free();
-            HeapHandle = null;
+            LockObjectHandle = null;
         }
     }
 
@@ -230,9 +230,9 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe void _exit_callback()
     {
-        fixed (uint* size = &bkv)
-        fixed (void*** end = &bky)
-        fixed (void*** begin = &bku)
+        fixed (uint* size = &__exit_list_size_m)
+        fixed (void*** end = &__onexitend_m)
+        fixed (void*** begin = &__onexitbegin_m)
         {
             _exit_callback_helper(size, end, begin);
         }
@@ -288,9 +288,9 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe int _atexit_m(delegate*<void> func)
     {
-        fixed (uint* size = &bkv)
-        fixed (void*** end = &bky)
-        fixed (void*** begin = &bku)
+        fixed (uint* size = &__exit_list_size_m)
+        fixed (void*** end = &__onexitend_m)
+        fixed (void*** begin = &__onexitbegin_m)
         {
             return _atexit_helper(func, size, end, begin);
         }

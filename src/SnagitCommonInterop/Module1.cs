@@ -1,6 +1,6 @@
 /*
  * Runs the mixed-mode module's load and unload steps and owns native memory that managed code
- * hands out. LoadNativeModule counts each load in bke and keeps a load error message in a GCHandle
+ * hands out. LoadNativeModule counts each load in LoadedDomainCount and keeps a load error message in a GCHandle
  * slot, so a failed load can undo the count and report why. OnUnloadEvent and RunNativeExitCleanup
  * run the exit callbacks and reset the native startup flags. Exit functions are kept in encoded,
  * growable HGlobal arrays that _atexit_helper extends under a monitor lock whose object lives as
@@ -335,20 +335,20 @@ internal partial class Module1
 
     /// <summary>
     /// Each Reset method below returns one piece of load or unload bookkeeping to its starting
-    /// value. With PendingCount at zero, OnUnloadEvent does nothing.
+    /// value. With UnloadEventsArmed at zero, OnUnloadEvent does nothing.
     /// </summary>
     internal static void ResetUnloadEventsArmed()
     {
-        PendingCount = 0;
+        UnloadEventsArmed = 0;
     }
 
     /// <summary>
-    /// Setting ProgressCount back to 0 lets the next OnUnloadEvent pass its Interlocked.Exchange
+    /// Setting UnloadEventRunning back to 0 lets the next OnUnloadEvent pass its Interlocked.Exchange
     /// gate again.
     /// </summary>
     internal static void ResetUnloadEventRunning()
     {
-        ProgressCount = 0;
+        UnloadEventRunning = 0;
     }
 
     internal static void ResetDomainInitialized()
@@ -430,13 +430,13 @@ internal partial class Module1
     [PrePrepareMethod]
     internal static void OnUnloadEvent(object A_0, EventArgs A_1)
     {
-        // Runs at most once while PendingCount is nonzero. Interlocked.Exchange sets ProgressCount
+        // Runs at most once while UnloadEventsArmed is nonzero. Interlocked.Exchange sets UnloadEventRunning
         // to 1, and only the caller that saw 0 goes on.
-        if (PendingCount != 0 && Interlocked.Exchange(ref ProgressCount, 1) == 0)
+        if (UnloadEventsArmed != 0 && Interlocked.Exchange(ref UnloadEventRunning, 1) == 0)
         {
             // The decrement is read before RunAppExitCallback, so emc runs after the callback and
-            // only for the last count: bke going from 1 to 0 triggers it, and 2 to 1 does not.
-            bool lastDomain = Interlocked.Decrement(ref bke) == 0;
+            // only for the last count: LoadedDomainCount going from 1 to 0 triggers it, and 2 to 1 does not.
+            bool lastDomain = Interlocked.Decrement(ref LoadedDomainCount) == 0;
             RunAppExitCallback();
             if (lastDomain)
             {
@@ -446,7 +446,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Undoes the bke increment made by LoadNativeModule and runs the exit callback. If that
+    /// Undoes the LoadedDomainCount increment made by LoadNativeModule and runs the exit callback. If that
     /// cleanup throws, the original load exception and the new one are rethrown together. A throw
     /// that is not an Exception is passed on as null.
     /// </summary>
@@ -457,7 +457,7 @@ internal partial class Module1
     {
         try
         {
-            bool lastDomain = Interlocked.Decrement(ref bke) == 0;
+            bool lastDomain = Interlocked.Decrement(ref LoadedDomainCount) == 0;
             RunAppExitCallback();
             if (lastDomain)
             {
@@ -489,7 +489,7 @@ internal partial class Module1
 
     /// <summary>
     /// Stores a generic error message first so that any failure reports something. Then it counts
-    /// this load in bke and calls elz.
+    /// this load in LoadedDomainCount and calls RunLoadSteps.
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
@@ -503,22 +503,22 @@ internal partial class Module1
             SetLoadErrorMessage((LanguageSupport*)languageSupport, "The C++ module failed to load.\n");
             // The increment sits in the finally of an empty try inside a constrained region, so a
             // thread abort cannot land between the increment and setting the flag. The flag then
-            // tells the catch blocks whether bke needs undoing.
+            // tells the catch blocks whether LoadedDomainCount needs undoing.
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
             }
             finally
             {
-                Interlocked.Increment(ref bke);
+                Interlocked.Increment(ref LoadedDomainCount);
                 incremented = true;
             }
-            elz(languageSupport);
+            RunLoadSteps(languageSupport);
         }
         catch (Exception loadException)
         {
-            // Only a load that reached the increment is undone. For example, bke goes from 0 to 1,
-            // elz throws, and ReleaseOnFailure brings it back to 0 and runs emc. The
+            // Only a load that reached the increment is undone. For example, LoadedDomainCount goes from 0 to 1,
+            // RunLoadSteps throws, and ReleaseOnFailure brings it back to 0 and runs emc. The
             // ModuleLoadException carries whatever message is in the slot at that moment.
             if (incremented)
             {
@@ -592,27 +592,27 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns a boxed GCHandle built from HeapHandle, or null when HeapHandle is null.
+    /// Returns a boxed GCHandle built from LockObjectHandle, or null when LockObjectHandle is null.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static unsafe ValueType GetStoredValue()
     {
-        if (HeapHandle != null)
+        if (LockObjectHandle != null)
         {
-            return GCHandle.FromIntPtr(new IntPtr(HeapHandle));
+            return GCHandle.FromIntPtr(new IntPtr(LockObjectHandle));
         }
         return null;
     }
 
     /// <summary>
-    /// Clears HeapHandle before passing the new value to emp.
+    /// Clears LockObjectHandle before passing the new value to emp.
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static unsafe void SetStoredValue(object value)
     {
-        HeapHandle = null;
+        LockObjectHandle = null;
         emp(value);
     }
 
@@ -625,8 +625,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// On first use it creates the lock object and resets ExitCode to 0 before counting, so the
-    /// first caller leaves ExitCode at 1. Each later call adds one.
+    /// On first use it creates the lock object and resets LockDepth to 0 before counting, so the
+    /// first caller leaves LockDepth at 1. Each later call adds one.
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
@@ -635,9 +635,9 @@ internal partial class Module1
         if (!HasStoredValue())
         {
             SetStoredValue(new object());
-            ExitCode = 0;
+            LockDepth = 0;
         }
-        ExitCode = ExitCode + 1;
+        LockDepth = LockDepth + 1;
     }
 
     /// <summary>
@@ -648,8 +648,8 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static void DecrementLockDepth()
     {
-        ExitCode = ExitCode - 1;
-        if (ExitCode == 0)
+        LockDepth = LockDepth - 1;
+        if (LockDepth == 0)
         {
             emr();
         }
@@ -811,9 +811,9 @@ internal partial class Module1
         if (EnsureStoredValue())
         {
             IntPtr block = Marshal.AllocHGlobal(128);
-            bku = (void**)EncodePointer(block.ToPointer());
-            bky = bku;
-            bkv = 32u;
+            __onexitbegin_m = (void**)EncodePointer(block.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32u;
             initialized = 1;
         }
         return initialized;
