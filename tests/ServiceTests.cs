@@ -215,7 +215,8 @@ namespace CommonInterop.Tests
         }
 
         // Every service slot takes this path (Store/Read/Has/Assign -> Replace -> retarget, Free); the toaster's
-        // runs through both the Module1.4 names and their Module1.5 twins (ReadToaster/FreeToaster/HasToasterRef/AssignToasterHandle/RetargetToaster).
+        // runs through both the Module1.ServiceSlots.cs names and their twins in Module1.SlotReplaceAndStdString.cs
+        // (ReadToaster/FreeToaster/HasToasterRef/AssignToasterHandle/RetargetToaster).
         [Fact]
         public void ServiceSlotKeepsReplacesAndFrees()
         {

@@ -277,7 +277,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// The destructors below tear down the non-trivial members in reverse order; the deleting
-	/// destructors in Module1.2 call them before freeing.
+	/// destructors in Module1.SettingsCopyAndStdMembers.cs call them before freeing.
 	/// </summary>
 	internal static unsafe void boq(CProgramOutputSettings* p)
 	{
