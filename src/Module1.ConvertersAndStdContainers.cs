@@ -441,7 +441,7 @@ internal partial class Module1
         ctt(b, _Val);
     }
 
-    internal static unsafe GeneratedClasses.CCaptionOptions* ctu(std.dt* b)
+    internal static unsafe GeneratedClasses.CCaptionOptions* GetSharedObject(std.dt* b)
     {
         return *(GeneratedClasses.CCaptionOptions**)b;
     }
@@ -451,12 +451,12 @@ internal partial class Module1
         return *(GeneratedClasses.CInteropColor**)b;
     }
 
-    internal static unsafe GeneratedClasses.CEffectSettingsShadow* ctw(std.dv* b)
+    internal static unsafe GeneratedClasses.CEffectSettingsShadow* GetSharedObject(std.dv* b)
     {
         return *(GeneratedClasses.CEffectSettingsShadow**)b;
     }
 
-    internal static unsafe GeneratedClasses.CEffectSettingsBorder* ctx(std.dw* b)
+    internal static unsafe GeneratedClasses.CEffectSettingsBorder* GetSharedObject(std.dw* b)
     {
         return *(GeneratedClasses.CEffectSettingsBorder**)b;
     }
@@ -616,7 +616,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void cuh(std.dq* b, ATL.CStringW* _First, ATL.CStringW* _Last, ATL.CStringW* _Dest, std.dp _0)
+    internal static unsafe void CopyRelocateElements(std.dq* b, ATL.CStringW* _First, ATL.CStringW* _Last, ATL.CStringW* _Dest, std.dp _0)
     {
         buv(_First, _Last, _Dest, (std.ec*)b);
     }
@@ -680,12 +680,12 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe ATL.CStringW* cup(ATL.CStringW* _Arg)
+    internal static unsafe ATL.CStringW* PassThroughString(ATL.CStringW* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe ATL.CStringW* cuq(ATL.CStringW* _Arg)
+    internal static unsafe ATL.CStringW* PassThroughStringAlt(ATL.CStringW* _Arg)
     {
         return _Arg;
     }
@@ -826,7 +826,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void cvh(std.dt* b, std.dt* _Right)
+    internal static unsafe void MoveSharedFrom(std.dt* b, std.dt* _Right)
     {
         *(int*)b = *(int*)_Right;
         *(int*)((IntPtr)b + 4) = *(int*)((IntPtr)_Right + 4);
@@ -834,7 +834,7 @@ internal partial class Module1
         *(int*)((IntPtr)_Right + 4) = 0;
     }
 
-    internal static unsafe void cvi(std.du* b, std.du* _Right)
+    internal static unsafe void MoveSharedFrom(std.du* b, std.du* _Right)
     {
         *(int*)b = *(int*)_Right;
         *(int*)((IntPtr)b + 4) = *(int*)((IntPtr)_Right + 4);
@@ -842,7 +842,7 @@ internal partial class Module1
         *(int*)((IntPtr)_Right + 4) = 0;
     }
 
-    internal static unsafe void cvj(std.dv* b, std.dv* _Right)
+    internal static unsafe void MoveSharedFrom(std.dv* b, std.dv* _Right)
     {
         *(int*)b = *(int*)_Right;
         *(int*)((IntPtr)b + 4) = *(int*)((IntPtr)_Right + 4);
@@ -850,7 +850,7 @@ internal partial class Module1
         *(int*)((IntPtr)_Right + 4) = 0;
     }
 
-    internal static unsafe void cvk(std.dw* b, std.dw* _Right)
+    internal static unsafe void MoveSharedFrom(std.dw* b, std.dw* _Right)
     {
         *(int*)b = *(int*)_Right;
         *(int*)((IntPtr)b + 4) = *(int*)((IntPtr)_Right + 4);
@@ -869,7 +869,7 @@ internal partial class Module1
         return (GeneratedEnums.Direction.Direction*)((byte*)_Dest + num);
     }
 
-    internal static unsafe void cvn(std.dq* b, ATL.CStringW* _0, ATL.CStringW* _1)
+    internal static unsafe void OrphanRangeNoOp(std.dq* b, ATL.CStringW* _0, ATL.CStringW* _1)
     {
     }
 
@@ -902,7 +902,7 @@ internal partial class Module1
         return (GeneratedEnums.Direction.Direction*)((byte*)_Dest + num);
     }
 
-    internal static unsafe void cvz(std.el* b, std.el* _Right)
+    internal static unsafe void MoveSharedFrom(std.el* b, std.el* _Right)
     {
         *(int*)b = *(int*)_Right;
         *(int*)((IntPtr)b + 4) = *(int*)((IntPtr)_Right + 4);
@@ -946,31 +946,31 @@ internal partial class Module1
     /// <summary>
     /// Stores the pointer and count block as given. Any count adjustment must happen in the caller.
     /// </summary>
-    internal static unsafe void cxe(std.el* b, GeneratedClasses.CEffectColorReplacement* _Other_ptr, std._Ref_count_base* _Other_rep)
+    internal static unsafe void SetSharedPointerAndCountAlt(std.el* b, GeneratedClasses.CEffectColorReplacement* _Other_ptr, std._Ref_count_base* _Other_rep)
     {
         *(int*)b = (int)_Other_ptr;
         *(int*)((IntPtr)b + 4) = (int)_Other_rep;
     }
 
-    internal static unsafe void cxf(std.dt* b, GeneratedClasses.CCaptionOptions* _Other_ptr, std._Ref_count_base* _Other_rep)
+    internal static unsafe void SetSharedPointerAndCountAlt(std.dt* b, GeneratedClasses.CCaptionOptions* _Other_ptr, std._Ref_count_base* _Other_rep)
     {
         *(int*)b = (int)_Other_ptr;
         *(int*)((IntPtr)b + 4) = (int)_Other_rep;
     }
 
-    internal static unsafe void cxg(std.du* b, GeneratedClasses.CInteropColor* _Other_ptr, std._Ref_count_base* _Other_rep)
+    internal static unsafe void SetSharedPointerAndCountAlt(std.du* b, GeneratedClasses.CInteropColor* _Other_ptr, std._Ref_count_base* _Other_rep)
     {
         *(int*)b = (int)_Other_ptr;
         *(int*)((IntPtr)b + 4) = (int)_Other_rep;
     }
 
-    internal static unsafe void cxh(std.dv* b, GeneratedClasses.CEffectSettingsShadow* _Other_ptr, std._Ref_count_base* _Other_rep)
+    internal static unsafe void SetSharedPointerAndCountAlt(std.dv* b, GeneratedClasses.CEffectSettingsShadow* _Other_ptr, std._Ref_count_base* _Other_rep)
     {
         *(int*)b = (int)_Other_ptr;
         *(int*)((IntPtr)b + 4) = (int)_Other_rep;
     }
 
-    internal static unsafe void cxi(std.dw* b, GeneratedClasses.CEffectSettingsBorder* _Other_ptr, std._Ref_count_base* _Other_rep)
+    internal static unsafe void SetSharedPointerAndCountAlt(std.dw* b, GeneratedClasses.CEffectSettingsBorder* _Other_ptr, std._Ref_count_base* _Other_rep)
     {
         *(int*)b = (int)_Other_ptr;
         *(int*)((IntPtr)b + 4) = (int)_Other_rep;

@@ -175,7 +175,7 @@ internal partial class Module1
         return Module1.cyy(ptr);
     }
 
-    internal static unsafe void cyn(std.kh* b)
+    internal static unsafe void DestroyFunctionBase(std.kh* b)
     {
         Module1.TidyFunction(b);
     }
@@ -299,14 +299,14 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool czd(std.kh* b)
+    internal static unsafe bool IsFunctionEmpty(std.kh* b)
     {
         // True when the offset-36 field is zero. This is the opposite sense of cyo on the same
         // offset.
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.kh* cze(std.kh* b)
+    internal static unsafe std.kh* ConstructEmptyFunctionBase(std.kh* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
@@ -357,13 +357,13 @@ internal partial class Module1
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.kn* czi(std.kh* b)
+    internal static unsafe std.kn* GetFunctionImpl(std.kh* b)
     {
         return (std.kn*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool czj(std.kh* b)
+    internal static unsafe bool IsFunctionImplLocal(std.kh* b)
     {
         // True when the offset-36 field points back at the object itself.
         return *(int*) ((byte*) b + 36) == (int) b;
@@ -377,17 +377,17 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void* czn(std.kh* b)
+    internal static unsafe void* GetFunctionStorage(std.kh* b)
     {
         return b;
     }
 
-    internal static unsafe void* ers(std.kh* b)
+    internal static unsafe void* GetFunctionStorageConst(std.kh* b)
     {
         return b;
     }
 
-    internal static unsafe std.kh* czq(std.kh* _Arg)
+    internal static unsafe std.kh* ForwardArg(std.kh* _Arg)
     {
         return _Arg;
     }
@@ -538,52 +538,52 @@ internal partial class Module1
         Module1.TidyFunction((std.mq*) b);
     }
 
-    internal static unsafe void dbv(std.mq* b)
+    internal static unsafe void DestroyFunctionBase(std.mq* b)
     {
         Module1.TidyFunction(b);
     }
 
-    internal static unsafe void dby(std.mm* b)
+    internal static unsafe void DestroyFunctionBase(std.mm* b)
     {
         Module1.TidyFunction(b);
     }
 
-    internal static unsafe void dbz(std.mk* b)
+    internal static unsafe void DestroyFunctionBase(std.mk* b)
     {
         Module1.TidyFunction(b);
     }
 
-    internal static unsafe void dca(std.mi* b)
+    internal static unsafe void DestroyFunctionBase(std.mi* b)
     {
         Module1.TidyFunction(b);
     }
 
-    internal static unsafe void dcd(std.me* b)
+    internal static unsafe void DestroyFunctionBase(std.me* b)
     {
         Module1.TidyFunction(b);
     }
 
-    internal static unsafe void dce(std.mc* b)
+    internal static unsafe void DestroyFunctionBase(std.mc* b)
     {
         Module1.TidyFunction(b);
     }
 
-    internal static unsafe void dch(std.ly* b)
+    internal static unsafe void DestroyFunctionBase(std.ly* b)
     {
         Module1.TidyFunction(b);
     }
 
-    internal static unsafe void dcq(std.ln* b)
+    internal static unsafe void DestroyFunctionBase(std.ln* b)
     {
         Module1.TidyFunction(b);
     }
 
-    internal static unsafe void dct(std.lj* b)
+    internal static unsafe void DestroyFunctionBase(std.lj* b)
     {
         Module1.TidyFunction(b);
     }
 
-    internal static unsafe void dcy(std.ld* b)
+    internal static unsafe void DestroyFunctionBase(std.ld* b)
     {
         Module1.TidyFunction(b);
     }
@@ -907,24 +907,24 @@ internal partial class Module1
     /// object itself (checked by the "== (int) b" tests), or may point elsewhere. The setter stores
     /// _Ptr unchanged.
     /// </summary>
-    internal static unsafe void dhn(std.mq* b, std.pp* _Ptr)
+    internal static unsafe void SetFunctionImpl(std.mq* b, std.pp* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.pp* dho(std.mq* b)
+    internal static unsafe std.pp* GetFunctionImpl(std.mq* b)
     {
         return (std.pp*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dhp(std.mq* b)
+    internal static unsafe bool IsFunctionImplLocal(std.mq* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dhs(std.mq* b)
+    internal static unsafe bool IsFunctionEmpty(std.mq* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
@@ -932,7 +932,7 @@ internal partial class Module1
     /// <summary>
     /// Resets the offset-36 pointer to null, so the matching "== 0" check then returns true.
     /// </summary>
-    internal static unsafe std.mq* dht(std.mq* b)
+    internal static unsafe std.mq* ConstructEmptyFunctionBase(std.mq* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
@@ -958,85 +958,85 @@ internal partial class Module1
         return (GeneratedClasses.IDotNetAppUtils**) b;
     }
 
-    internal static unsafe void dhy(std.mm* b, std.ps* _Ptr)
+    internal static unsafe void SetFunctionImpl(std.mm* b, std.ps* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.ps* dhz(std.mm* b)
+    internal static unsafe std.ps* GetFunctionImpl(std.mm* b)
     {
         return (std.ps*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dia(std.mm* b)
+    internal static unsafe bool IsFunctionImplLocal(std.mm* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool did(std.mm* b)
+    internal static unsafe bool IsFunctionEmpty(std.mm* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.mm* die(std.mm* b)
+    internal static unsafe std.mm* ConstructEmptyFunctionBase(std.mm* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
     }
 
-    internal static unsafe void dif(std.mk* b, std.pt* _Ptr)
+    internal static unsafe void SetFunctionImpl(std.mk* b, std.pt* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.pt* dig(std.mk* b)
+    internal static unsafe std.pt* GetFunctionImpl(std.mk* b)
     {
         return (std.pt*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dih(std.mk* b)
+    internal static unsafe bool IsFunctionImplLocal(std.mk* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dik(std.mk* b)
+    internal static unsafe bool IsFunctionEmpty(std.mk* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.mk* dil(std.mk* b)
+    internal static unsafe std.mk* ConstructEmptyFunctionBase(std.mk* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
     }
 
-    internal static unsafe void dim(std.mi* b, std.pu* _Ptr)
+    internal static unsafe void SetFunctionImpl(std.mi* b, std.pu* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.pu* din(std.mi* b)
+    internal static unsafe std.pu* GetFunctionImpl(std.mi* b)
     {
         return (std.pu*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dio(std.mi* b)
+    internal static unsafe bool IsFunctionImplLocal(std.mi* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dir(std.mi* b)
+    internal static unsafe bool IsFunctionEmpty(std.mi* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.mi* dis(std.mi* b)
+    internal static unsafe std.mi* ConstructEmptyFunctionBase(std.mi* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
@@ -1062,57 +1062,57 @@ internal partial class Module1
         return (GeneratedClasses.IWindowUtil**) b;
     }
 
-    internal static unsafe void dix(std.me* b, std.px* _Ptr)
+    internal static unsafe void SetFunctionImpl(std.me* b, std.px* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.px* diy(std.me* b)
+    internal static unsafe std.px* GetFunctionImpl(std.me* b)
     {
         return (std.px*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool diz(std.me* b)
+    internal static unsafe bool IsFunctionImplLocal(std.me* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djc(std.me* b)
+    internal static unsafe bool IsFunctionEmpty(std.me* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.me* djd(std.me* b)
+    internal static unsafe std.me* ConstructEmptyFunctionBase(std.me* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
     }
 
-    internal static unsafe void dje(std.mc* b, std.py* _Ptr)
+    internal static unsafe void SetFunctionImpl(std.mc* b, std.py* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.py* djf(std.mc* b)
+    internal static unsafe std.py* GetFunctionImpl(std.mc* b)
     {
         return (std.py*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djg(std.mc* b)
+    internal static unsafe bool IsFunctionImplLocal(std.mc* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djj(std.mc* b)
+    internal static unsafe bool IsFunctionEmpty(std.mc* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.mc* djk(std.mc* b)
+    internal static unsafe std.mc* ConstructEmptyFunctionBase(std.mc* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;
@@ -1138,29 +1138,29 @@ internal partial class Module1
         return (GeneratedClasses.IOutputManagerInterop**) b;
     }
 
-    internal static unsafe void djp(std.ly* b, std.qb* _Ptr)
+    internal static unsafe void SetFunctionImpl(std.ly* b, std.qb* _Ptr)
     {
         *(int*) ((byte*) b + 36) = (int) _Ptr;
     }
 
-    internal static unsafe std.qb* djq(std.ly* b)
+    internal static unsafe std.qb* GetFunctionImpl(std.ly* b)
     {
         return (std.qb*) *(int*) ((byte*) b + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djr(std.ly* b)
+    internal static unsafe bool IsFunctionImplLocal(std.ly* b)
     {
         return *(int*) ((byte*) b + 36) == (int) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dju(std.ly* b)
+    internal static unsafe bool IsFunctionEmpty(std.ly* b)
     {
         return *(int*) ((byte*) b + 36) == 0;
     }
 
-    internal static unsafe std.ly* djv(std.ly* b)
+    internal static unsafe std.ly* ConstructEmptyFunctionBase(std.ly* b)
     {
         *(int*) ((byte*) b + 36) = 0;
         return b;

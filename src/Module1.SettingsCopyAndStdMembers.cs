@@ -487,28 +487,28 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe dt* bqg(dt* self)
+	internal static unsafe dt* ConstructEmptyShared(dt* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
 		return self;
 	}
 
-	internal static unsafe du* bqh(du* self)
+	internal static unsafe du* ConstructEmptyShared(du* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
 		return self;
 	}
 
-	internal static unsafe dv* bqi(dv* self)
+	internal static unsafe dv* ConstructEmptyShared(dv* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
 		return self;
 	}
 
-	internal static unsafe dw* bqj(dw* self)
+	internal static unsafe dw* ConstructEmptyShared(dw* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
@@ -520,22 +520,22 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe CStringW** bql(dq* self)
+	internal static unsafe CStringW** VectorLastField(dq* self)
 	{
 		return (CStringW**)((long)self + 4L);
 	}
 
-	internal static unsafe CStringW** eqd(dq* self)
+	internal static unsafe CStringW** VectorLastFieldAlt(dq* self)
 	{
 		return (CStringW**)((long)self + 4L);
 	}
 
-	internal static unsafe CStringW** bqm(dq* self)
+	internal static unsafe CStringW** VectorFirstField(dq* self)
 	{
 		return (CStringW**)self;
 	}
 
-	internal static unsafe CStringW** eqe(dq* self)
+	internal static unsafe CStringW** VectorFirstFieldAlt(dq* self)
 	{
 		return (CStringW**)self;
 	}
@@ -549,7 +549,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe dq* bqp(dq* self)
+	internal static unsafe dq* ZeroVectorPointers(dq* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
@@ -624,22 +624,22 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe Direction** bqu(dr* self)
+	internal static unsafe Direction** VectorLastField(dr* self)
 	{
 		return (Direction**)((long)self + 4L);
 	}
 
-	internal static unsafe Direction** eqg(dr* self)
+	internal static unsafe Direction** VectorLastFieldAlt(dr* self)
 	{
 		return (Direction**)((long)self + 4L);
 	}
 
-	internal static unsafe Direction** bqv(dr* self)
+	internal static unsafe Direction** VectorFirstField(dr* self)
 	{
 		return (Direction**)self;
 	}
 
-	internal static unsafe Direction** eqh(dr* self)
+	internal static unsafe Direction** VectorFirstFieldAlt(dr* self)
 	{
 		return (Direction**)self;
 	}
@@ -653,7 +653,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe dr* bqy(dr* self)
+	internal static unsafe dr* ZeroVectorPointers(dr* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
@@ -708,22 +708,22 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe el** brd(ds* self)
+	internal static unsafe el** VectorLastField(ds* self)
 	{
 		return (el**)((long)self + 4L);
 	}
 
-	internal static unsafe el** eqj(ds* self)
+	internal static unsafe el** VectorLastFieldAlt(ds* self)
 	{
 		return (el**)((long)self + 4L);
 	}
 
-	internal static unsafe el** bre(ds* self)
+	internal static unsafe el** VectorFirstField(ds* self)
 	{
 		return (el**)self;
 	}
 
-	internal static unsafe el** eqk(ds* self)
+	internal static unsafe el** VectorFirstFieldAlt(ds* self)
 	{
 		return (el**)self;
 	}
@@ -737,7 +737,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe ds* brh(ds* self)
+	internal static unsafe ds* ZeroVectorPointers(ds* self)
 	{
 		*(int*)self = 0;
 		*(int*)((long)self + 4L) = 0;
@@ -801,7 +801,7 @@ internal partial class Module1
 		return (uint)((*(int*)((long)self + 4L) - *(int*)self) >> 3);
 	}
 
-	internal static unsafe void brl(dt* self)
+	internal static unsafe void DropSharedOwner(dt* self)
 	{
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
@@ -824,7 +824,7 @@ internal partial class Module1
 		*(int*)((long)_Other + 4L) = (int)storedControlBlock;
 	}
 
-	internal static unsafe void brn(du* self)
+	internal static unsafe void DropSharedOwner(du* self)
 	{
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
@@ -843,7 +843,7 @@ internal partial class Module1
 		*(int*)((long)_Other + 4L) = (int)storedControlBlock;
 	}
 
-	internal static unsafe void brp(dv* self)
+	internal static unsafe void DropSharedOwner(dv* self)
 	{
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
@@ -862,7 +862,7 @@ internal partial class Module1
 		*(int*)((long)_Other + 4L) = (int)storedControlBlock;
 	}
 
-	internal static unsafe void brr(dw* self)
+	internal static unsafe void DropSharedOwner(dw* self)
 	{
 		uint controlBlock = (uint)*(int*)((long)self + 4L);
 		if (controlBlock != 0)
@@ -886,17 +886,17 @@ internal partial class Module1
 		return (ec*)self;
 	}
 
-	internal static unsafe CStringW** bru(dq* self)
+	internal static unsafe CStringW** VectorEndField(dq* self)
 	{
 		return (CStringW**)((long)self + 8L);
 	}
 
-	internal static unsafe dq* brv(dq* self)
+	internal static unsafe dq* VectorData(dq* self)
 	{
 		return (dq*)self;
 	}
 
-	internal static unsafe dq* eqo(dq* self)
+	internal static unsafe dq* VectorDataAlt(dq* self)
 	{
 		return (dq*)self;
 	}
@@ -906,7 +906,7 @@ internal partial class Module1
 		return (ec*)self;
 	}
 
-	internal static unsafe void brw(dq* self)
+	internal static unsafe void VectorNoOp(dq* self)
 	{
 	}
 
@@ -914,7 +914,7 @@ internal partial class Module1
 	/// Destroys the elements in [_First, _Last) one 4-byte step at a time without freeing storage.
 	/// An empty range does nothing.
 	/// </summary>
-	internal static unsafe void bry(dq* self, CStringW* _First, CStringW* _Last)
+	internal static unsafe void DestroyVectorRange(dq* self, CStringW* _First, CStringW* _Last)
 	{
 		for (CStringW* current = _First; current != _Last; current = (CStringW*)((long)current + 4))
 		{

@@ -16,7 +16,7 @@ internal partial class Module1 {
     /// layout assumes a 32-bit process. The handle must later be freed, or the object is never
     /// collected.
     /// </summary>
-    internal static unsafe ShareHistoryHandle* cok(ShareHistoryHandle* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop t) {
+    internal static unsafe ShareHistoryHandle* WriteShareHistory(ShareHistoryHandle* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop t) {
         IntPtr handle;
         handle = (IntPtr)GCHandle.Alloc((object)t);
         *(int*)self = (int)handle.ToPointer();
@@ -27,7 +27,7 @@ internal partial class Module1 {
     /// Reports whether the handle in self currently points to an object; a null target gives false.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool col(msclr.ShareHistoryRoot* self) {
+    internal static unsafe bool HasShareHistoryRef(msclr.ShareHistoryRoot* self) {
         byte hasValue;
         if (ReadShareHistory((ShareHistoryHandle*)self) == null) {
             hasValue = 0;
@@ -41,7 +41,7 @@ internal partial class Module1 {
     /// Assignment operator: replaces the held object through ReplaceShareHistory and returns
     /// self so calls can chain.
     /// </summary>
-    internal static unsafe msclr.ShareHistoryRoot* com(msclr.ShareHistoryRoot* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop _right) {
+    internal static unsafe msclr.ShareHistoryRoot* AssignShareHistoryHandle(msclr.ShareHistoryRoot* self, SnagitCommonDotNet.ShareHistory.IShareHistoryInterop _right) {
         ReplaceShareHistory(self, _right);
         return self;
     }
@@ -66,7 +66,7 @@ internal partial class Module1 {
         *(int*)self = 0;
     }
 
-    internal static unsafe ToasterHandle* cop(ToasterHandle* self, SnagitCommonDotNet.IToasterInterop t) {
+    internal static unsafe ToasterHandle* WriteToaster(ToasterHandle* self, SnagitCommonDotNet.IToasterInterop t) {
         IntPtr handle;
         handle = (IntPtr)GCHandle.Alloc((object)t);
         *(int*)self = (int)handle.ToPointer();
@@ -442,19 +442,19 @@ internal partial class Module1 {
     /// Reads the first word of self as a raw native pointer; no reference count or ownership
     /// changes hands.
     /// </summary>
-    internal static unsafe GeneratedClasses.ITrackerbirdController* cpq(std.SlotFw* self) {
+    internal static unsafe GeneratedClasses.ITrackerbirdController* GetTrackerbirdController(std.SlotFw* self) {
         return (GeneratedClasses.ITrackerbirdController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IProgramOutputManagerController* cpr(std.SlotFx* self) {
+    internal static unsafe GeneratedClasses.IProgramOutputManagerController* GetProgramOutputManagerController(std.SlotFx* self) {
         return (GeneratedClasses.IProgramOutputManagerController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IFeatureSwitchController* cps(std.SlotFy* self) {
+    internal static unsafe GeneratedClasses.IFeatureSwitchController* GetFeatureSwitchController(std.SlotFy* self) {
         return (GeneratedClasses.IFeatureSwitchController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IOutputController* cpt(std.SlotFz* self) {
+    internal static unsafe GeneratedClasses.IOutputController* GetOutputController(std.SlotFz* self) {
         return (GeneratedClasses.IOutputController*)(*(int*)self);
     }
 
@@ -470,67 +470,67 @@ internal partial class Module1 {
         return self;
     }
 
-    internal static unsafe GeneratedClasses.IImportController* cpv(std.SlotGa* self) {
+    internal static unsafe GeneratedClasses.IImportController* GetImportController(std.SlotGa* self) {
         return (GeneratedClasses.IImportController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IBuiltInOutputHandler* cpw(std.SlotGb* self) {
+    internal static unsafe GeneratedClasses.IBuiltInOutputHandler* GetBuiltInOutputHandler(std.SlotGb* self) {
         return (GeneratedClasses.IBuiltInOutputHandler*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IAppUtilsController* cpx(std.SlotGc* self) {
+    internal static unsafe GeneratedClasses.IAppUtilsController* GetAppUtilsController(std.SlotGc* self) {
         return (GeneratedClasses.IAppUtilsController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IIPCNotifyController* cpy(std.SlotGd* self) {
+    internal static unsafe GeneratedClasses.IIPCNotifyController* GetIPCNotifyController(std.SlotGd* self) {
         return (GeneratedClasses.IIPCNotifyController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IRedirect* cpz(std.SlotGe* self) {
+    internal static unsafe GeneratedClasses.IRedirect* GetRedirect(std.SlotGe* self) {
         return (GeneratedClasses.IRedirect*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IAboutDialogController* cqa(std.SlotGf* self) {
+    internal static unsafe GeneratedClasses.IAboutDialogController* GetAboutDialogController(std.SlotGf* self) {
         return (GeneratedClasses.IAboutDialogController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IAboutDialogController* cqm(std.SlotGf* self) {
+    internal static unsafe GeneratedClasses.IAboutDialogController* GetAboutDialogControllerAlt(std.SlotGf* self) {
         return (GeneratedClasses.IAboutDialogController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IRedirect* cqn(std.SlotGe* self) {
+    internal static unsafe GeneratedClasses.IRedirect* GetRedirectAlt(std.SlotGe* self) {
         return (GeneratedClasses.IRedirect*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IIPCNotifyController* cqo(std.SlotGd* self) {
+    internal static unsafe GeneratedClasses.IIPCNotifyController* GetIPCNotifyControllerAlt(std.SlotGd* self) {
         return (GeneratedClasses.IIPCNotifyController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IAppUtilsController* cqp(std.SlotGc* self) {
+    internal static unsafe GeneratedClasses.IAppUtilsController* GetAppUtilsControllerAlt(std.SlotGc* self) {
         return (GeneratedClasses.IAppUtilsController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IBuiltInOutputHandler* cqq(std.SlotGb* self) {
+    internal static unsafe GeneratedClasses.IBuiltInOutputHandler* GetBuiltInOutputHandlerAlt(std.SlotGb* self) {
         return (GeneratedClasses.IBuiltInOutputHandler*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IImportController* cqr(std.SlotGa* self) {
+    internal static unsafe GeneratedClasses.IImportController* GetImportControllerAlt(std.SlotGa* self) {
         return (GeneratedClasses.IImportController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IOutputController* cqs(std.SlotFz* self) {
+    internal static unsafe GeneratedClasses.IOutputController* GetOutputControllerAlt(std.SlotFz* self) {
         return (GeneratedClasses.IOutputController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IFeatureSwitchController* cqt(std.SlotFy* self) {
+    internal static unsafe GeneratedClasses.IFeatureSwitchController* GetFeatureSwitchControllerAlt(std.SlotFy* self) {
         return (GeneratedClasses.IFeatureSwitchController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.IProgramOutputManagerController* cqu(std.SlotFx* self) {
+    internal static unsafe GeneratedClasses.IProgramOutputManagerController* GetProgramOutputManagerControllerAlt(std.SlotFx* self) {
         return (GeneratedClasses.IProgramOutputManagerController*)(*(int*)self);
     }
 
-    internal static unsafe GeneratedClasses.ITrackerbirdController* cqv(std.SlotFw* self) {
+    internal static unsafe GeneratedClasses.ITrackerbirdController* GetTrackerbirdControllerAlt(std.SlotFw* self) {
         return (GeneratedClasses.ITrackerbirdController*)(*(int*)self);
     }
 
@@ -538,12 +538,12 @@ internal partial class Module1 {
     /// Stores the object pointer at offset 0 and its reference-count block at offset 4, the same
     /// two-word layout cpu zeroes.
     /// </summary>
-    internal static unsafe void crc(std.SlotGh* self, GeneratedClasses.CStringListContainer* _Px, std._Ref_count_base* _Rx) {
+    internal static unsafe void SetSharedPointerAndBlock(std.SlotGh* self, GeneratedClasses.CStringListContainer* _Px, std._Ref_count_base* _Rx) {
         *(int*)self = (int)_Px;
         *(int*)((int)self + 4) = (int)_Rx;
     }
 
-    internal static unsafe void crd(std.SlotGh* self, GeneratedClasses.CStringListContainer* _Other_ptr, std._Ref_count_base* _Other_rep) {
+    internal static unsafe void SetSharedPointerAndBlockAlt(std.SlotGh* self, GeneratedClasses.CStringListContainer* _Other_ptr, std._Ref_count_base* _Other_rep) {
         *(int*)self = (int)_Other_ptr;
         *(int*)((int)self + 4) = (int)_Other_rep;
     }

@@ -10,14 +10,14 @@ using I4 = System.Int32;
 
 internal partial class Module1
 {
-internal unsafe static Direction** bse (dr* b) { return (Direction**) ((IntPtr) b + 8); }
+internal unsafe static Direction** VectorCapacityEndField (dr* b) { return (Direction**) ((IntPtr) b + 8); }
 
 internal unsafe static dr* bsf (dr* b) { return (dr*) b; }
 
 internal unsafe static dr* eqr (dr* b) { return (dr*) b; }
 internal unsafe static eg* eqi (dr* b) { return (eg*) b; }
 
-internal unsafe static void bsg(dr* b) { }
+internal unsafe static void VectorNoOp(dr* b) { }
 
 internal unsafe static void bsi (dr* b, Direction* _First, Direction* _Last) {}
 
@@ -44,14 +44,14 @@ internal unsafe static void bsm (eg* b, Direction* _Ptr, uint _Count) {
 
 internal unsafe static ej* bsn (ds* b) { return (ej*) b; }
 
-internal unsafe static el** bso (ds* b) { return (el**) ((IntPtr) b + 8); }
+internal unsafe static el** VectorCapacityEndField (ds* b) { return (el**) ((IntPtr) b + 8); }
 
 internal unsafe static ds* bsp (ds* b) { return (ds*) b; }
 
 internal unsafe static ds* equ (ds* b) { return (ds*) b; }
 internal unsafe static ej* eql (ds* b) { return (ej*) b; }
 
-internal unsafe static void bsq (ds* b) { }
+internal unsafe static void VectorNoOp (ds* b) { }
 
 /// <summary>
 /// Walks 8-byte entries, reading the second word of each, and passes every nonzero one to
@@ -92,7 +92,7 @@ internal unsafe static void bsw (ej* b, el* _Ptr, uint _Count) {
 /// Swaps only the first two 32-bit words of the two objects. The rest of each object is left as it
 /// is.
 /// </summary>
-internal unsafe static void bsx (dt* b, dt* _Right) {
+internal unsafe static void SwapSharedBase (dt* b, dt* _Right) {
     I4 _Ptr;
     _Ptr = *(I4*) b;
     *(I4*) b = *(I4*) _Right;
@@ -102,7 +102,7 @@ internal unsafe static void bsx (dt* b, dt* _Right) {
     *(I4*) ((IntPtr) _Right + 4) = _Ptr;
 }
 
-internal unsafe static void bsy (du* b, du* _Right) {
+internal unsafe static void SwapSharedBase (du* b, du* _Right) {
     I4 _Ptr;
     _Ptr = *(I4*) b;
     *(I4*) b = *(I4*) _Right;
@@ -112,7 +112,7 @@ internal unsafe static void bsy (du* b, du* _Right) {
     *(I4*) ((IntPtr) _Right + 4) = _Ptr;
 }
 
-internal unsafe static void bsz (dv* b, dv* _Right) {
+internal unsafe static void SwapSharedBase (dv* b, dv* _Right) {
     I4 _Ptr;
     _Ptr = *(I4*) b;
     *(I4*) b = *(I4*) _Right;
@@ -122,7 +122,7 @@ internal unsafe static void bsz (dv* b, dv* _Right) {
     *(I4*) ((IntPtr) _Right + 4) = _Ptr;
 }
 
-internal unsafe static void bta (dw* b, dw* _Right) {
+internal unsafe static void SwapSharedBase (dw* b, dw* _Right) {
     I4 _Ptr;
     _Ptr = *(I4*) b;
     *(I4*) b = *(I4*) _Right;
@@ -137,7 +137,7 @@ internal unsafe static dq* eqv (dq* b) { return (dq*) b; }
 internal unsafe static ec* eqm (dq* b) { return (ec*) b; }
 internal unsafe static uint btc (ec* A_0) { return 1073741823U; }
 
-internal unsafe static CStringW** eqn (dq* b) { return (CStringW**) ((IntPtr) b + 8); }
+internal unsafe static CStringW** VectorCapacityEndFieldAlt (dq* b) { return (CStringW**) ((IntPtr) b + 8); }
 
 internal unsafe static dr* btd (dr* b) { return (dr*) b; }
 
@@ -146,7 +146,7 @@ internal unsafe static eg* eqp (dr* b) { return (eg*) b; }
 
 internal unsafe static uint bte (eg* A_0) { return 1073741823U; }
 
-internal unsafe static Direction** eqq (dr* b) { return (Direction**) ((IntPtr) b + 8); }
+internal unsafe static Direction** VectorCapacityEndFieldAlt (dr* b) { return (Direction**) ((IntPtr) b + 8); }
 
 internal unsafe static ds* btf (ds* b) { return (ds*) b; }
 
@@ -155,11 +155,11 @@ internal unsafe static ej* eqs (ds* b) { return (ej*) b; }
 
 internal unsafe static uint btg (ej* A_0) { return 536870911U; }
 
-internal unsafe static el** eqt (ds* b) { return (el**) ((IntPtr) b + 8); }
+internal unsafe static el** VectorCapacityEndFieldAlt (ds* b) { return (el**) ((IntPtr) b + 8); }
 
 internal unsafe static dq* bth (dq* _Val) { return _Val; }
 
-internal unsafe static void bti (dq* b, CStringW* _First, CStringW* _Last) {
+internal unsafe static void AssignRange (dq* b, CStringW* _First, CStringW* _Last) {
     forward_iterator_tag _Cat;
     AssignForwardRange (b, _First, _Last, _Cat);
 }
@@ -167,14 +167,14 @@ internal unsafe static void bti (dq* b, CStringW* _First, CStringW* _Last) {
 /// All three header words are zeroed, so start, end and capacity end are null. Size and capacity
 /// then both compute to 0.
 /// </summary>
-internal unsafe static dq* btj (dq* b, ec* _Al) { 
+internal unsafe static dq* ConstructEmptyVector (dq* b, ec* _Al) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
     return b;
 }
 
-internal unsafe static CStringW* btk (dq* b, CStringW* _First, CStringW* _Last, CStringW* _Dest) { 
+internal unsafe static CStringW* UninitializedCopy (dq* b, CStringW* _First, CStringW* _Last, CStringW* _Dest) { 
     return buv (_First, _Last, _Dest, (ec*) b);
 }
 internal unsafe static dr* btl (dr* _Val) { return _Val; }
@@ -183,7 +183,7 @@ internal unsafe static void btm (dr* b, Direction* _First, Direction* _Last) {
     forward_iterator_tag _Cat;
     bux (b, _First, _Last, _Cat);
 }
-internal unsafe static dr* btn (dr* b, eg* _Al) { 
+internal unsafe static dr* ConstructEmptyVector (dr* b, eg* _Al) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -205,7 +205,7 @@ internal unsafe static void btq (ds* b, el* _First, el* _Last) {
     forward_iterator_tag _Cat;
     bvc (b, _First, _Last, _Cat);
 }
-internal unsafe static ds* btr (ds* b, ej* _Al) { 
+internal unsafe static ds* ConstructEmptyVector (ds* b, ej* _Al) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -216,21 +216,21 @@ internal unsafe static el* bts (ds* b, el* _First, el* _Last, el* _Dest) {
     return bvf (_First, _Last, _Dest, (ej*) b);
 }
 internal unsafe static void btx (ec* _Left, ec* _Right) { }
-internal unsafe static dq* bty (dq* b, _Zero_then_variadic_args_t A_0) { 
+internal unsafe static dq* ConstructEmptyVectorPair (dq* b, _Zero_then_variadic_args_t A_0) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
     return b;
 }
 internal unsafe static void btz (eg* _Left, eg* _Right) { }
-internal unsafe static dr* bua (dr* b, _Zero_then_variadic_args_t A_0) { 
+internal unsafe static dr* ConstructEmptyVectorPair (dr* b, _Zero_then_variadic_args_t A_0) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
     return b;
 }
 internal unsafe static void bub (ej* _Left, ej* _Right) { }
-internal unsafe static ds* buc (ds* b, _Zero_then_variadic_args_t A_0) { 
+internal unsafe static ds* ConstructEmptyVectorPair (ds* b, _Zero_then_variadic_args_t A_0) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -240,7 +240,7 @@ internal unsafe static ds* buc (ds* b, _Zero_then_variadic_args_t A_0) {
 /// <summary>
 /// Runs DestroyCString on each 4-byte entry and frees no storage.
 /// </summary>
-internal unsafe static void bud (CStringW* _First, CStringW* _Last, ec* _Al) { 
+internal unsafe static void DestroyRange (CStringW* _First, CStringW* _Last, ec* _Al) { 
     for (var _Ptr = _First; _Ptr != _Last; _Ptr = (CStringW*) ((IntPtr) _Ptr + 4)) {
         DestroyCString (_Ptr);
     }
@@ -294,7 +294,7 @@ internal unsafe static void buk (CEffectSettingsBorder** _Left, CEffectSettingsB
     *_Right = _Tmp;
 }
 
-internal unsafe static dq* bul (dq* b) { 
+internal unsafe static dq* ConstructVectorPointers (dq* b) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -303,7 +303,7 @@ internal unsafe static dq* bul (dq* b) {
 
 internal unsafe static ec* bum (ec* b) { return b; }
 
-internal unsafe static dr* bun (dr* b) { 
+internal unsafe static dr* ConstructVectorPointers (dr* b) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -312,7 +312,7 @@ internal unsafe static dr* bun (dr* b) {
 
 internal unsafe static eg* buo (eg* b) { return b; }
 
-internal unsafe static ds* bup (ds* b) { 
+internal unsafe static ds* ConstructVectorPointers (ds* b) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -321,7 +321,7 @@ internal unsafe static ds* bup (ds* b) {
 
 internal unsafe static ej* buq (ej* b) { return b; }
 
-internal unsafe static CStringW* bur (CStringW* _Src) { return _Src; }
+internal unsafe static CStringW* UnwrapIterator (CStringW* _Src) { return _Src; }
 
 /// <summary>
 /// Replaces the contents with the 4-byte entries in [_First, _Last). The header is three 32-bit
@@ -399,7 +399,7 @@ internal unsafe static void AssignForwardRange (dq* b, CStringW* _First, CString
 }
 
 internal unsafe static ec* but (ec* _Arg) { return _Arg; }
-internal unsafe static dq* buu (dq* b, _One_then_variadic_args_t __unnamed000, ec* _Val1) { 
+internal unsafe static dq* ConstructEmptyVectorPair (dq* b, _One_then_variadic_args_t __unnamed000, ec* _Val1) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -458,7 +458,7 @@ internal unsafe static void bux (dr* b, Direction* _First, Direction* _Last, for
 }
 
 internal unsafe static eg* buy (eg* _Arg) { return _Arg; }
-internal unsafe static dr* buz (dr* b, _One_then_variadic_args_t __unnamed000, eg* _Val1) { 
+internal unsafe static dr* ConstructEmptyVectorPair (dr* b, _One_then_variadic_args_t __unnamed000, eg* _Val1) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -542,7 +542,7 @@ internal unsafe static void bvc (ds* b, el* _First, el* _Last, forward_iterator_
 }
 
 internal unsafe static ej* bvd (ej* _Arg) { return _Arg; }
-internal unsafe static ds* bve (ds* b, _One_then_variadic_args_t __unnamed000, ej* _Val1) { 
+internal unsafe static ds* ConstructEmptyVectorPair (ds* b, _One_then_variadic_args_t __unnamed000, ej* _Val1) { 
     *(I4*) b = 0;
     *(I4*) ((IntPtr) b + 4) = 0;
     *(I4*) ((IntPtr) b + 8) = 0;
@@ -552,7 +552,7 @@ internal unsafe static void btx(ec* A_0, ec* A_1, dp A_2) {}
 internal unsafe static void btz(eg* A_0, eg* A_1, dp A_2) {}
 internal unsafe static void bub(ej* A_0, ej* A_1, dp A_2) {}
  
-internal unsafe static void bvg(CStringW* _First, CStringW* _Last, ec* _Al, dp __unnamed003) { 
+internal unsafe static void DestroyRange(CStringW* _First, CStringW* _Last, ec* _Al, dp __unnamed003) { 
     for (; _First != _Last; _First = (CStringW*) ((IntPtr) _First + 4)) {
         DestroyCString (_First);
     }
@@ -626,15 +626,15 @@ internal unsafe static uint bvq (ds* b, uint _Newsize) {
     return _Hybrid >= _Newsize ? _Hybrid : _Newsize;
 }
 
-internal unsafe static int bvr (CStringW* _First, CStringW* _Last) { return (int) ((I4) _Last - (I4) _First >> 2); }
+internal unsafe static int Distance (CStringW* _First, CStringW* _Last) { return (int) ((I4) _Last - (I4) _First >> 2); }
 
-internal unsafe static CStringW* bvs (CStringW* _First, int _Off) { return (CStringW*) (_Off * 4 + (I4) _First); }
+internal unsafe static CStringW* OffsetPointer (CStringW* _First, int _Off) { return (CStringW*) (_Off * 4 + (I4) _First); }
 
 /// <summary>
 /// Copies by assigning each 4-byte entry with eng and returns the first destination slot not
 /// written.
 /// </summary>
-internal unsafe static CStringW* bvt (CStringW* _First, CStringW* _Last, CStringW* _Dest) { 
+internal unsafe static CStringW* CopyRange (CStringW* _First, CStringW* _Last, CStringW* _Dest) { 
     var _Ptr2 = _Dest;
     for (var _Ptr = _First; _Ptr != _Last; _Ptr = (CStringW*) ((IntPtr) _Ptr + 4)) {
         eng (_Ptr2, _Ptr);
@@ -644,11 +644,11 @@ internal unsafe static CStringW* bvt (CStringW* _First, CStringW* _Last, CString
     return _Ptr2;
 }
 
-internal unsafe static CStringW* bvv (CStringW* _Ptr) { return _Ptr; }
+internal unsafe static CStringW* UnwrapPointer (CStringW* _Ptr) { return _Ptr; }
 
 internal unsafe static _Unused_parameter* bvx (_Unused_parameter* b, be* A_0) { return b; }
 
-internal unsafe static CStringW** bvy (CStringW** _Dest, CStringW* _Src) { 
+internal unsafe static CStringW** StoreIterator (CStringW** _Dest, CStringW* _Src) { 
     *_Dest = _Src;
     return _Dest;
 }
@@ -700,7 +700,7 @@ internal unsafe static el** bwl (el** _Dest, el* _Src) {
     return _Dest;
 }
 
-internal unsafe static void bwm (ec* __unnamed000, CStringW* _Ptr) { 
+internal unsafe static void DestroyElement (ec* __unnamed000, CStringW* _Ptr) { 
     DestroyCString (_Ptr);
 }
 
@@ -716,7 +716,7 @@ internal unsafe static void bwn (ej* __unnamed000, el* _Ptr) {
 /// Runs DestroyCString on the entry and then frees its 4 bytes only when bit 0 of A_0 is set. The pointer is
 /// returned in both cases, so without that bit the memory stays with the caller.
 /// </summary>
-internal unsafe static void* bwo(CStringW* b, uint A_0) { 
+internal unsafe static void* DeletingDestructor(CStringW* b, uint A_0) { 
     DestroyCString (b);
     if ((A_0 & 1U) != 0U) delete ((void*) b, 4U);
     return (void*) b;
@@ -738,21 +738,21 @@ internal unsafe static void bwq (el* b) {
     if (_Result_ptr != 0U) ReleaseObject (_Result_ptr);
 }
 
-internal unsafe static void bwr(el* b) { 
+internal unsafe static void ReleaseSharedAlt(el* b) { 
     var _Result_ptr = (uint) (*(I4*) ((IntPtr) b + 4));
     if (_Result_ptr != 0U) ReleaseObject (_Result_ptr);
 }
 
-internal unsafe static int bws (CStringW* _First, CStringW* _Last, random_access_iterator_tag __unnamed002) { return (int) ((I4) _Last - (I4) _First >> 2); }
+internal unsafe static int Distance (CStringW* _First, CStringW* _Last, random_access_iterator_tag __unnamed002) { return (int) ((I4) _Last - (I4) _First >> 2); }
 
 /// <summary>
 /// Moves the stored pointer by _Off entries of 4 bytes. A negative _Off moves it backward.
 /// </summary>
-internal unsafe static void bwt (CStringW** _Where, int _Off) { 
+internal unsafe static void AdvancePointer (CStringW** _Where, int _Off) { 
     *(I4*) _Where = *(I4*) _Where + (_Off << 2);
 }
 
-internal unsafe static CStringW* bwu (CStringW* _First, CStringW* _Last, CStringW* _Dest, _General_ptr_iterator_tag __unnamed003) {
+internal unsafe static CStringW* CopyRange (CStringW* _First, CStringW* _Last, CStringW* _Dest, _General_ptr_iterator_tag __unnamed003) {
     while (_First != _Last) {
         eng (_Dest, _First);
         _Dest = (CStringW*) ((IntPtr) _Dest + 4);
@@ -766,7 +766,7 @@ internal unsafe static CStringW* bwu (CStringW* _First, CStringW* _Last, CString
 /// Builds *_Ptr from *_It through enf. If enf throws, _Ok stays false and the finally block passes
 /// the pointer to delete before the exception goes on.
 /// </summary>
-internal unsafe static void bwv (ec* __unnamed000, CStringW* _Ptr, CStringW* _It) { 
+internal unsafe static void ConstructElementFromIterator (ec* __unnamed000, CStringW* _Ptr, CStringW* _It) { 
     var _Ptr2 = _Ptr;
     var _Ok = false;
     try {
