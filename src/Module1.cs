@@ -14,7 +14,6 @@ using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using System.Security;
 using Atl;
-using c;
 using GeneratedClasses;
 using SnagitCommonDotNet.Utilities;
 using SnagitCommonInterop;

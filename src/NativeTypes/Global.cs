@@ -244,10 +244,6 @@ internal enum __scrt_native_startup_state
     initialized
 }
 
-namespace c
-{
-}
-
 namespace TSCCLRLib
 {
 }
