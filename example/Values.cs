@@ -60,7 +60,7 @@ partial class Program
         Module1.bqq(&names);
 
         // std::string: resize from the 16-byte inline buffer onto the heap.
-        gg text;
+        StdString text;
         Module1.InitEmptyStdString(&text);
         Module1.ResizeStdString(&text, 10u, (sbyte) 'x');
         bool inlineAt10 = !Module1.IsStdStringOnHeap((jp*) &text);

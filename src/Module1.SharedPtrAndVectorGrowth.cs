@@ -45,7 +45,7 @@ internal partial class Module1
 	/// buffer of (new size | 15) or 1.5 times the old capacity, whichever is larger, at most StdStringMaxSize;
 	/// the old buffer is freed only when it was on the heap (capacity 16 or more).
 	/// </summary>
-	internal static unsafe void AppendRepeatedChar(gg* self, uint _Count, sbyte _Ch)
+	internal static unsafe void AppendRepeatedChar(StdString* self, uint _Count, sbyte _Ch)
 	{
 		uint size = StdStringSize(self);
 		uint capacity = (uint)*(int*)((long)self + 20L);

@@ -573,7 +573,7 @@ internal partial class Module1 {
         return _Val;
     }
 
-    internal static unsafe std.gg* crq(std.gg* _Arg) {
+    internal static unsafe std.StdString* crq(std.StdString* _Arg) {
         return _Arg;
     }
 
@@ -582,7 +582,7 @@ internal partial class Module1 {
     /// word holds a pointer to heap storage. Example: capacity 15 reads text at self, capacity 31
     /// reads it through *(int*)self.
     /// </summary>
-    internal static unsafe sbyte* StdStringCharAt(std.gg* self, uint _Off) {
+    internal static unsafe sbyte* StdStringCharAt(std.StdString* self, uint _Off) {
         sbyte* buffer;
         buffer = (sbyte*)self;
         byte isLarge;
@@ -599,7 +599,7 @@ internal partial class Module1 {
         return (sbyte*)((int)buffer + (int)_Off);
     }
 
-    internal static unsafe uint StdStringSize(std.gg* self) {
+    internal static unsafe uint StdStringSize(std.StdString* self) {
         return (uint)(*(int*)((int)self + 16));
     }
 
@@ -607,7 +607,7 @@ internal partial class Module1 {
     /// Sets the size word first, then writes a terminating zero at the new end, so the text stays
     /// null-terminated. _Newsize must not exceed the capacity, or the zero lands past the buffer.
     /// </summary>
-    internal static unsafe void SetStdStringSize(std.gg* self, uint _Newsize) {
+    internal static unsafe void SetStdStringSize(std.StdString* self, uint _Newsize) {
         *(int*)((int)self + 16) = (int)_Newsize;
         sbyte* buffer;
         buffer = (sbyte*)self;
@@ -656,7 +656,7 @@ internal partial class Module1 {
     /// <summary>
     /// Upper bound on string size, kept at the largest positive 32-bit signed value.
     /// </summary>
-    internal static unsafe uint StdStringMaxSize(std.gg* self) {
+    internal static unsafe uint StdStringMaxSize(std.StdString* self) {
         return 2147483647u;
     }
 
@@ -696,7 +696,7 @@ internal partial class Module1 {
     /// Shrinking or keeping the size only moves the terminator; growing hands the difference to AppendRepeatedChar
     /// with fill character _Ch. Example: size 5, _Newsize 8 appends 3 copies of _Ch.
     /// </summary>
-    internal static unsafe void ResizeStdString(std.gg* self, uint _Newsize, sbyte _Ch) {
+    internal static unsafe void ResizeStdString(std.StdString* self, uint _Newsize, sbyte _Ch) {
         uint size;
         size = StdStringSize(self);
         if (_Newsize <= size) {
@@ -733,7 +733,7 @@ internal partial class Module1 {
     /// the terminator. It then resets to the empty inline state: size 0, capacity 15, first byte
     /// zero.
     /// </summary>
-    internal static unsafe void TidyStdString(std.gg* self) {
+    internal static unsafe void TidyStdString(std.StdString* self) {
         uint capacity;
         capacity = (uint)(*(int*)((int)self + 20));
         if (16u <= capacity) {
@@ -780,7 +780,7 @@ internal partial class Module1 {
     /// Resets to the empty inline form without freeing anything, so any heap pointer held before is
     /// dropped. Call it only on a fresh or already-released buffer.
     /// </summary>
-    internal static unsafe void InitEmptyStdString(std.gg* self) {
+    internal static unsafe void InitEmptyStdString(std.StdString* self) {
         *(int*)((int)self + 16) = 0;
         *(int*)((int)self + 20) = 15;
         *(sbyte*)self = 0;

@@ -298,7 +298,7 @@ namespace CommonInterop.Tests
 		[Fact]
 		public void StdStringGrowsOutOfItsInlineBufferAndResets()
 		{
-			gg s;
+			StdString s;
 			Module1.InitEmptyStdString(&s);
 			Module1.ResizeStdString(&s, 5u, (sbyte)'a');
 			Assert.False(Module1.IsStdStringOnHeap((jp*)&s));

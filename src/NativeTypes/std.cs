@@ -199,7 +199,7 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct gg
+    internal struct StdString
     {}
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
